@@ -1,0 +1,7 @@
+namespace ScreenRecorder4dots
+{
+    public class SettingsHelper
+    {
+        public static bool RenMove = false;
+    }
+}

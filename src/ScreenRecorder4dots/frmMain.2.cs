@@ -1,0 +1,513 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using NAudio.Wave;
+using System.Xml.Serialization;
+using System.Timers;
+using System.Resources;
+using ScreenRecorder4dots.Properties;
+using Licensing;
+
+namespace ScreenRecorder4dots
+{
+    public partial class frmMain : CustomForm2
+    {
+        #region Create Click sound audio file
+        private string BuildMouseClickAudio()
+        {
+            // The click track is a new WAV with a unique name in the video folder; the caller gets
+            // its path, or null if the wave format cannot be created.
+            string clickAudio = Path.Combine(ImageLoader.VideoFolder, Guid.NewGuid().ToString() + ".wav");
+            WaveFormat waveFormat = null;
+
+            try
+            {
+                // 48 kHz stereo at the default 16 bits gives AverageBytesPerSecond = 48000 * 2 * 2
+                // = 192000.
+                waveFormat = new WaveFormat(48000, 2);
+            }
+            catch
+            {
+                ImageLoader.SysMessage("Unable to create the mouse click audio file.");
+                return null;
+            }
+
+            WaveFileWriter waveAudio = new WaveFileWriter(clickAudio, waveFormat);
+            // The click bytes are copied raw with no resampling, so they line up only if this file
+            // has the same sample rate, channels and bit depth as the writer.
+            WaveFileReader mp3ClickSound = new WaveFileReader(Settings.Default.MouseClickSoundFile);
+
+            int lastMs = 0;
+
+            for (int i = 0; i < RecordMouseClicks.Count; i++)
+            {
+                int currentMs = RecordMouseClicks[i].Time;
+
+                // Clicks at or before the end of the audio already written are skipped, so
+                // overlapping clicks never stack.
+                if (currentMs > lastMs)
+                {
+                    int d = currentMs - lastMs;
+                    lastMs = currentMs;
+
+                    double secondsSilence = (double)d / 1000;
+                    // Zero bytes are silence in PCM. A 500 ms gap gives 192000 * 0.5 = 96000
+                    // bytes.
+                    double byteSilence = (double)waveFormat.AverageBytesPerSecond * secondsSilence;
+
+                    for (int j = 1; j <= (int)byteSilence; j++)
+                        waveAudio.WriteByte(0);
+
+                    byte[] stream = new byte[mp3ClickSound.Length];
+
+                    // Rewind so every click copies the whole sound from its start.
+                    mp3ClickSound.Position = 0;
+                    mp3ClickSound.Read(stream, 0, stream.Length);
+
+                    for (int j = 0; j < stream.Length; j++)
+                        waveAudio.WriteByte(stream[j]);
+
+                    // The next gap is measured from where the written audio ends, not from the
+                    // click time. For example, 288000 bytes written gives 1500 ms.
+                    lastMs = (int)(waveAudio.Length * 1000 / waveFormat.AverageBytesPerSecond);
+                }
+            }
+
+            mp3ClickSound.Close();
+            mp3ClickSound.Dispose();
+
+            waveAudio.Close();
+            waveAudio.Dispose();
+
+            return clickAudio;
+        }
+        #endregion
+
+        #region frmMain events
+        private void OnExportClick(object sender, EventArgs e)
+        {
+            // The format form is shown and confirmed in code only to read its Extension. The
+            // dialog then offers just that type; for example "mp4" gives "MP4 (*.mp4)|*.mp4".
+            frmOutputFormat frm = new frmOutputFormat(true);
+            frm.Show();
+            frm.btnOK_Click(null, null);
+            frm.Close();
+
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = frm.Extension.ToUpper() + " (*." + frm.Extension + ")|*." + frm.Extension;
+           
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                outputFilePath = saveFileDialog1.FileName;
+                
+                frmMarquee loadMarquee = new frmMarquee(3);
+
+                try
+                {
+                    // The form is disabled so nothing else can start while the worker runs.
+                    this.Enabled = false;
+                    this.Cursor = Cursors.WaitCursor;
+
+                    BackgroundWorker loadRecording = new BackgroundWorker();
+                    loadRecording.DoWork += OnExportDoWork;
+
+                    loadRecording.RunWorkerAsync(saveFileDialog1.FileName);
+
+                    if (!ImageLoader.DebugMode)
+                        loadMarquee.Show(this);
+
+                    // Pumps messages so the marquee and form keep painting while this handler
+                    // waits for the export.
+                    while (loadRecording.IsBusy)
+                        Application.DoEvents();
+
+                    this.Cursor = null;
+
+                    if (RecordingController.WidthError)
+                        ImageLoader.SysMessage("Cannot load media. The media width in pixels must be dividable by 2.");
+                }
+                finally
+                {
+                    // Runs even if the export throws, so the form is never left disabled.
+                    this.Enabled = true;
+
+                    loadMarquee.Close();
+                    loadMarquee.Dispose();
+
+                    this.Cursor = null;
+
+                    // The folder is opened only when the output file really exists.
+                    if (System.IO.File.Exists(outputFilePath) && Settings.Default.ExploreVideoOnFinish)
+                    {
+                        ExploreLastVideo();
+                    }                    
+                }
+            }
+        }
+
+        private void OnExportDoWork(object sender, DoWorkEventArgs e)
+        {
+            RecordingController.LoadRecording(e.Argument.ToString());
+        }
+
+        private void OnCaptureButtonClick(object sender, EventArgs e)
+        {
+            InitializeFormOptions();
+        }
+
+        private void OnMicroTimerTick(object sender, MicroTimerEventArgs e)
+        {
+            CaptureScreenshot(null, null);
+        }
+
+        private void OnSnapshotTimerTick(object sender, EventArgs e)
+        {
+            // On a tick with no image, nothing is added, but the counter below still advances.
+            if (ActiveScreenshotImage != string.Empty)
+            {
+                // The active, slider and undo lists take one entry each per tick, so the image and
+                // time lists share the same index.
+                ActiveScreenshotImages.Add(ActiveScreenshotImage);
+                SliderScreenshotImages.Add(ActiveScreenshotImage);
+                UndoSliderScreenshotImages.Add(ActiveScreenshotImage);
+
+                ActiveScreenshotTime.Add((int)(TickCount * timFix.Interval));
+                SliderScreenshotTime.Add((int)(TickCount * timFix.Interval));
+                UndoSliderScreenshotTime.Add((int)(TickCount * timFix.Interval));
+            }
+
+            TickCount += (int)timFix.Interval;
+        }
+
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                // Application.Exit raises FormClosing again; this guard stops the cleanup from
+                // running twice.
+                if (isClosing)
+                    return;
+
+                isClosing = true;
+
+                this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+
+                frmMarquee loadMarquee = new frmMarquee(2);
+                loadMarquee.Show(this);
+
+                frmMarquee.Instance.progressBar1.Value = 0;
+                // Maximum stays 0 until the worker reports the file total.
+                frmMarquee.Instance.progressBar1.Maximum = 0;
+
+                bwDelete.RunWorkerAsync();
+
+                // Waits for the worker while still processing messages, so its progress updates
+                // reach the bar.
+                while (bwDelete.IsBusy)
+                    Application.DoEvents();
+
+                loadMarquee.Close();
+
+                SendToRecycleBin();
+
+                Settings.Default.Save();
+
+                this.Cursor = null;
+            }
+            catch
+            { }
+
+            // Errors above are swallowed so the application always exits.
+            Application.Exit();
+        }
+
+        private void OnDeleteProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            // -1 is the signal that UserState holds the total file count. Any other value is one
+            // step.
+            if (e.ProgressPercentage == -1)
+            {
+                int MaxValue = (int)e.UserState;
+
+                frmMarquee.Instance.progressBar1.Value = 0;
+                frmMarquee.Instance.progressBar1.Maximum = MaxValue;
+            }
+            else
+            {
+                // Capped so extra reports cannot push Value past Maximum.
+                if (frmMarquee.Instance.progressBar1.Value < frmMarquee.Instance.progressBar1.Maximum)
+                    frmMarquee.Instance.progressBar1.Value += 1;
+            }
+        }
+
+        private void OnDeleteDoWork(object sender, DoWorkEventArgs e)
+        {
+            DeleteTempFolders();
+        }
+
+        void DeleteTempFolders()
+        {
+            try
+            {
+                int tempFilesCount = 0;
+
+                // First pass only counts files, so the bar's maximum is set before any step is
+                // reported. bwDelete must allow progress reports.
+                for (int i = 0; i < ImageLoader.Folders.Count; i++)
+                {
+                    if (System.IO.Directory.Exists(ImageLoader.Folders[i]))
+                    {
+                        string[] files = System.IO.Directory.GetFiles(ImageLoader.Folders[i]);
+                        tempFilesCount += files.Length;
+                    }
+                }
+
+                Instance.bwDelete.ReportProgress(-1, tempFilesCount);
+
+                for (int i = 0; i < ImageLoader.Folders.Count; i++)
+                {
+                    if (System.IO.Directory.Exists(ImageLoader.Folders[i]))
+                    {
+                        string[] files = System.IO.Directory.GetFiles(ImageLoader.Folders[i]);
+
+                        for (int j = 0; j < files.Length; j ++)
+                        {
+                            // A step is reported before each delete attempt, so the bar advances
+                            // even when a file cannot be removed.
+                            Instance.bwDelete.ReportProgress(0);
+
+                            try
+                            {
+                                System.IO.File.Delete(files[j]);
+                            } catch
+                            { }
+                        }
+                    }
+
+                    try
+                    {
+                        // This delete is not recursive; a folder that still holds files or
+                        // subfolders stays, and the error is ignored.
+                        System.IO.Directory.Delete(ImageLoader.Folders[i]);
+                    } catch
+                    { }
+                }
+            }
+            finally
+            { }
+        }
+
+        private void OnNoOp(object sender, EventArgs e)
+        {
+
+        }
+        #endregion
+
+        #region UpdateSelectedFrame
+        public void UpdateSelectedFrame()
+        {
+            string f = Instance.SliderScreenshotImages[SelectedFrame];
+            System.Drawing.Image t = ImageLoader.Base64StringToImage(f);
+            // picMain keeps the clone, and the decoded image is disposed.
+            System.Drawing.Image t2 = (System.Drawing.Image)t.Clone();
+
+            t.Dispose();
+            t = null;
+
+            picMain.Image = t2;
+
+            picSelector.Invalidate();
+        }
+        #endregion
+
+        #region picSelectorMouseDown
+        private void OnSliderMouseDown(object sender, MouseEventArgs e)
+        {
+            int mouseX = e.X;
+
+            decimal realEndSliderWidth = (decimal)picSelector.Width;
+            decimal realTotalWidthMS = (decimal)((int)Instance.timFix.Interval * Instance.SliderScreenshotImages.Count);
+            decimal SliderScreenshotImagesCount = Instance.SliderScreenshotImages.Count;
+            decimal x = (decimal)mouseX;
+            // The click position is mapped proportionally to a frame and a time. For example,
+            // width 400, 100 frames, 100 ms interval and x = 200 give frame 50 and 5000 ms.
+            decimal getFrameIndex = (decimal)((x * SliderScreenshotImagesCount) / realEndSliderWidth);
+            decimal getMiliSeconds = (decimal)((x * realTotalWidthMS) / realEndSliderWidth);
+
+            // A click at the right edge would give index Count, so it is clamped to the last
+            // frame.
+            int newFrame = Math.Min(Instance.SliderScreenshotImages.Count - 1, (int)getFrameIndex);
+            int milisec = (int)getMiliSeconds;
+
+            SelectedFrame = newFrame;
+            selectedTimeMs = milisec;
+
+            string f = Instance.SliderScreenshotImages[SelectedFrame];
+            System.Drawing.Image t = ImageLoader.Base64StringToImage(f);
+            System.Drawing.Image t2 = (System.Drawing.Image)t.Clone();
+
+            t.Dispose();
+            t = null;
+
+            this.picMain.Image = t2;
+
+            lblStartSelection.Text = this.MsToTimeString(selectedTimeMs);
+        }
+        #endregion
+
+        #region Time String
+        public string MsToTimeString(int ms)
+        {
+            TimeSpan t = new TimeSpan(0, 0, 0, 0, ms);
+
+            string info = "";
+
+            // Days and hours are shown only when they are non-zero.
+            if (t.Days > 0)
+            {
+                info = t.Days.ToString(StringTable.GetString(960)) + ":" + t.Hours.ToString(StringTable.GetString(960)) + ":" + t.Minutes.ToString(StringTable.GetString(960)) + ":" + t.Seconds.ToString(StringTable.GetString(960)) + ":" + t.Milliseconds.ToString(StringTable.GetString(5121));
+            }
+            else if (t.Hours > 0)
+            {
+                info = t.Hours.ToString(StringTable.GetString(960)) + ":" + t.Minutes.ToString(StringTable.GetString(960)) + ":" + t.Seconds.ToString(StringTable.GetString(960)) + ":" + t.Milliseconds.ToString(StringTable.GetString(5121));
+            }
+            else
+            {
+                info = t.Minutes.ToString(StringTable.GetString(960)) + ":" + t.Seconds.ToString(StringTable.GetString(960)) + ":" + t.Milliseconds.ToString(StringTable.GetString(5121));
+            }
+
+            return info;
+        }
+        #endregion
+
+        #region picSelectorMouseMove
+        private void OnSliderMouseMove(object sender, MouseEventArgs e)
+        {
+            int mouseX = e.X;
+            frmThumbnail.Instance.ShowThumbnail(picSelector, mouseX);
+        }
+        #endregion
+
+        #region picMainMouseMove
+        private void OnPictureMouseMove(object sender, MouseEventArgs e)
+        {
+            frmThumbnail.Instance.Hide();
+
+            if (IsRedEyeMode)
+            {
+                if (SelectionStart != Point.Empty)
+                {
+                    SelectionEnd = new Point(e.X, e.Y);
+                    picMain.Invalidate();
+                }
+            }
+            else if (IsCropMode)
+            {
+                if (SelectionStart != Point.Empty)
+                {
+                    SelectionEnd = new Point(e.X, e.Y);
+                    picMain.Invalidate();
+                }
+            }
+            else
+            {
+                if ((Settings.Default.PickColorMode == 1 || Settings.Default.PickColorMode == 2) && frmReplaceColor.Instance != null)
+                {
+                    // Control coordinates are mapped to image pixels by removing the offset and
+                    // scaling. For example, a 1920 px image shown at 960 px turns px 100 into 200.
+                    float px = e.X - ImageOffsetX;
+                    float py = e.Y - ImageOffsetY;
+                    float w = CurrentImage.Width;
+                    float width = DisplayWidth;
+                    float h = CurrentImage.Height;
+                    float height = DisplayHeight;
+
+                    int tx = (int)((px * w) / width);
+                    int ty = (int)((py * h) / height);
+
+                    int x = tx;
+                    int y = ty;
+
+                    // Points outside the image are ignored, because GetPixel accepts only in-range
+                    // coordinates.
+                    if (!(x < 0 || x >= CurrentImage.Width || y < 0 || y >= CurrentImage.Height))
+                    {
+                        Color c = CurrentImage.GetPixel(x, y);
+
+                        if (Settings.Default.PickColorMode == 1)
+                            frmReplaceColor.Instance.lblFromColor.BackColor = c;
+                        else if (Settings.Default.PickColorMode == 2)
+                            frmReplaceColor.Instance.lblToColor.BackColor = c;
+                        
+                        System.Drawing.Bitmap image = new System.Drawing.Bitmap(frmReplaceColor.Instance.picPickColor.Width, frmReplaceColor.Instance.picPickColor.Height);
+                        System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image);
+
+                        try
+                        {
+                            // The source is up to a 20 px square around the point, clipped at the
+                            // edges. The smaller side keeps it square, so the zoom is not
+                            // stretched; near an edge the point is off-centre.
+                            int maxX1 = Math.Max(0, x - 10);
+                            int maxY1 = Math.Max(0, y - 10);
+                            int maxX2 = Math.Min(CurrentImage.Width, x + 10);
+                            int maxY2 = Math.Min(CurrentImage.Height, y + 10);
+                            int DifWidthImage = maxX2 - maxX1;
+                            int DifHeightImage = maxY2 - maxY1;
+                            int minImage = Math.Min(DifWidthImage, DifHeightImage);
+                            graphics.DrawImage(CurrentImage, new Rectangle(0, 0, image.Width, image.Height), new Rectangle(maxX1, maxY1, minImage, minImage), GraphicsUnit.Pixel);
+                            // These two lines draw a small crosshair at the centre of the
+                            // magnified view.
+                            graphics.DrawLine(Pens.Black, new Point(image.Width / 2, image.Height / 2 - 2), new Point(image.Width / 2, image.Height / 2 + 2));
+                            graphics.DrawLine(Pens.Black, new Point(image.Width / 2 - 2, image.Height / 2), new Point(image.Width / 2 + 2, image.Height / 2));
+                        }
+                        finally
+                        {
+                            if (graphics != null) graphics.Dispose();
+                        }
+
+                        frmReplaceColor.Instance.picPickColor.Image = image;
+                    }
+                }
+                else if (IsSelectionActive && SelectionStart != Point.Empty)
+                {
+                    Region region = new Region(new RectangleF(SelectionStart, new SizeF(SelectionEnd.X - SelectionStart.X, SelectionEnd.Y - SelectionStart.Y)));
+
+                    float px = e.X - ImageOffsetX;
+                    float py = e.Y - ImageOffsetY;
+                    float w = CurrentImage.Width;
+                    float width = DisplayWidth;
+                    float h = CurrentImage.Height;
+                    float height = DisplayHeight;
+
+                    int tx = (int)((px * w) / width);
+                    int ty = (int)((py * h) / height);
+
+                    SizeF sizeF = new SizeF(SelectionEnd.X - SelectionStart.X, SelectionEnd.Y - SelectionStart.Y);
+
+                    if (IsDraggingHandle)
+                    {
+                        // While a handle is dragged, the selection keeps its size and its centre
+                        // follows the pointer.
+                        SelectionStart = new PointF(tx - sizeF.Width / 2, ty - sizeF.Height / 2);
+                        PendingPoint = SelectionStart;
+                        picMain.Invalidate();
+                    }
+                    else if (region.IsVisible(new Point(tx, ty)))
+                        picMain.Cursor = Cursors.Hand;
+                    else
+                        picMain.Cursor = Cursors.IBeam;
+
+                    region.Dispose();
+                }
+            }
+        }
+        #endregion
+    }
+}

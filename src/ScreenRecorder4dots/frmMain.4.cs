@@ -1,0 +1,622 @@
+using Licensing;
+using ScreenRecorder4dots.Properties;
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ScreenRecorder4dots
+{
+    public partial class frmMain : CustomForm2
+    {
+        private void OpenRedGreenBlueDialog(object sender, EventArgs e)
+        {
+            frmRedGreenBlue f = new frmRedGreenBlue();
+            // Opened modeless with this form as owner, so it stays in front of the editor and
+            // closes with it.
+            f.Show(this);
+        }
+
+        private void OpenBrightnessContrastDialog(object sender, EventArgs e)
+        {
+            frmBrightnessContrast f = new frmBrightnessContrast();
+            f.Show(this);
+        }
+
+        private void OpenHslDialog(object sender, EventArgs e)
+        {
+            frmHSL f = new frmHSL();
+            f.Show(this);
+        }
+
+        private void HandleNoOpClickA(object sender, EventArgs e)
+        {
+        }
+
+        private void HandleNoOpClickB(object sender, EventArgs e)
+        {
+        }
+
+        private void ApplyGrayscaleToAllFrames(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                // The loop runs on the UI thread. Disabling the form blocks input until the
+                // finally block re-enables it, even when a frame throws.
+                Enabled = false;
+
+                // The worker only drives the progress display. CancelAsync in the finally block
+                // requests that it stop once the loop ends or fails.
+                bwProgress.RunWorkerAsync();
+
+                // Must stay ahead of the loop, because it has to run before any frame file in the
+                // range is overwritten.
+                VideoActions.AddToUndoImages();
+
+                // The range includes EndFrame. If StartFrame is greater than EndFrame, nothing is
+                // written.
+                for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
+                {
+                    string FileName = SliderScreenshotImages[i];
+                    Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+                    ToolStripMenuItem tsv = (ToolStripMenuItem)sender;
+                    // Tag must hold an integer string. A null Tag or non-numeric text throws
+                    // inside the loop, and the finally block still restores the form.
+                    int ctrl = int.Parse(tsv.Tag.ToString());
+                    // The filter gets a clone, so Original stays a separate bitmap that is
+                    // disposed on its own below.
+                    Bitmap bmp = ColorManager.ColorGrayscale((Bitmap)Original.Clone(), ctrl);
+                    // The frame keeps its path, so the edited image replaces the frame on disk and
+                    // SliderScreenshotImages needs no update.
+                    if (File.Exists(FileName))
+                    {
+                        File.Delete(FileName);
+                    }
+                    bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                    Original.Dispose();
+                    Original = null;
+                    bmp.Dispose();
+                    bmp = null;
+                    // Bitmaps are released and collected after every frame, so only one frame's
+                    // images are held in memory at a time.
+                    GC.WaitForPendingFinalizers();
+                    GC.Collect();
+                }
+            }
+            finally
+            {
+                Cursor = null;
+                Enabled = true;
+                bwProgress.CancelAsync();
+            }
+        }
+
+        private void ApplyWatermarkToAllFrames(object sender, EventArgs e)
+        {
+            // The dialog previews a clone of the current image. Its choices are read back through
+            // frmWatermark.Instance, not through f.
+            frmWatermark f = new frmWatermark((Bitmap)picMain.Image.Clone());
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    Cursor = Cursors.WaitCursor;
+                    Enabled = false;
+
+                    bwProgress.RunWorkerAsync();
+
+                    VideoActions.AddToUndoImages();
+
+                    for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
+                    {
+                        string FileName = SliderScreenshotImages[i];
+                        Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+
+                        // The renderer receives Original itself, not a copy. Both bitmaps are
+                        // disposed after the save.
+                        Bitmap bmp = WatermarkRenderer.ShowImage(Original, frmWatermark.Instance.Position, (int)frmWatermark.Instance.nudSize.Value, frmWatermark.Instance.opacity, frmWatermark.Instance.X, frmWatermark.Instance.Y, frmWatermark.Instance.WaterMarkImage);
+                        if (File.Exists(FileName))
+                        {
+                            File.Delete(FileName);
+                        }
+                        bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                        Original.Dispose();
+                        Original = null;
+                        bmp.Dispose();
+                        bmp = null;
+                        GC.WaitForPendingFinalizers();
+                        GC.Collect();
+                    }
+                }
+                finally
+                {
+                    Cursor = null;
+                    Enabled = true;
+                    bwProgress.CancelAsync();
+                }
+            }
+        }
+
+        private void ApplySwapColorsToAllFrames(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                Enabled = false;
+
+                bwProgress.RunWorkerAsync();
+
+                VideoActions.AddToUndoImages();
+
+                for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
+                {
+                    string FileName = SliderScreenshotImages[i];
+                    Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+                    ToolStripMenuItem tsv = (ToolStripMenuItem)sender;
+                    int ctrl = int.Parse(tsv.Tag.ToString());
+                    Bitmap bmp = ColorManager.SwapColors((Bitmap)Original.Clone(), ctrl);
+                    if (File.Exists(FileName))
+                    {
+                        File.Delete(FileName);
+                    }
+                    bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                    Original.Dispose();
+                    Original = null;
+                    bmp.Dispose();
+                    bmp = null;
+                    GC.WaitForPendingFinalizers();
+                    GC.Collect();
+                }
+            }
+            finally
+            {
+                Cursor = null;
+                Enabled = true;
+                bwProgress.CancelAsync();
+            }
+        }
+
+        private void ApplyBorderToAllFrames(object sender, EventArgs e)
+        {
+            frmBorder f = new frmBorder((Bitmap)picMain.Image.Clone());
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    Cursor = Cursors.WaitCursor;
+                    Enabled = false;
+
+                    bwProgress.RunWorkerAsync();
+
+                    VideoActions.AddToUndoImages();
+
+                    for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
+                    {
+                        string FileName = SliderScreenshotImages[i];
+                        Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+
+                        // A border style that is switched off passes a width of 0.
+                        Bitmap bmp = BorderRenderer.ShowBorders((Bitmap)picMain.Image.Clone(),
+                            frmBorder.Instance.Style1,
+                            frmBorder.Instance.Style2,
+                            frmBorder.Instance.Style3,
+                            frmBorder.Instance.ColorA,
+                            frmBorder.Instance.ColorB,
+                            frmBorder.Instance.ColorC,
+                            frmBorder.Instance.Style1 ? frmBorder.Instance.widthA : 0,
+                            frmBorder.Instance.Style2 ? frmBorder.Instance.widthB : 0,
+                            frmBorder.Instance.Style3 ? frmBorder.Instance.widthC : 0,
+                            frmBorder.Instance.Gradient,
+                            frmBorder.Instance.ColorGrA,
+                            frmBorder.Instance.ColorGrB,
+                            frmBorder.Instance.Ellipse);
+                        if (File.Exists(FileName))
+                        {
+                            File.Delete(FileName);
+                        }
+                        bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                        Original.Dispose();
+                        Original = null;
+                        bmp.Dispose();
+                        bmp = null;
+                        GC.WaitForPendingFinalizers();
+                        GC.Collect();
+                    }
+                }
+                finally
+                {
+                    Cursor = null;
+                    Enabled = true;
+                    bwProgress.CancelAsync();
+                }
+            }
+        }
+
+        private void ApplyCanvasToAllFrames(object sender, EventArgs e)
+        {
+            try
+            {
+                // The dialog sits inside the try, so a cancelled dialog still runs the finally
+                // block: the cursor and Enabled are reset and CancelAsync is called.
+                frmCanvas f = new frmCanvas(Instance.picMain.Width, Instance.picMain.Height);
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    Cursor = Cursors.WaitCursor;
+                    Enabled = false;
+
+                    bwProgress.RunWorkerAsync();
+
+                    VideoActions.AddToUndoImages();
+
+                    for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
+                    {
+                        string FileName = SliderScreenshotImages[i];
+                        Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+                        Bitmap bmp = CanvasResizer.ChangeCanvas((Bitmap)Instance.picMain.Image,
+                            frmCanvas.Instance.width,
+                            frmCanvas.Instance.height,
+                            frmCanvas.Instance.BackgroundColor,
+                            frmCanvas.Instance.KeepRatio,
+                            frmCanvas.Instance.Pixels,
+                            frmCanvas.Instance.Percentage,
+                            frmCanvas.Instance.Inches,
+                            frmCanvas.Instance.Cm,
+                            frmCanvas.Instance.Points);
+                        if (File.Exists(FileName))
+                        {
+                            File.Delete(FileName);
+                        }
+                        bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                        Original.Dispose();
+                        Original = null;
+                        bmp.Dispose();
+                        bmp = null;
+                        GC.WaitForPendingFinalizers();
+                        GC.Collect();
+                    }
+                }
+            }
+            finally
+            {
+                Cursor = null;
+                Enabled = true;
+                bwProgress.CancelAsync();
+            }
+        }
+
+        private void BeginRegionSelection(object sender, EventArgs e)
+        {
+            // BeginRegionSelection and ResetSelection must be paired. Each shifts picMain by
+            // CropPanel.Height in opposite directions, so calling either one twice in a row leaves
+            // the layout off by one panel height.
+            CropPanel.Visible = true;
+            Controls.Add(CropPanel);
+            CropPanel.Top = picMain.Top;
+            CropPanel.Left = 0;
+            CropPanel.Width = ClientRectangle.Width;
+            CropPanel.Visible = true;
+
+            picMain.Top += CropPanel.Height;
+            picMain.Height -= CropPanel.Height;
+
+            IsSelectionActive = true;
+
+            // Clears the anchor so the next press on picMain starts a new selection.
+            SelectionStart = Point.Empty;
+
+            picMain.Cursor = Cursors.IBeam;
+
+            Invalidate();
+        }
+
+        private void ToggleBoldText(object sender, EventArgs e)
+        {
+            Settings.Default.TextBold = !Settings.Default.TextBold;
+            // The button colour mirrors the setting after the toggle, so the two can't drift
+            // apart.
+            BoldButton.BackColor = Settings.Default.TextBold ? this.HighlightColor : SystemColors.Control;
+            picMain.Invalidate();
+        }
+
+        private void ToggleItalicText(object sender, EventArgs e)
+        {
+            Settings.Default.TextItalics = !Settings.Default.TextItalics;
+            ItalicsButton.BackColor = Settings.Default.TextItalics ? this.HighlightColor : SystemColors.Control;
+            picMain.Invalidate();
+        }
+
+        private void ToggleUnderlineText(object sender, EventArgs e)
+        {
+            Settings.Default.TextUnderline = !Settings.Default.TextUnderline;
+            UnderlineButton.BackColor = Settings.Default.TextUnderline ? this.HighlightColor : SystemColors.Control;
+            picMain.Invalidate();
+        }
+
+        private void ToggleStrikethroughText(object sender, EventArgs e)
+        {
+            Settings.Default.TextStrikethrough = !Settings.Default.TextStrikethrough;
+            StrikethroughButton.BackColor = Settings.Default.TextStrikethrough ? this.HighlightColor : SystemColors.Control;
+            picMain.Invalidate();
+        }
+
+        private void ChooseFontColor(object sender, EventArgs e)
+        {
+            ColorDialog cd = new ColorDialog();
+            cd.Color = FontColorButton.BackColor;
+            cd.FullOpen = true;
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                Settings.Default.TextFontColor = cd.Color;
+                FontColorButton.BackColor = cd.Color;
+                picMain.Invalidate();
+            }
+        }
+
+        private void ToggleVerticalText(object sender, EventArgs e)
+        {
+            Settings.Default.TextVertical = !Settings.Default.TextVertical;
+            VerticalTextButton.BackColor = Settings.Default.TextVertical ? this.HighlightColor : SystemColors.Control;
+            picMain.Invalidate();
+        }
+
+        private void ApplyTextToAllFrames(object sender, EventArgs e)
+        {
+            picMain.Invalidate();
+            try
+            {
+                // The flag marks the text batch while frames are rewritten; unlike the other
+                // batches, this one runs with the form still enabled.
+                IsBatchRunning = true;
+
+                for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
+                {
+                    string FileName = SliderScreenshotImages[i];
+
+                    Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+                    Bitmap newImage = AddNewText(Original);
+
+                    if (File.Exists(FileName))
+                    {
+                        File.Delete(FileName);
+                    }
+                    newImage.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                    Original.Dispose();
+                    Original = null;
+                    newImage.Dispose();
+                    newImage = null;
+                    GC.WaitForPendingFinalizers();
+                    GC.Collect();
+                }
+
+                // Runs only when every frame was written. If an exception occurs, the selection
+                // and panel stay as they were.
+                ResetSelection(null, null);
+            }
+            finally
+            {
+                IsBatchRunning = false;
+            }
+            picMain.Invalidate();
+        }
+
+        private void ResetSelection(object sender, EventArgs e)
+        {
+            Controls.Remove(CropPanel);
+
+            picMain.Top -= CropPanel.Height;
+            picMain.Height += CropPanel.Height;
+
+            picMain.Cursor = null;
+
+            IsSelectionActive = false;
+
+            SelectionStart = Point.Empty;
+            SelectionEnd = Point.Empty;
+
+            // The overlay exists only after something was drawn, so a reset with no selection
+            // skips disposal.
+            if (SelectionOverlay != null)
+            {
+                SelectionOverlay.Dispose();
+                SelectionOverlay = null;
+                GC.WaitForPendingFinalizers();
+                GC.Collect();
+            }
+            // Runs last, after the layout and the selection state have been restored.
+            UpdateSelectedFrame();
+        }
+
+        private void ChangeTextFont(object sender, EventArgs e)
+        {
+            Settings.Default.TextFont = FontNameBox.Text;
+            picMain.Invalidate();
+        }
+
+        private void ChangeTextFontSize(object sender, EventArgs e)
+        {
+            // Text that doesn't parse, including empty or partly typed input, keeps the previous
+            // size; the preview still redraws.
+            try
+            {
+                Settings.Default.TextFontSize = int.Parse(FontSizeBox.Text);
+            }
+            catch
+            {
+            }
+            picMain.Invalidate();
+        }
+
+        private void ChangeTextFontAndSize(object sender, EventArgs e)
+        {
+            try
+            {
+                Settings.Default.TextFontSize = int.Parse(FontSizeBox.Text);
+            }
+            catch
+            {
+            }
+            Settings.Default.TextFont = FontNameBox.Text;
+            picMain.Invalidate();
+        }
+
+        private void HandleSelectionMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // Red-eye and crop store the anchor in raw control coordinates. Crop converts it on
+            // mouse up; the selection branch below converts at once.
+            if (IsRedEyeMode || IsCropMode)
+            {
+                // Point.Empty means "no anchor yet", so a press at exactly (0,0) counts as unset
+                // and a later press replaces it.
+                if (SelectionStart == Point.Empty)
+                {
+                    SelectionStart = new Point(e.X, e.Y);
+                }
+            }
+
+            if (IsSelectionActive && SelectionStart == Point.Empty)
+            {
+                float xcor = e.X - ImageOffsetX;
+                // Maps the click from control pixels to image pixels. The multiply runs before the
+                // divide, in float. Example: offset 20, display width 400, image width 800, e.X
+                // 120 gives (120 - 20) * 800 / 400 = 200.
+                float x1 = xcor * this.CurrentImage.Width / this.DisplayWidth;
+
+                float ycor = e.Y - ImageOffsetY;
+                float y1 = (ycor) * this.CurrentImage.Height / DisplayHeight;
+
+                SelectionStart = new Point((int)x1, (int)y1);
+
+                CropPanel.Focus();
+
+                // Focus moves to CropPanel and then to HiddenFocusBox, so keystrokes don't reach
+                // the control under the mouse.
+                HiddenFocusBox.Focus();
+            }
+            else if (IsSelectionActive && SelectionStart != Point.Empty)
+            {
+                float xcor = e.X - ImageOffsetX;
+                float x1 = xcor * this.CurrentImage.Width / this.DisplayWidth;
+
+                float ycor = e.Y - ImageOffsetY;
+                float y1 = (ycor) * this.CurrentImage.Height / DisplayHeight;
+
+                // Clicking inside the current rectangle starts a handle drag from PendingPoint;
+                // clicking outside it re-anchors the selection at the click. The region is rebuilt
+                // and disposed on every press.
+                Region region = new Region(new RectangleF(SelectionStart, new SizeF(SelectionEnd.X - SelectionStart.X, SelectionEnd.Y - SelectionStart.Y)));
+                if (region.IsVisible(new Point((int)x1, (int)y1)) && !IsDraggingHandle)
+                {
+                    IsDraggingHandle = true;
+                    PendingPoint = new Point((int)x1, (int)y1);
+                }
+                else
+                {
+                    SelectionStart = new Point((int)x1, (int)y1);
+                }
+                region.Dispose();
+                picMain.Invalidate();
+            }
+        }
+
+        private void HandleSelectionMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // Cleared on every mouse up, so a drag never outlives the button press.
+            IsDraggingHandle = false;
+            if (IsRedEyeMode)
+            {
+                IsRedEyeMode = false;
+
+                // The filter gets a copy, so CurrentImage itself isn't handed over. The result is
+                // saved into the selected frame's file.
+                Bitmap bmp = ColorManager.RedEyeRemoval((Bitmap)this.CurrentImage.Clone(), SelectionStart, SelectionEnd);
+
+                Instance.LoadNewImage(bmp);
+
+                IsRedEyeMode = false;
+                SelectionStart = Point.Empty;
+                SelectionEnd = Point.Empty;
+                Cursor = null;
+            }
+            else if (IsCropMode)
+            {
+                IsCropMode = false;
+
+                float xcor = SelectionStart.X - ImageOffsetX;
+                float xcor1 = SelectionEnd.X - ImageOffsetX;
+                float ycor = SelectionStart.Y - ImageOffsetY;
+                float ycor1 = SelectionEnd.Y - ImageOffsetY;
+
+                // Same control-to-image mapping as on mouse down, applied to both corners. It
+                // truncates toward zero when cast to int.
+                int x5 = (int)(xcor * this.CurrentImage.Width / DisplayWidth);
+                int x6 = (int)(xcor1 * this.CurrentImage.Width / DisplayWidth);
+                int y5 = (int)(ycor * this.CurrentImage.Height / DisplayHeight);
+                int y6 = (int)(ycor1 * this.CurrentImage.Height / DisplayHeight);
+
+                // Swapping the corners lets a drag in any direction give a non-negative width and
+                // height.
+                if (x5 > x6)
+                {
+                    int x1 = x5;
+                    x5 = x6;
+                    x6 = x1;
+                }
+
+                if (y5 > y6)
+                {
+                    int y1 = y5;
+                    y5 = y6;
+                    y6 = y1;
+                }
+
+                // A click with no drag gives zero width or height, and the Bitmap constructor
+                // throws ArgumentException on that.
+                Bitmap newbmp = new Bitmap(x6 - x5, y6 - y5);
+                using (Graphics g = Graphics.FromImage(newbmp))
+                {
+                    // The source rectangle is in image pixels and the destination is the same size
+                    // at the origin, so the crop is copied 1:1.
+                    g.DrawImage(
+                      CurrentImage,
+                      new Rectangle(0, 0, x6 - x5, y6 - y5),
+                      new Rectangle(x5, y5, x6 - x5, y6 - y5),
+                      GraphicsUnit.Pixel);
+                }
+
+                Instance.LoadNewImage(newbmp);
+                SelectionStart = Point.Empty;
+                SelectionEnd = Point.Empty;
+            }
+
+            // Pick-colour mode is reset after every mouse up, whatever mode was active.
+            ScreenRecorder4dots.Properties.Settings.Default.PickColorMode = 0;
+        }
+
+        /// <summary>
+        /// Overwrites the file of the selected frame with bmp and then disposes bmp. The caller
+        /// gives up the bitmap and must not use it afterwards.
+        /// </summary>
+        public void LoadNewImage(Bitmap bmp)
+        {
+            string FrameFileName = SliderScreenshotImages[SelectedFrame];
+            if (File.Exists(FrameFileName))
+            {
+                File.Delete(FrameFileName);
+            }
+            bmp.Save(FrameFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+            bmp.Dispose();
+            bmp = null;
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+        }
+    }
+}

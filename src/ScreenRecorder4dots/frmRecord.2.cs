@@ -1,0 +1,577 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+using Licensing;
+
+namespace ScreenRecorder4dots
+{
+	public partial class frmRecord : CustomForm2
+	{
+         #region Private Methods
+
+        public void tsbStopRecording_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                timStopRecording.Enabled = true;
+                
+                // If capture has already stopped, only the image and timers are reset. No totals
+                // are stored and no frame fix runs, but timStopRecording is still enabled above.
+                if (frmMain.Instance.timScreenshot.Enabled == false)
+                {
+                    frmMain.Instance.timScreenshotTag = "Frame";
+                    pbRecord.Image = ImageResources.nav_plain_blue;
+                    timTimerStop.Enabled = false;
+                    timTimerRecord.Enabled = false;
+                    return;
+                } 
+                
+                if (Properties.Settings.Default.CaptureComputerAudio)
+                {
+                    WaveProcessor.Stop();
+                }
+                frmMain.Instance.timScreenshotTag = "Frame";
+                // Capture stops before the clock and frame number are read, so the stored totals
+                // describe the finished recording.
+                frmMain.Instance.timScreenshot.Enabled = false;
+
+                TimeSpan ts = (DateTime.Now - RecordingStartDateTime);
+                // Milliseconds fit in an int only up to about 24.8 days of recording.
+                frmMain.Instance.LastRecordingTime = (int)(ts.TotalMilliseconds);
+                // The stored frame count is one less than RecordingFrameNumber, so 121 gives 120
+                // frames. The same time and count go to the full, cut and selector totals.
+                frmMain.Instance.LastRecordingFrameCount = RecordingFrameNumber - 1;
+                frmMain.Instance.LastCutRecordingTime = (int)(ts.TotalMilliseconds);
+                frmMain.Instance.LastCutRecordingFrameCount = RecordingFrameNumber - 1;
+                frmMain.Instance.picSelector.TotalTime = (int)(ts.TotalMilliseconds);
+                frmMain.Instance.picSelector.TotalFrames = RecordingFrameNumber - 1;
+
+                pbRecord.Image = ImageResources.nav_plain_blue;
+                timTimerStop.Enabled = false;
+                timTimerRecord.Enabled = false;
+
+                if (Properties.Settings.Default.CaptureComputerAudio)
+                {
+                    MicrophoneHelper.StopRecording();
+                }
+
+                if (Properties.Settings.Default.ShowIndicator)
+                { 
+                    frmCountdown fc = new frmCountdown(frmCountdown.CountDownMode.StopRecording);
+                    fc.TopMost = true;
+                    fc.Show();
+                    // Messages are pumped until the countdown reaches zero, so the rest of the
+                    // stop sequence waits for it.
+                    while (fc.Count != 0)
+                    {
+                        Application.DoEvents();
+                    }
+                }
+
+            try
+            {
+                // Unhooking errors are ignored so the stop sequence continues.
+                InterceptMouse.UnHookAll();
+            }
+            catch
+            {
+            }
+
+
+                Close();
+                Dispose();
+                if (!ImageLoader.StayMinimized)
+                {
+                    frmMain.Instance.ShowInTaskbar = true;
+                    frmMain.Instance.WindowState = _FormWindowState;
+                    frmMain.Instance.Show();
+                    frmMain.Instance.BringToFront();
+                }
+                frmMain.Instance.timFix.Enabled = false;
+                RecordingController.FixingAborted = false;
+                frmMarquee fmp = new frmMarquee(1);
+
+                fmp.Show(frmMain.Instance);
+                
+              bwFixFrames.RunWorkerAsync();
+            
+            // Messages are pumped while the fix runs so the marquee keeps updating. The handler
+            // returns only after the worker finishes.
+            while (bwFixFrames.IsBusy)
+            {
+                Application.DoEvents();
+            }
+            fmp.Close();
+            
+            // The first frame and the editing menu are shown only when the fix was not aborted.
+            if (RecordingController.FixingAborted == false)
+            {
+                ShowFirstSliderFrame();
+                frmMain.Instance.EnableImageEditingMenu();
+            }
+            }
+            finally
+            {
+                // The cursor is restored on every exit, including the early return.
+                Cursor = null;
+            }
+        }
+
+        private void UpdateRecordingTimer(){
+            // Calls from another thread are queued to the UI thread and return at once.
+            if (InvokeRequired)
+            {
+                IAsyncResult ar = BeginInvoke(new TickDelegate(UpdateRecordingTimer));
+            }
+            else if (frmMain.Instance.timScreenshot.Enabled)
+            {
+                // Each tick adds one second. For example, _ctr 3725 shows "1:2:5"; the fields are
+                // not zero-padded.
+                _ctr++;
+                // Set the time difference and store in seconds variable
+                TimeSpan ts = new TimeSpan(0, 0, _ctr);
+                if (!ImageLoader.StayMinimized)
+                {
+                    if (ts.Days > 0)
+                    {
+                        lblRecordingTime.Text = ts.Days + ":" + ts.Hours + ":" + ts.Minutes + ":" + ts.Seconds;
+                    }
+                    else if (ts.Hours > 0)
+                    {
+                        lblRecordingTime.Text = ts.Hours + ":" + ts.Minutes + ":" + ts.Seconds;
+                    }
+                    else
+                    {
+                        lblRecordingTime.Text = ts.Minutes + ":" + ts.Seconds;
+                    }
+                }
+                // An end match stops the recording first. The stop handler waits for the frame fix
+                // to finish, so BuildVideoFile below gets the repaired frames.
+                if (CaptureScheduleRecordingA){
+                    if(IsCurrentEndTime(Properties.Settings.Default.CaptureScheduleEndA,Properties.Settings.Default.CaptureScheduleDateOnlyA)) {
+                        this.CaptureFilenameDateA = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
+                        // The name joins prefix, start stamp, "_" and end stamp. For example,
+                        // prefix "rec" with stamps "0900" and "1000" gives rec0900_1000.avi in the
+                        // schedule folder.
+                        string f = Path.Combine(Properties.Settings.Default.CaptureScheduleFolder,
+                                                Properties.Settings.Default.CaptureScheduleFilenamePrefix +
+                                                CaptureStartFilenameDateA + "_" + CaptureFilenameDateA +
+                                                ".avi");
+                        this.tsbStopRecording_Click(null, null);
+
+                        CaptureScheduleRecordingA = false;
+                        // The schedule folder is created if missing, before the video is written
+                        // there.
+                        if (Directory.Exists(Properties.Settings.Default.CaptureScheduleFolder) == false)
+                        {
+                            Directory.CreateDirectory(Properties.Settings.Default.CaptureScheduleFolder);
+                        }
+
+                        bool o = RecordingController.BuildVideoFile(f);
+                    }
+                }
+                if (CaptureScheduleRecordingB){
+                    if(IsCurrentEndTime(Properties.Settings.Default.CaptureScheduleEndB,Properties.Settings.Default.CaptureScheduleDateOnlyB)) {
+                        this.CaptureFilenameDateB = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
+                        string f = Path.Combine(Properties.Settings.Default.CaptureScheduleFolder,
+                                                Properties.Settings.Default.CaptureScheduleFilenamePrefix +
+                                                CaptureStartFilenameDateB + "_" + CaptureFilenameDateB +
+                                                ".avi");
+                        this.tsbStopRecording_Click(null, null);
+
+                        CaptureScheduleRecordingB = false;
+                        if (Directory.Exists(Properties.Settings.Default.CaptureScheduleFolder) == false)
+                        {
+                            DirectoryInfo i = Directory.CreateDirectory(Properties.Settings.Default.CaptureScheduleFolder);
+                        }
+                        bool o = RecordingController.BuildVideoFile(f);
+                    }                
+                }
+            }
+            else
+            {
+                // Start times match to the exact second, so a start is caught only if a tick falls
+                // within that second. CaptureScheduleStartNowA starts schedule A once, whatever
+                // the time; schedule B has no such flag.
+                if (ScreenRecorder4dots.Properties.Settings.Default.CaptureScheduleA)
+                {
+                    if (CaptureScheduleStartNowA ||
+                        IsCurrentStartTime(Properties.Settings.Default.CaptureScheduleStartA, CaptureScheduleWeekDaysA, Properties.Settings.Default.CaptureScheduleDateOnlyA))
+                    {
+                        CaptureScheduleStartNowA = false;
+                        this.CaptureStartFilenameDateA = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
+                        tsbRecord_Click(null, null);
+                        CaptureScheduleRecordingA = true;
+                    }
+                }
+                if (ScreenRecorder4dots.Properties.Settings.Default.CaptureScheduleB)
+                {
+                    if (IsCurrentStartTime(Properties.Settings.Default.CaptureScheduleStartB, CaptureScheduleWeekDaysB, Properties.Settings.Default.CaptureScheduleDateOnlyB))
+                    {
+                        this.CaptureStartFilenameDateB = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
+                        tsbRecord_Click(null, null);
+                        CaptureScheduleRecordingB = true;
+                    }
+                }
+            }
+        }
+
+        private void OnTimerTick(object sender, EventArgs e)
+        {
+            UpdateRecordingTimer();
+        }
+  
+        private void OnBrowseFileClick(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = Language.BatchFilesExe;
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                tbBatchFile.Text = ofd.FileName;
+            }
+        }
+
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                // Each cleanup step swallows its errors so the settings below are still saved.
+                AppShutdown.Cleanup();
+            }
+            catch
+            {
+            }
+            try
+            {
+                InterceptMouse.UnHookAll();
+            }
+            catch
+            {
+            }
+            // Pending values are written into the settings before Save persists them.
+            saveLogAndNonUISettings();
+            Properties.Settings.Default.Save();
+            
+        }
+        private void OnSelectAreaClick(object sender, EventArgs e)
+        {
+            Instance.Hide();
+            frmMain.Instance.Hide();
+            frmSelectArea fsa = new frmSelectArea();
+            fsa.TopMost = true;
+            fsa.Show();
+            // Both windows stay hidden until the selector closes, with messages pumped meanwhile.
+            while (fsa.Visible)
+            {
+                Application.DoEvents();
+            }
+            frmMain.Instance.Show();
+            frmMain.Instance.BringToFront();
+
+            Instance.Show();
+            Instance.BringToFront();
+
+            if (fsa.DialogResult == DialogResult.OK)
+            {
+                // The stored frame includes a handle border on each side. For example, fWidth 820
+                // and HandleSize 10 give a width of 800 and a left of fLeft + 10.
+                numHeight.Value = Properties.Settings.Default.fHeight - 2*Properties.Settings.Default.HandleSize;
+                numWidth.Value = Properties.Settings.Default.fWidth - 2*Properties.Settings.Default.HandleSize;
+                numTop.Value = Properties.Settings.Default.fTop + Properties.Settings.Default.HandleSize;
+                numLeft.Value = Properties.Settings.Default.fLeft + Properties.Settings.Default.HandleSize;
+            }
+        }
+
+        private void OnPreviewPanelPaint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void OnTargetMouseDown(object sender, MouseEventArgs e)
+        {
+            CursorManager.ChangeSystemCursor(ImageResources.target_red_321);
+            // DoDragDrop blocks until the drag ends; the target is picked in
+            // OnTargetQueryContinueDrag.
+            DragDropEffects dde = DoDragDrop(this, DragDropEffects.Link);
+        }
+
+        private void OnTargetQueryContinueDrag(object sender, QueryContinueDragEventArgs e)
+        {
+            if (e.Action == DragAction.Drop || e.Action == DragAction.Cancel)
+            {
+                CursorManager.ClearCursor();
+
+                // The window under the cursor at drop or cancel becomes the recording target, and
+                // the option is switched to rdbRecLptPnp.
+                IntPtr hWnd = Win32Api.WindowFromPoint(Win32Api.GetCursorPosition());
+                
+                RecordWindowHandle = hWnd;
+
+                uint pid = 0;
+                Win32Api.GetWindowThreadProcessId(hWnd, out pid);
+                if (pid != 0)
+                {
+                    Process process = Process.GetProcessById((int)pid);
+                    string name = "";
+                    try
+                    {
+                        // MainModule can throw for some processes. RecordApplication then keeps
+                        // its previous value, while RecordWindowHandle has already been updated.
+                        name = System.IO.Path.GetFileName(process.MainModule.FileName).ToLower();
+                        RecordApplication = name;
+                    }
+                    catch
+                    {
+
+                    }
+
+
+                }
+                rdbRecLptPnp.Checked = true;
+            }
+            else if (e.Action == DragAction.Continue)
+            {
+                CursorManager.ChangeSystemCursor(ImageResources.target_red_321);
+                
+                // While dragging, an outline is drawn around the window under the cursor.
+                IntPtr hWnd = Win32Api.WindowFromPoint(Win32Api.GetCursorPosition());
+                RECT pRect;
+                Win32Api.GetWindowRect(hWnd, out pRect);
+                Rectangle rectangle = pRect.ToRectangle();
+                Win32Api.DrawReversibleFrame(rectangle);
+            }
+        }
+
+        private void OnTargetGiveFeedback(object sender, GiveFeedbackEventArgs e)
+        {
+            // Turning off default cursors keeps the target cursor set by CursorManager during the
+            // drag.
+            e.UseDefaultCursors = false;
+        }
+
+        private void OnFirstOptionCheckedChanged(object sender, EventArgs e)
+        {
+            // The three handlers keep exactly one option checked. Checking one clears the others,
+            // and unchecking the only checked one checks it again.
+            if (rdbRecAem.Checked)
+            {
+                rdbRecLpt.Checked = false;
+                rdbRecLptPnp.Checked = false;
+            }
+            else if (!rdbRecLpt.Checked && !rdbRecLptPnp.Checked)
+            {
+                rdbRecAem.Checked = true;
+            }
+        }
+
+        private void OnSecondOptionCheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbRecLpt.Checked)
+            {
+                rdbRecAem.Checked = false;
+                rdbRecLptPnp.Checked = false;
+            }
+            else if (!rdbRecAem.Checked && !rdbRecLptPnp.Checked)
+            {
+                rdbRecLpt.Checked = true;
+            }
+        }
+
+        private void OnThirdOptionCheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbRecLptPnp.Checked)
+            {
+                rdbRecAem.Checked = false;
+                rdbRecLpt.Checked = false;
+            }
+            else if (!rdbRecAem.Checked && !rdbRecLpt.Checked)
+            {
+                rdbRecLptPnp.Checked = true;
+            }
+        }
+
+        private void OnBrowseFolderClick(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            // The dialog starts in the current folder only when that folder exists.
+            if (Directory.Exists(tbOutputDir.Text))
+            {
+                dlg.SelectedPath = tbOutputDir.Text;
+            }
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                tbOutputDir.Text = dlg.SelectedPath;
+            }
+        }
+        #region bool IsCurrentStartTime(DateTime dpval)
+        public bool IsCurrentStartTime(DateTime dpval,List<int> week,bool dateonly)
+        {
+            DateTime now = DateTime.Now;
+            // With dateonly the full date must match; otherwise the time of day repeats on the
+            // listed weekdays. Milliseconds are ignored.
+            if (dateonly)
+            {
+                if (dpval.Year == now.Year &&
+                    dpval.Month == now.Month &&
+                    dpval.Day == now.Day &&
+                    dpval.Hour == now.Hour &&
+                    dpval.Minute == now.Minute &&
+                    dpval.Second == now.Second)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+
+            }
+            else
+            {
+                int nowdayOfWeek = (int) now.DayOfWeek;
+                if (dpval.Hour == now.Hour &&
+                    dpval.Minute == now.Minute &&
+                    dpval.Second == now.Second)
+                {
+                    // week holds DayOfWeek values, 0 for Sunday to 6 for Saturday. An empty list
+                    // never matches.
+                    for (int i = 0; i < week.Count; i++)
+                    {
+                        if(nowdayOfWeek == week[i])
+                        {
+                            return true;
+                        }
+                    }
+                }
+                return false;
+            }
+        }
+        public bool IsCurrentEndTime(DateTime dpval, bool dateonly)
+        {
+            DateTime now = DateTime.Now;
+            if (dateonly)
+            {
+                if (dpval.Year == now.Year &&
+                    dpval.Month == now.Month &&
+                    dpval.Day == now.Day &&
+                    dpval.Hour == now.Hour &&
+                    dpval.Minute == now.Minute &&
+                    dpval.Second == now.Second)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else{
+            // Without a date, the end time matches every day, with no weekday check.
+            if (dpval.Hour == now.Hour &&
+                dpval.Minute == now.Minute &&
+                dpval.Second == now.Second)
+                {
+                    return true;
+                }
+            return false;
+            }
+        }
+        #endregion
+        private void OnSelectedPageChanged(object sender, EventArgs e)
+        {
+          
+            // -1 means no page has been shown yet, so there is nothing to save or move back.
+            if (ActiveTabIndexOptions != -1)
+            {
+                saveLogAndNonUISettings();
+                TabPage tp = null;
+                if (ActiveTabIndexOptions == 0)
+                    tp = tabPage1;
+                if (ActiveTabIndexOptions == 1)
+                    tp = tabPage2;
+                if (ActiveTabIndexOptions == 2)
+                    tp = tabPage3;
+                if (ActiveTabIndexOptions == 3)
+                    tp = tabPage4;
+                if (ActiveTabIndexOptions == 4)
+                    tp = tabPage5;
+                if (ActiveTabIndexOptions == 5)
+                    tp = tabPage6;
+                if (ActiveTabIndexOptions == 6)
+                    tp = tabPage7;
+
+                // Controls are copied to a list first because setting Parent removes each one from
+                // the collection being indexed.
+                List<Control> cl = new List<Control>();
+                for (int i = 0; i < panelInternalTabControl.Controls.Count; i++)
+                {
+                    cl.Add(panelInternalTabControl.Controls[i]);
+                }
+                for (int i = 0; i < cl.Count; i++)
+                {
+                    cl[i].Parent = tp;
+                }
+            }
+
+            // SelectedIndex must be 0 to 6; any other value leaves tp1 null.
+            TabPage tp1 = null;
+            if (comboBoxSettings.SelectedIndex == 0)
+                tp1 = tabPage1;
+            if (comboBoxSettings.SelectedIndex == 1)
+                tp1 = tabPage2;
+            if (comboBoxSettings.SelectedIndex == 2)
+                tp1 = tabPage3;
+            if (comboBoxSettings.SelectedIndex == 3)
+                tp1 = tabPage4;
+            if (comboBoxSettings.SelectedIndex == 4)
+                tp1 = tabPage5;
+            if (comboBoxSettings.SelectedIndex == 5)
+                tp1 = tabPage6;
+            if (comboBoxSettings.SelectedIndex == 6)
+                tp1 = tabPage7;
+            List<Control> cl2 = new List<Control>();
+            for (int i = 0; i < tp1.Controls.Count; i++)
+            {
+                cl2.Add(tp1.Controls[i]);
+            }
+            for (int i = 0; i < cl2.Count; i++)
+            {
+                cl2[i].Parent = panelInternalTabControl;
+            }
+
+            ActiveTabIndexOptions = comboBoxSettings.SelectedIndex;
+            LoadSettingsToControls();
+            ResizeControls();
+        }
+        private void OnChooseColorClick(object sender, EventArgs e)
+        {
+            ColorDialog dlg = new ColorDialog();
+            dlg.FullOpen = true;
+            dlg.Color = panelPrintDateTimeColor.BackColor;
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                panelPrintDateTimeColor.BackColor = dlg.Color;
+                // The colour goes to both the preview panel and the saved setting.
+                ScreenRecorder4dots.Properties.Settings.Default.PrintDateTimeFontColor = dlg.Color;
+            }
+        }
+
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

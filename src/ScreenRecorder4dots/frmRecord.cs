@@ -1,0 +1,531 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using NAudio.Wave;
+using Licensing;
+
+namespace ScreenRecorder4dots
+{
+    public partial class frmRecord : CustomForm2
+    {
+        public void frmRecord_Load(object sender, EventArgs e)
+        {
+            if (!ImageLoader.IsRegistered) AppShutdown.CheckRegistration();
+
+            LoadSettingsToControls();
+
+            // Each page's title goes into the combo, and the page is then taken off tabMain. The
+            // order of these Adds fixes which combo index stands for which page, 0 through 6.
+            int index1 = this.cboGoToTab.Items.Add(this.tabCapture.Text);
+            this.tabMain.TabPages.Remove(tabCapture);
+
+            int index2 = this.cboGoToTab.Items.Add(this.tabDisplay.Text);
+            this.tabMain.TabPages.Remove(tabDisplay);
+
+            int index3 = this.cboGoToTab.Items.Add(this.tabConvert.Text);
+            this.tabMain.TabPages.Remove(tabConvert);
+
+            int index4 = this.cboGoToTab.Items.Add(this.tabMain1.Text);
+            this.tabMain.TabPages.Remove(tabMain1);
+
+            int index5 = this.cboGoToTab.Items.Add(this.tabAudio.Text);
+            this.tabMain.TabPages.Remove(tabAudio);
+
+            int index6 = this.cboGoToTab.Items.Add(this.tabFilters.Text);
+            this.tabMain.TabPages.Remove(tabFilters);
+
+            int index7 = this.cboGoToTab.Items.Add(this.tabKeyboardShortcuts.Text);
+            this.tabMain.TabPages.Remove(tabKeyboardShortcuts);
+
+            this.cboGoToTab.SelectedIndex = 0; // capture
+
+            // Invoked with nulls to apply the initial selection.
+            OnSelectedPageChanged(null, null);
+
+            MicrophoneHelper = new MicrophoneHelper();
+            this.MicrophoneHelper.EnumerateAudioDevices();
+
+            for (int i = 0; i < MicrophoneHelper.DeviceFriendlyNames.Count; i++)
+            {
+                this.cboAudioDevices.Items.Add(MicrophoneHelper.DeviceFriendlyNames[i]);
+            }
+
+            if (this.cboAudioDevices.Items.Count > 0)
+            {
+                // The combo indices match DeviceFriendlyNames, and the same saved index is passed
+                // to Record. The saved index must be below the device count.
+                this.cboAudioDevices.SelectedIndex = Properties.Settings.Default.AudioSourceIndex;
+            }
+            else
+            {
+                // With no devices, audio capture is unticked and cannot be ticked.
+                chkAudioCaptureComputerAudio.Checked = false;
+                chkAudioCaptureComputerAudio.Enabled = false;
+            }
+
+        }
+
+        private void LoadSettingsToControls()
+        {
+            #region Mouse settings
+
+            this.chkDrawMouseCircle.Checked = Properties.Settings.Default.DrawMouseCircle;
+            this.chkMouseDownWave.Checked = Properties.Settings.Default.MouseDownWave;
+            this.chkMouseDownZoomInOut.Checked = Properties.Settings.Default.ZoomMouseDown;
+            this.cmdMouseCircleColor.BackColor = Properties.Settings.Default.MouseCircleColor;
+            // The trackbar runs opposite to the stored opacity. A saved opacity of 55 shows as
+            // 200.
+            this.trkOpacity.Value = 255 - Properties.Settings.Default.MouseCircleOpacity;
+            this.nudCircleSize.Value = (decimal)Properties.Settings.Default.MouseCircleRadius;
+            this.cmdWaveColor.BackColor = Properties.Settings.Default.MouseDownWaveColor;
+            this.nudWaveFrames.Value = Properties.Settings.Default.MouseDownWaveFrames;
+            this.nudZoomFrames.Value = Properties.Settings.Default.ZoomMouseDownFrames;
+            this.nudZoomHeight.Value = Properties.Settings.Default.ZoomMouseDownHeight;
+            this.nudZoomScale.Value = (decimal)Properties.Settings.Default.ZoomMouseDownScale;
+            this.nudZoomWidth.Value = Properties.Settings.Default.ZoomMouseDownWidth;
+            // Called directly because the trackbar value was set in code, so whatever depends on
+            // it is brought in line.
+            trkOpacity_ValueChanged(null, null);
+
+            var Files = ListSystemFiles();
+            for (int I = 0; I < Files.Count; I++)
+            {
+                this.cboMouseClickSound.Items.Add(Files[I]);
+            }
+            // Index 0 is selected first, then Text is set to the saved file below. That assignment
+            // takes effect last.
+            this.cboMouseClickSound.SelectedIndex = 0;
+
+
+            cboMouseClickSound.Text = Properties.Settings.Default.MouseClickWavFile;
+
+            this.chkMouseClickSound.Checked = Properties.Settings.Default.MouseClickSound;
+            this.chkPlayMouseClickSound.Checked = Properties.Settings.Default.MouseClickWav;
+
+            #endregion
+
+            #region Capture
+
+            // The stored frame includes a handle border on every side, and the boxes show the
+            // inner area. With fWidth 820 and HandleSize 10, nudWidth shows 800. With fLeft 100,
+            // nudLeft shows 110.
+            this.nudHeight.Value = Properties.Settings.Default.fHeight - (2 * Properties.Settings.Default.HandleSize);
+            this.nudWidth.Value = Properties.Settings.Default.fWidth - (2 * Properties.Settings.Default.HandleSize);
+            this.nudTop.Value = Properties.Settings.Default.fTop + Properties.Settings.Default.HandleSize;
+            this.nudLeft.Value = Properties.Settings.Default.fLeft + Properties.Settings.Default.HandleSize;
+
+            this.optCaptureEntireScreen.Checked = Properties.Settings.Default.CaptureEntireScreen;
+            this.optCaptureArea.Checked = Properties.Settings.Default.CaptureArea;
+            this.optCaptureWindow.Checked = Properties.Settings.Default.CaptureWindow;
+            // A saved window-capture choice is shown as the entire-screen option on load.
+            if (optCaptureWindow.Checked) optCaptureEntireScreen.Checked = true;
+
+            this.chkCaptureWindowResize.Checked = Properties.Settings.Default.CaptureWindowResize;
+            this.chkKeyStrokeSound.Checked = Properties.Settings.Default.KeyStrokeSound;
+
+            #endregion
+
+
+            #region Filters
+
+            // This is overridden after the page loads when no audio device is found, so that check
+            // must run after this method.
+            this.chkAudioCaptureComputerAudio.Checked = Properties.Settings.Default.CaptureComputerAudio;
+
+            this.chkGrayscaleMouseCircle.Checked = Properties.Settings.Default.GrayscaleMouseCircle;
+            this.chkHighlightMouseCircle.Checked = Properties.Settings.Default.HighlightMouseCircle;
+
+            #endregion
+
+            #region Schedule
+
+            this.chkCaptureScheduleA.Checked = Properties.Settings.Default.CaptureScheduleA;
+            this.chkCaptureScheduleB.Checked = Properties.Settings.Default.CaptureScheduleB;
+
+            this.chkCaptureScheduleDateOnlyA.Checked = Properties.Settings.Default.CaptureScheduleDateOnlyA;
+            this.chkCaptureScheduleDateOnlyB.Checked = Properties.Settings.Default.CaptureScheduleDateOnlyB;
+
+            // DateTimePicker.Value throws when outside MinDate..MaxDate. A failure skips only the
+            // pickers after it in this order.
+            try
+            {
+                this.dtpCaptureScheduleStartA.Value = Properties.Settings.Default.CaptureScheduleStartA;
+                this.dtpCaptureScheduleStartB.Value = Properties.Settings.Default.CaptureScheduleStartB;
+                this.dtpCaptureScheduleEndA.Value = Properties.Settings.Default.CaptureScheduleEndA;
+                this.dtpCaptureScheduleEndB.Value = Properties.Settings.Default.CaptureScheduleEndB;
+            }
+            catch { }
+
+            if (Properties.Settings.Default.CaptureScheduleWeekA != string.Empty)
+            {
+                // The week setting is a "|"-separated list of tags, and empty parts are dropped.
+                // Days are only ever ticked here. Boxes not named keep their designer state.
+                string[] Days = Properties.Settings.Default.CaptureScheduleWeekA.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
+                for (int I = 0; I < this.grpCaptureScheduleWeekA.Controls.Count; I++)
+                {
+                    if (this.grpCaptureScheduleWeekA.Controls[I].Tag != null)
+                    {
+                        for (int II = 0; II < Days.Length; II++)
+                        {
+                            if (this.grpCaptureScheduleWeekA.Controls[I].Tag.ToString() == Days[II])
+                            {
+                                // Every tagged control in the group is cast to CheckBox, so only
+                                // check boxes may carry a Tag.
+                                CheckBox chk = (CheckBox)this.grpCaptureScheduleWeekA.Controls[I];
+                                chk.Checked = true;
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+
+            if (Properties.Settings.Default.CaptureScheduleWeekB != string.Empty)
+            {
+                string[] Days = Properties.Settings.Default.CaptureScheduleWeekB.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
+                for (int I = 0; I < this.grpCaptureScheduleWeekB.Controls.Count; I++)
+                {
+                    if (this.grpCaptureScheduleWeekB.Controls[I].Tag != null)
+                    {
+                        for (int II = 0; II < Days.Length; II++)
+                        {
+                            if (this.grpCaptureScheduleWeekB.Controls[I].Tag.ToString() == Days[II])
+                            {
+                                CheckBox chk = (CheckBox)this.grpCaptureScheduleWeekB.Controls[I];
+                                chk.Checked = true;
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+
+            this.txtCaptureScheduleFilenameDate.Text = Properties.Settings.Default.CaptureScheduleFilenameDate;
+            this.txtCaptureScheduleFilenamePrefix.Text = Properties.Settings.Default.CaptureScheduleFilenamePrefix;
+
+            this.txtScheduleFolder.Text = Properties.Settings.Default.CaptureScheduleFolder;
+            if (this.txtScheduleFolder.Text == string.Empty)
+            {
+                // An empty folder setting falls back to Documents\<AppName>Schedule.
+                this.txtScheduleFolder.Text = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), ImageLoader.AppName + "Schedule");
+            }
+
+            this.chkCaptureScheduleStealthMode.Checked = Properties.Settings.Default.CaptureScheduleStealthMode;
+
+            #endregion
+
+            #region Show indicator
+
+            this.chkShowIndicator.Checked = Properties.Settings.Default.ShowIndicator;
+
+            #endregion
+
+            #region Startup
+
+            Microsoft.Win32.RegistryKey RKey = Microsoft.Win32.Registry.CurrentUser;
+            try
+            {
+                // Opened read-only. Any value under the app name in the current user's Run key
+                // counts as starting with Windows. The box is only ticked here, never cleared.
+                RKey = RKey.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", false);
+                if (RKey != null)
+                {
+                    if (RKey.GetValue(ImageLoader.AppName) != null) this.chkStartup.Checked = true;
+                    RKey.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                ImageLoader.ShowErrors("Error Startup:", ex.Message);
+            }
+
+            #endregion
+
+            #region Print text
+
+
+            // The list is cleared first so a reload does not duplicate entries. The nine entries
+            // form a 3x3 grid in row order, so index = row * 3 + column. For example, "Bottom
+            // middle" is 2 * 3 + 1 = 7.
+            this.cboPrintDateTimeLocation.Items.Clear();
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Top left"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Top middle"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Top right"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Middle left"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Middle middle"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Middle right"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Bottom left"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Bottom middle"));
+            this.cboPrintDateTimeLocation.Items.Add(LocalizedStrings.GetLocalizedString("Bottom right"));
+
+            // The saved location must be in 0..8 to match the nine entries above.
+            this.cboPrintDateTimeLocation.SelectedIndex = Properties.Settings.Default.PrintDateTimeLocation;
+
+            this.nudPrintDateTimeFontSize.Value = Properties.Settings.Default.PrintDateTimeFontSize;
+            this.nudX.Value = Properties.Settings.Default.PrintDateTimeXOffset;
+            this.nudY.Value = Properties.Settings.Default.PrintDateTimeYOffset;
+
+            this.cmdPrintDateTimeFontColor.BackColor = Properties.Settings.Default.PrintDateTimeFontColor;
+            this.txtPrintDateTimeFormat.Text = Properties.Settings.Default.PrintDateTimeFormat;
+
+            this.chkPrintDateTime.Checked = Properties.Settings.Default.PrintDateTime;
+            this.chkPrintDateTimeElapsedTime.Checked = Properties.Settings.Default.PrintDateTimeElapsedTime;
+            this.txtPrintDateTimeElapsedTimeFormat.Text = Properties.Settings.Default.PrintDateTimeElapsedTimeFormat;
+            this.chkPrintFrameNumber.Checked = Properties.Settings.Default.PrintFrameNumber;
+
+            #endregion
+        }
+
+        private System.Collections.Generic.List<string> ListSystemFiles()
+        {
+            // This is the parent of the System folder plus "media". For example,
+            // C:\Windows\System32 gives C:\Windows\media. Full paths of top-level .wav files are
+            // returned.
+            string folder = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.System)), "media");
+            string[] Files = System.IO.Directory.GetFiles(folder, "*.wav", System.IO.SearchOption.TopDirectoryOnly);
+            return new System.Collections.Generic.List<string>(Files);
+        }
+
+        private void OnMouseDownWaveColorClick(object sender, EventArgs e)
+        {
+            ColorDialog dlg = new ColorDialog();
+            dlg.FullOpen = true;
+            dlg.Color = this.cmdWaveColor.BackColor;
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                this.cmdWaveColor.BackColor = dlg.Color;
+                // This writes only to the in-memory settings. This method does not save them.
+                Properties.Settings.Default.MouseDownWaveColor = dlg.Color;
+            }
+        }
+
+        private void OnPlaceholderClick(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The tag values "Stop", "Start" and "Pause" on the main form decide whether a click
+        /// starts, resumes or pauses. Only the cursor is restored in finally, and tabMain stays
+        /// disabled after return.
+        /// </summary>
+        public void tsbRecord_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.tabMain.Enabled = false;
+                this.Cursor = Cursors.WaitCursor;
+
+                frmCountdown CountdownDlg;
+
+                if (chkCaptureScheduleA.Checked || chkCaptureScheduleB.Checked)
+                {
+                    #region Scheduled start
+
+                    // With a schedule on and capture idle, the click only arms the timers and
+                    // marks the tag "Start". There is no countdown, audio or list reset.
+                    if (frmMain.Instance.timScreenshotTag.ToString() == "Stop")
+                    {
+                        cmdRecord_ImageButton1_Click();
+                        this.timTimerRecord.Enabled = true;
+                        this.cmdRecord.Image = ImageResources.media_pause1;
+                        this.cmdStop.Enabled = true;
+                        frmMain.Instance.timScreenshotTag = "Start";
+                        return;
+                    }
+
+                    #endregion
+                }
+
+                #region Start recording
+
+                // Both "Stop" and "Start" tags take this path.
+                if (frmMain.Instance.timScreenshotTag.ToString() == "Stop" || frmMain.Instance.timScreenshotTag.ToString() == "Start")
+                {
+                    // Frame capture is off while the lists are cleared. It is turned back on only
+                    // after the countdown and audio are ready.
+                    frmMain.Instance.timScreenshot.Enabled = false;
+
+                    ImageLoader.FFMpegError = string.Empty;
+
+                    cmdRecord_ImageButton1_Click();
+
+                    frmMain.Instance.ActiveScreenshotImage = "";
+
+                    if (Properties.Settings.Default.CaptureComputerAudio)
+                    {
+                        SoundPlayerRecording.SoundLocation = System.IO.Path.Combine(Application.StartupPath, @"media\countdown.wav");
+                        SoundPlayerRecording.PlayLooping();
+                    }
+                    // This blocks the UI thread for one second.
+                    System.Threading.Thread.Sleep(1000);
+                    CountdownCount = 0;
+
+                    frmMain.Instance.RecordMouseClicks.Clear();
+
+                    if (!ImageLoader.IsRegistered)
+                    {
+                        bool MouseHooked = InterceptMouse.HookMouse();
+                    }
+
+                    WaveFormat WF = null;
+                    if (Properties.Settings.Default.CaptureComputerAudio)
+                    {
+                        try
+                        {
+                            // 48,000 Hz, 2 channels, 16-bit PCM. On failure this returns before
+                            // any list is cleared or the tag changes.
+                            WF = new WaveFormat(48000, 2);
+                        }
+                        catch
+                        {
+                            ImageLoader.ShowError("Error WaveFormat");
+                            return;
+                        }
+                    }
+
+                    // The image lists and time lists for the active, slider and undo sets are all
+                    // cleared together, so they stay the same length.
+                    frmMain.Instance.ActiveScreenshotImages.Clear();
+                    frmMain.Instance.SliderScreenshotImages.Clear();
+                    frmMain.Instance.UndoSliderScreenshotImages.Clear();
+                    frmMain.Instance.ActiveScreenshotTime.Clear();
+                    frmMain.Instance.SliderScreenshotTime.Clear();
+                    frmMain.Instance.UndoSliderScreenshotTime.Clear();
+
+                    frmMain.Instance.timScreenshotTag = "Start";
+                    this.cmdStop.Enabled = true;
+                    this.cmdRecord.Image = ImageResources.media_pause1;
+                    CountdownCount = 0;
+                    if (Properties.Settings.Default.ShowIndicator)
+                    {
+                        CountdownDlg = new frmCountdown(frmCountdown.CountDownMode.Countdown);
+                        CountdownDlg.TopMost = true;
+                        CountdownDlg.Show();
+                        while (CountdownDlg.Count != 0) Application.DoEvents();
+                    }
+
+                    #region Enable Microphone
+
+                    if (Properties.Settings.Default.CaptureComputerAudio)
+                    {
+                        // Cleared before Record so the wait below sees this session's ready signal
+                        // rather than a leftover true.
+                        this.MicrophoneHelper.RecordingReady = false;
+                        this.MicrophoneHelper.Record(Properties.Settings.Default.AudioSourceIndex, WF, true);
+                        while (!this.MicrophoneHelper.RecordingReady) Application.DoEvents();
+                    }
+
+                    #endregion
+
+                    // The start time and frame 1 are set after the countdown and audio start, so
+                    // elapsed time and frame numbers begin at the first captured frame.
+                    RecordingStartDateTime = DateTime.Now;
+                    RecordingFrameNumber = 1;
+                    frmMain.Instance.timScreenshot.Enabled = true;
+
+
+                    this.timTimerRecord.Enabled = true;
+                    frmMain.Instance.timFix.Enabled = true;
+
+                    // The main window's state is kept before it may be minimized.
+                    WindowState1 = frmMain.Instance.WindowState;
+                    if (!ImageLoader.IsRegistered)
+                    {
+                        try
+                        {
+                            frmMain.Instance.WindowState = FormWindowState.Minimized;
+                        }
+                        catch { }
+                    }
+
+                    this.WindowState = FormWindowState.Minimized;
+                    return;
+                }
+
+                #endregion
+
+                #region Resume
+
+                if (frmMain.Instance.timScreenshotTag.ToString() == "Pause")
+                {
+                    if (Properties.Settings.Default.ShowIndicator)
+                    {
+                        CountdownDlg = new frmCountdown(frmCountdown.CountDownMode.ResumeRecording);
+                        CountdownDlg.TopMost = true;
+                        CountdownDlg.Show();
+                        while (CountdownDlg.Count != 0) Application.DoEvents();
+                    }
+
+                    // Timers restart only after the resume countdown ends. Audio resumes after
+                    // frame capture.
+                    frmMain.Instance.timScreenshotTag = "Start";
+                    frmMain.Instance.timScreenshot.Enabled = true;
+                    this.cmdStop.Enabled = true;
+                    this.cmdRecord.Image = ImageResources.media_pause1;
+
+
+
+                    this.timTimerRecord.Enabled = true;
+                    frmMain.Instance.timFix.Enabled = true;
+
+                    if (Properties.Settings.Default.CaptureComputerAudio)
+                    {
+                        this.MicrophoneHelper.ResumeRecording();
+                    }
+                }
+
+                #endregion
+
+                #region Pause
+
+                else
+                {
+                    frmMain.Instance.timScreenshotTag = "Pause";
+                    // Frame capture, timers and audio stop before the pause indicator shows.
+                    frmMain.Instance.timScreenshot.Enabled = false;
+                    this.cmdRecord.Image = ImageResources.nav_plain_blue;
+
+                    this.timTimerRecord.Enabled = false;
+                    frmMain.Instance.timFix.Enabled = false;
+
+                    if (Properties.Settings.Default.CaptureComputerAudio)
+                    {
+                        this.MicrophoneHelper.PauseRecording();
+                    }
+
+                    if (Properties.Settings.Default.ShowIndicator)
+                    {
+                        CountdownDlg = new frmCountdown(frmCountdown.CountDownMode.PauseRecording);
+                        CountdownDlg.TopMost = true;
+                        CountdownDlg.Show();
+                        while (CountdownDlg.Count != 0) Application.DoEvents();
+                    }
+                }
+
+                #endregion
+            }
+            finally
+            {
+                this.Cursor = null;
+            }
+        }
+
+        private void ShowFirstSliderFrame()
+        {
+            int i = 1;
+            string s = i.ToString("000000");
+            // Needs at least one slider frame.
+            string imgsrc = frmMain.Instance.SliderScreenshotImages[0];
+            Image img1 = ImageLoader.GetImage(imgsrc);
+            // The clone lets the loaded image be disposed while picMain keeps its own copy.
+            Image img2 = (Image)img1.Clone();
+            img1.Dispose();
+            img1 = null;
+
+            frmMain.Instance.picMain.Image = img2;
+
+            frmMain.Instance.lblStartSelection.Text = frmMain.Instance.MsToTimeString(0);
+            frmMain.Instance.lblTotalTime.Text = frmMain.Instance.MsToTimeString(frmMain.Instance.LastRecordingTime);
+        }
+    }
+}
