@@ -26,16 +26,16 @@ namespace Licensing
                 string licenseText = "";
                 try
                 {
-                    using (var reader = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(287))))
+                    using (var reader = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LocalizedStrings.GetLocalizedString(StringTable.GetString(287))))
                     {
                         licenseText = reader.ReadToEnd();
                     }
                 }
                 catch (Exception)
                 {
-                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(335)) + StringTable.c938fff43f78bbaa483d2a2a703d09a5b(360));
+                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.GetString(335)) + StringTable.GetString(360));
                 }
-                string volumeRoot = LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(385));
+                string volumeRoot = LocalizedStrings.GetLocalizedString(StringTable.GetString(385));
                 uint serialNumber = 0, maximumComponentLength = 0;
                 StringBuilder volumeNameBuffer = new StringBuilder(256);
                 uint fileSystemFlags = 0;
@@ -46,14 +46,14 @@ namespace Licensing
                 }
                 catch
                 {
-                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(335)) + StringTable.c938fff43f78bbaa483d2a2a703d09a5b(420));
+                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.GetString(335)) + StringTable.GetString(420));
                 }
                 try
                 {
                     byte[] licenseBytes = Convert.FromBase64String(licenseText);
                     licenseText = Encoding.ASCII.GetString(licenseBytes);
-                    byte[] key = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(443)));
-                    byte[] vector = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(472)));
+                    byte[] key = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.GetString(443)));
+                    byte[] vector = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.GetString(472)));
                     byte[] inputBytes = licenseBytes;
                     byte[] outputBytes = new byte[0x0];
                     TripleDES tripleDes = TripleDES.Create();
@@ -67,9 +67,9 @@ namespace Licensing
                 }
                 catch (Exception)
                 {
-                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(335)) + StringTable.c938fff43f78bbaa483d2a2a703d09a5b(517));
+                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.GetString(335)) + StringTable.GetString(517));
                 }
-                string[] parts = licenseText.Split(new string[] { LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(540)) }, StringSplitOptions.None);
+                string[] parts = licenseText.Split(new string[] { LocalizedStrings.GetLocalizedString(StringTable.GetString(540)) }, StringSplitOptions.None);
                 string licenseKey = parts[0x0];
                 ScreenRecorder4dots.frmAbout.LicenseKey = licenseKey;
                 string activationCode = parts[0x1];
@@ -89,7 +89,7 @@ namespace Licensing
                     else
                     {
                         int licensedVersion = int.Parse(versionText);
-                        int currentVersion = int.Parse(ImageLoader.c3f1c2f6a16b5f503b59c32f602b157ff);
+                        int currentVersion = int.Parse(ImageLoader.FreeTrialDays);
                         if (currentVersion > licensedVersion)
                         {
                             resetDates = true;
@@ -103,15 +103,15 @@ namespace Licensing
                 if (resetDates)
                 {
                     DateTime now = DateTime.Now;
-                    startDate = now.Year.ToString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(955)) + now.Month.ToString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(960)) + now.Day.ToString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(960)) + now.Hour.ToString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(960)) + now.Minute.ToString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(960)) + now.Second.ToString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(960));
+                    startDate = now.Year.ToString(StringTable.GetString(955)) + now.Month.ToString(StringTable.GetString(960)) + now.Day.ToString(StringTable.GetString(960)) + now.Hour.ToString(StringTable.GetString(960)) + now.Minute.ToString(StringTable.GetString(960)) + now.Second.ToString(StringTable.GetString(960));
                     lastRunDate = startDate;
                 }
-                string plainSignature = LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(579)) + licenseKey + LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(579)) + volumeSerial + LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(579)) + LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(604)) + LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(579));
+                string plainSignature = LocalizedStrings.GetLocalizedString(StringTable.GetString(579)) + licenseKey + LocalizedStrings.GetLocalizedString(StringTable.GetString(579)) + volumeSerial + LocalizedStrings.GetLocalizedString(StringTable.GetString(579)) + LocalizedStrings.GetLocalizedString(StringTable.GetString(604)) + LocalizedStrings.GetLocalizedString(StringTable.GetString(579));
                 string signature = "";
                 try
                 {
-                    byte[] key = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(635)));
-                    byte[] vector = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(672)));
+                    byte[] key = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.GetString(635)));
+                    byte[] vector = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.GetString(672)));
                     byte[] inputBytes = Encoding.ASCII.GetBytes(plainSignature);
                     byte[] outputBytes = new byte[0x0];
                     TripleDES tripleDes = TripleDES.Create();
@@ -125,7 +125,7 @@ namespace Licensing
                 }
                 catch (Exception)
                 {
-                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(43572)));
+                    throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.GetString(43572)));
                 }
                 int scaleOffset = -230, scaleAdjust = 42;
                 string[] similarityScale = new string[-(scaleOffset + scaleAdjust) / 2 + 6];
@@ -139,8 +139,8 @@ namespace Licensing
                     try
                     {
                         byte[] codeBytes = Convert.FromBase64String(activationCode);
-                        byte[] key = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(744)));
-                        byte[] vector = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(783)));
+                        byte[] key = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.GetString(744)));
+                        byte[] vector = Encoding.ASCII.GetBytes(LocalizedStrings.GetLocalizedString(StringTable.GetString(783)));
                         TripleDES tripleDes = TripleDES.Create();
                         tripleDes.IV = vector;
                         tripleDes.Key = key;
@@ -152,7 +152,7 @@ namespace Licensing
                     }
                     catch (Exception)
                     {
-                        activationCode = StringTable.c938fff43f78bbaa483d2a2a703d09a5b(43621);
+                        activationCode = StringTable.GetString(43621);
                         break;
                     }
                     decryptPasses--;
@@ -160,7 +160,7 @@ namespace Licensing
                 while (decryptPasses > 0);
                 ScreenRecorder4dots.Levenshtein levenshtein =
                 new ScreenRecorder4dots.Levenshtein();
-                int similarity = 100 - levenshtein.iLD(signature + LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(816)), activationCode);
+                int similarity = 100 - levenshtein.iLD(signature + LocalizedStrings.GetLocalizedString(StringTable.GetString(816)), activationCode);
                 if (similarity - 1 < similarityScale.GetUpperBound(0) || similarity - 1 > similarityScale.GetUpperBound(0))
                 {
                     DateTime startTime = System.DateTime.Now;
@@ -171,7 +171,7 @@ namespace Licensing
                     catch
                     {
                         Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser;
-                        registryKey = registryKey.OpenSubKey(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(34289)));
+                        registryKey = registryKey.OpenSubKey(LocalizedStrings.GetLocalizedString(StringTable.GetString(34289)));
                         if (registryKey != null)
                         {
                             Environment.Exit(0x0);
@@ -185,7 +185,7 @@ namespace Licensing
                     catch
                     {
                         Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser;
-                        registryKey = registryKey.OpenSubKey(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(34289)));
+                        registryKey = registryKey.OpenSubKey(LocalizedStrings.GetLocalizedString(StringTable.GetString(34289)));
                         if (registryKey != null)
                         {
                             Environment.Exit(0x0);
@@ -203,7 +203,7 @@ namespace Licensing
                         ScreenRecorder4dots.SettingsHelper.RenMove = true;
                         Environment.Exit(0x0);
                     }
-                    DateTime trialEnd = startTime.AddDays(int.Parse(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(34310))));
+                    DateTime trialEnd = startTime.AddDays(int.Parse(LocalizedStrings.GetLocalizedString(StringTable.GetString(34310))));
                     if (trialEnd.CompareTo(System.DateTime.Now) < 0)
                     {
                         ScreenRecorder4dots.SettingsHelper.RenMove = true;
@@ -213,7 +213,7 @@ namespace Licensing
             }
             catch
             {
-                throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.c938fff43f78bbaa483d2a2a703d09a5b(335)) + StringTable.c938fff43f78bbaa483d2a2a703d09a5b(876));
+                throw new Exception(LocalizedStrings.GetLocalizedString(StringTable.GetString(335)) + StringTable.GetString(876));
             }
         }
         private static DateTime ParseDate(string dateText)

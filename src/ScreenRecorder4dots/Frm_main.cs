@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using ScreenRecorder4dots.Properties;
-using ScreenRecorder4dots.Controles;
 using NAudio.Wave;
-using ScreenRecorder4dots.Mimevex;
-using ScreenRecorder4dots.Class.Software;
-using HtmlGenerator;
 using System.Security.Cryptography;
 using System.Web;
 

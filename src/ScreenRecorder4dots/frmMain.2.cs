@@ -314,7 +314,7 @@ namespace ScreenRecorder4dots
         public void UpdateSelectedFrame()
         {
             string f = Instance.SliderScreenshotImages[SelectedFrame];
-            System.Drawing.Image t = ImageLoader.Base64StringToImage(f);
+            System.Drawing.Image t = ImageLoader.ImageFromFile(f);
             // picMain keeps the clone, and the decoded image is disposed.
             System.Drawing.Image t2 = (System.Drawing.Image)t.Clone();
 
@@ -350,7 +350,7 @@ namespace ScreenRecorder4dots
             selectedTimeMs = milisec;
 
             string f = Instance.SliderScreenshotImages[SelectedFrame];
-            System.Drawing.Image t = ImageLoader.Base64StringToImage(f);
+            System.Drawing.Image t = ImageLoader.ImageFromFile(f);
             System.Drawing.Image t2 = (System.Drawing.Image)t.Clone();
 
             t.Dispose();

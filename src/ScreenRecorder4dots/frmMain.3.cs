@@ -5,17 +5,10 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SilverPlayer;
-using ScreenRecorderPlayer;
-using AudioPlayer;
 using NAudio.Wave;
 using System.Security.Permissions;
 using System.Web;
-using ScreenRecorder4dots.Forms;
-using ScreenRecorder4dots.Service;
 using ScreenRecorder4dots.Properties;
-using ScreenRecorder4dots.Classes;
-using ScreenRecorder4dots.Protocol;
-using ScreenRecorder4dots.ExampleStandAloneUsage;
 
 #endregion
 

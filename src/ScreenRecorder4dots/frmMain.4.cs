@@ -201,7 +201,7 @@ namespace ScreenRecorder4dots
                         Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
 
                         // A border style that is switched off passes a width of 0.
-                        Bitmap bmp = BorderRenderer.ShowBorders((Bitmap)picMain.Image.Clone(),
+                        Bitmap bmp = BorderRenderer.ShowBorders((Bitmap)Original.Clone(),
                             frmBorder.Instance.Style1,
                             frmBorder.Instance.Style2,
                             frmBorder.Instance.Style3,
@@ -258,7 +258,7 @@ namespace ScreenRecorder4dots
                     {
                         string FileName = SliderScreenshotImages[i];
                         Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
-                        Bitmap bmp = CanvasResizer.ChangeCanvas((Bitmap)Instance.picMain.Image,
+                        Bitmap bmp = CanvasResizer.ChangeCanvas(Original,
                             frmCanvas.Instance.width,
                             frmCanvas.Instance.height,
                             frmCanvas.Instance.BackgroundColor,

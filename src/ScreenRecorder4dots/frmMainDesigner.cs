@@ -575,35 +575,35 @@ namespace ScreenRecorder4dots {
             // 
             this.swapColors3840x2160ToolStripMenuItem.Name = "c82c722c1e3c90836e9065a13cb519bfe";
             resources.ApplyResources(this.swapColors3840x2160ToolStripMenuItem, "c82c722c1e3c90836e9065a13cb519bfe");
-            this.swapColors3840x2160ToolStripMenuItem.Tag = "3840,2160";
+            this.swapColors3840x2160ToolStripMenuItem.Tag = "0";
             this.swapColors3840x2160ToolStripMenuItem.Click += new System.EventHandler(this.ApplySwapColorsToAllFrames);
             // 
             // swapColors2160x3840ToolStripMenuItem
             // 
             this.swapColors2160x3840ToolStripMenuItem.Name = "ceeadc9981260d445864ead7311ac7f30";
             resources.ApplyResources(this.swapColors2160x3840ToolStripMenuItem, "ceeadc9981260d445864ead7311ac7f30");
-            this.swapColors2160x3840ToolStripMenuItem.Tag = "2160,3840";
+            this.swapColors2160x3840ToolStripMenuItem.Tag = "1";
             this.swapColors2160x3840ToolStripMenuItem.Click += new System.EventHandler(this.ApplySwapColorsToAllFrames);
             // 
             // swapColors1280x720ToolStripMenuItem
             // 
             this.swapColors1280x720ToolStripMenuItem.Name = "c29de3175f81c72b0397d638e98bd4ee9";
             resources.ApplyResources(this.swapColors1280x720ToolStripMenuItem, "c29de3175f81c72b0397d638e98bd4ee9");
-            this.swapColors1280x720ToolStripMenuItem.Tag = "1280,720";
+            this.swapColors1280x720ToolStripMenuItem.Tag = "2";
             this.swapColors1280x720ToolStripMenuItem.Click += new System.EventHandler(this.ApplySwapColorsToAllFrames);
             // 
             // swapColors1920x1080ToolStripMenuItem
             // 
             this.swapColors1920x1080ToolStripMenuItem.Name = "cbe8ee7029624a94c3eb33ef20d3353a9";
             resources.ApplyResources(this.swapColors1920x1080ToolStripMenuItem, "cbe8ee7029624a94c3eb33ef20d3353a9");
-            this.swapColors1920x1080ToolStripMenuItem.Tag = "1920,1080";
+            this.swapColors1920x1080ToolStripMenuItem.Tag = "3";
             this.swapColors1920x1080ToolStripMenuItem.Click += new System.EventHandler(this.ApplySwapColorsToAllFrames);
             // 
             // swapColors1080x1920ToolStripMenuItem
             // 
             this.swapColors1080x1920ToolStripMenuItem.Name = "c8a9a8f9ac7d9b84ae33390eb14c344c3";
             resources.ApplyResources(this.swapColors1080x1920ToolStripMenuItem, "c8a9a8f9ac7d9b84ae33390eb14c344c3");
-            this.swapColors1080x1920ToolStripMenuItem.Tag = "1080,1920";
+            this.swapColors1080x1920ToolStripMenuItem.Tag = "4";
             this.swapColors1080x1920ToolStripMenuItem.Click += new System.EventHandler(this.ApplySwapColorsToAllFrames);
             // 
             // grayscaleToolStripMenuItem
@@ -619,21 +619,21 @@ namespace ScreenRecorder4dots {
             // 
             this.grayscale3840x2160ToolStripMenuItem.Name = "c056db104b383a55b1005a0fa9fdb0d4c";
             resources.ApplyResources(this.grayscale3840x2160ToolStripMenuItem, "c056db104b383a55b1005a0fa9fdb0d4c");
-            this.grayscale3840x2160ToolStripMenuItem.Tag = "3840,2160";
+            this.grayscale3840x2160ToolStripMenuItem.Tag = "0";
             this.grayscale3840x2160ToolStripMenuItem.Click += new System.EventHandler(this.ApplyGrayscaleToAllFrames);
             // 
             // grayscale2160x3840ToolStripMenuItem
             // 
             this.grayscale2160x3840ToolStripMenuItem.Name = "c2176c7d475cdafd4ecc00bb513c73bf8";
             resources.ApplyResources(this.grayscale2160x3840ToolStripMenuItem, "c2176c7d475cdafd4ecc00bb513c73bf8");
-            this.grayscale2160x3840ToolStripMenuItem.Tag = "2160,3840";
+            this.grayscale2160x3840ToolStripMenuItem.Tag = "1";
             this.grayscale2160x3840ToolStripMenuItem.Click += new System.EventHandler(this.ApplyGrayscaleToAllFrames);
             // 
             // grayscale1280x720ToolStripMenuItem
             // 
             this.grayscale1280x720ToolStripMenuItem.Name = "c655777fc25786db9e8285fb767da1e44";
             resources.ApplyResources(this.grayscale1280x720ToolStripMenuItem, "c655777fc25786db9e8285fb767da1e44");
-            this.grayscale1280x720ToolStripMenuItem.Tag = "1280,720";
+            this.grayscale1280x720ToolStripMenuItem.Tag = "2";
             this.grayscale1280x720ToolStripMenuItem.Click += new System.EventHandler(this.ApplyGrayscaleToAllFrames);
             // 
             // watermarkAllToolStripMenuItem

@@ -516,7 +516,7 @@ namespace ScreenRecorder4dots
             string s = i.ToString("000000");
             // Needs at least one slider frame.
             string imgsrc = frmMain.Instance.SliderScreenshotImages[0];
-            Image img1 = ImageLoader.GetImage(imgsrc);
+            Image img1 = ImageLoader.ImageFromFile(imgsrc);
             // The clone lets the loaded image be disposed while picMain keeps its own copy.
             Image img2 = (Image)img1.Clone();
             img1.Dispose();
