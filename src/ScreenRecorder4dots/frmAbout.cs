@@ -302,16 +302,16 @@ namespace ScreenRecorder4dots
 
         private void lbw2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("https://www.product-site.example");
+            Process.Start("explorer.exe", "https://www.product-site.example");
         }
 
         private void linkVista_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.partner-site.example/#vista");
+            Process.Start("explorer.exe", "http://www.partner-site.example/#vista");
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            Process.Start(ImageLoader.App_Buy_Web_Site);
+            Process.Start("explorer.exe", ImageLoader.App_Buy_Web_Site);
         }
         private void btnGetAdeia_Click(object sender, EventArgs e)
         {

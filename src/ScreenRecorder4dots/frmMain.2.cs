@@ -20,7 +20,7 @@ namespace ScreenRecorder4dots
     public partial class frmMain : CustomForm2
     {
         #region Create Click sound audio file
-        private string BuildMouseClickAudio()
+        internal string BuildMouseClickAudio()
         {
             // The click track is a new WAV with a unique name in the video folder; the caller gets
             // its path, or null if the wave format cannot be created.
@@ -154,7 +154,21 @@ namespace ScreenRecorder4dots
 
         private void OnExportDoWork(object sender, DoWorkEventArgs e)
         {
-            RecordingController.LoadRecording(e.Argument.ToString());
+            RecordingController.BuildVideoFile(e.Argument.ToString());
+        }
+
+        internal void ShowOptions(object sender, EventArgs e)
+        {
+            // The format chosen here is what the export's frmOutputFormat(true) gives back.
+            frmOutputFormat frm = new frmOutputFormat(false);
+            frm.ShowDialog(this);
+            frm.Dispose();
+        }
+
+        internal void ExploreLastVideo()
+        {
+            // Opens the output's folder with the file selected.
+            System.Diagnostics.Process.Start("explorer.exe", "/select,\"" + outputFilePath + "\"");
         }
 
         private void OnCaptureButtonClick(object sender, EventArgs e)
@@ -178,9 +192,9 @@ namespace ScreenRecorder4dots
                 SliderScreenshotImages.Add(ActiveScreenshotImage);
                 UndoSliderScreenshotImages.Add(ActiveScreenshotImage);
 
-                ActiveScreenshotTime.Add((int)(TickCount * timFix.Interval));
-                SliderScreenshotTime.Add((int)(TickCount * timFix.Interval));
-                UndoSliderScreenshotTime.Add((int)(TickCount * timFix.Interval));
+                ActiveScreenshotTime.Add(TickCount);
+                SliderScreenshotTime.Add(TickCount);
+                UndoSliderScreenshotTime.Add(TickCount);
             }
 
             TickCount += (int)timFix.Interval;
@@ -508,6 +522,47 @@ namespace ScreenRecorder4dots
                 }
             }
         }
+        #endregion
+
+        #region Help and purchase
+
+        private void OnAboutClick(object sender, EventArgs e)
+        {
+            frmAbout frm = new frmAbout();
+            frm.ShowDialog();
+        }
+
+        private void OnBuyClick(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("explorer.exe", ImageLoader.App_Buy_Web_Site);
+        }
+
+        private void OnHelpBuyClick(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("explorer.exe", ImageLoader.App_Buy_Web_Site);
+        }
+
+        private void OnRegisterClick(object sender, EventArgs e)
+        {
+            frmAdeia frm = new frmAdeia();
+            frm.ShowDialog();
+        }
+
+        private void OnWebsiteClick(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("explorer.exe", ImageLoader.App_Web_Site);
+        }
+
+        private void OnHelpContentsClick(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("explorer.exe", "https://www.product-site.example/help");
+        }
+
+        private void OnTwitterClick(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("explorer.exe", "https://www.social-site.example/product-site");
+        }
+
         #endregion
     }
 }

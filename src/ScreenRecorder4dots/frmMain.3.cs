@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SilverPlayer;
+using Licensing;
 using NAudio.Wave;
 using System.Security.Permissions;
 using System.Web;
@@ -46,7 +47,7 @@ namespace ScreenRecorder4dots {
                 for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++) {
                     string fileName = SliderScreenshotImages[i];
 
-                    Bitmap image = (Bitmap)Bitmap.FromFile(fileName);
+                    Bitmap image = (Bitmap)ImageLoader.ImageFromFile(fileName);
 
                     // The BitmapFilter calls change the loaded bitmap in place and return a bool
                     // that nothing here checks. Their branches leave image pointing at the same

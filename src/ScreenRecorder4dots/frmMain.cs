@@ -145,6 +145,9 @@ namespace ScreenRecorder4dots
                         MousePos.X = Control.MousePosition.X;
                         MousePos.Y = Control.MousePosition.Y;
                     }
+                    // The pointer is in screen coordinates; an area or window frame starts at
+                    // (Xpos, Ypos).
+                    MousePos.Offset(-Xpos, -Ypos);
                     int LastMouseX = MousePos.X;
                     int LastMouseY = MousePos.Y;
 
@@ -282,7 +285,7 @@ namespace ScreenRecorder4dots
                         {
                             // The cursor is drawn before the zoom so the magnified copy shows it.
                             // Setting Drawn stops it being drawn a second time over the zoom box.
-                            g.DrawImage(cursorImage, MousePos);
+                            if (cursorImage != null) g.DrawImage(cursorImage, MousePos);
                             Drawn = true;
 
                             double w = Properties.Settings.Default.ZoomMouseDownWidth;
@@ -332,7 +335,7 @@ namespace ScreenRecorder4dots
                         if (Properties.Settings.Default.ZoomMouseDown && zoomOutFrame <= Properties.Settings.Default.ZoomMouseDownFrames)
                         {
                             Drawn = true;
-                            g.DrawImage(cursorImage, MousePos);
+                            if (cursorImage != null) g.DrawImage(cursorImage, MousePos);
 
                             double w = Properties.Settings.Default.ZoomMouseDownWidth;
                             double h = Properties.Settings.Default.ZoomMouseDownHeight;
@@ -584,7 +587,7 @@ namespace ScreenRecorder4dots
         private void ShowRecordWindow(object sender, EventArgs e)
         {
             // timScreenshotTag is set to this value when the record window is shown.
-            timScreenshotTag = "CHANGE_THIS_ONSCREENSHOT_TIMER_TO_ENABLE";
+            timScreenshotTag = "Stop";
             this.ShowInTaskbar = false;
             // Clicks from the previous recording are dropped before the new one starts.
             RecordMouseClicks.Clear();

@@ -4,6 +4,7 @@ namespace ScreenRecorder4dots {
         /// Layout and captions come from the form's resources under each ApplyResources key.
         /// </summary>
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.CropPanel = new System.Windows.Forms.Panel();
             this.VerticalTextButton = new System.Windows.Forms.Button();
@@ -55,6 +56,106 @@ namespace ScreenRecorder4dots {
             this.placeholderAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.placeholderBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rootMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterBlur = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSmooth = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlur3x3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlur5x5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsGaussianBlur3x3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsGaussianBlur5x5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSoftenFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMotionBlurFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMotionBlurLeftToRightFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMotionBlurRightToLeftFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur5x5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur5x5At45Degrees = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur5x5At135Degrees = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur7x7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur7x7At45Degrees = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur9x9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur9x9At45Degrees = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMotionBlur9x9At135Degrees = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMean3x3Average3x3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMean5x5Average5x5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMean7x7Average7x7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsBlurMean9x9Average9x9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterSharpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMeanRemoval = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSharpenFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSharpen3x3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSharpen3x3Factor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSharpen5x5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsIntenseSharpenFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterMedian = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMedianFilter3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMedianFilter5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMedianFilter7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMedianFilter9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMedianFilter11 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMedianFilter13 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterEmboss = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEmbossFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEmboss45DegreeFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEmbossTopLeftBottomRightFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsIntenseEmbossFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterEdgeDetect = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeDetectQuick = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeDetectHorizontal = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeDetectVertical = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeDetectHomogenity = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeDetectDifference = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeEnhance = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeDetection45DegreeFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterEdgeOperators = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsLaplacianOfGaussianOperator = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterCompassEdgeDetection = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterDistort = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsRandomJitter = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSwirl = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSwirlInvert = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSphere = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSphereInvert = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsTimeWarp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsTimeWarpInvert = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsMoire = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsWater = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsWaterInvert = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsPixelate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsPixelateInvert = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFilterColorSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsColorSpaceSepia = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsColorSpaceNegative = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsColorSpaceGrayscale = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuViewImageActionsSolarize = new System.Windows.Forms.ToolStripMenuItem();
             this.transformToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.flipHorizontalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.flipVerticalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -94,6 +195,11 @@ namespace ScreenRecorder4dots {
             this.twitterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.websiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timScreenshot = new System.Windows.Forms.Timer(this.components);
+            this.timFix = new System.Windows.Forms.Timer(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.bwDelete = new System.ComponentModel.BackgroundWorker();
+            this.bwProgress = new System.ComponentModel.BackgroundWorker();
             this.CropPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picMain)).BeginInit();
             this.toolStripMain.SuspendLayout();
@@ -480,8 +586,709 @@ namespace ScreenRecorder4dots {
             // 
             // rootMenuItem
             // 
+            this.rootMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuFilterBlur,
+            this.mnuFilterSharpen,
+            this.mnuFilterMedian,
+            this.mnuFilterEmboss,
+            this.mnuFilterEdgeDetect,
+            this.mnuFilterEdgeOperators,
+            this.mnuFilterCompassEdgeDetection,
+            this.mnuFilterDistort,
+            this.mnuFilterColorSpace});
             this.rootMenuItem.Name = "c44f38a99a51befd9a8bd7bc87e3f3a35";
             resources.ApplyResources(this.rootMenuItem, "c44f38a99a51befd9a8bd7bc87e3f3a35");
+            // 
+            // mnuFilterBlur
+            // 
+            this.mnuFilterBlur.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsSmooth,
+            this.mnuViewImageActionsBlur3x3,
+            this.mnuViewImageActionsBlur5x5,
+            this.mnuViewImageActionsGaussianBlur3x3,
+            this.mnuViewImageActionsGaussianBlur5x5,
+            this.mnuViewImageActionsSoftenFilter,
+            this.mnuViewImageActionsMotionBlurFilter,
+            this.mnuViewImageActionsMotionBlurLeftToRightFilter,
+            this.mnuViewImageActionsMotionBlurRightToLeftFilter,
+            this.mnuViewImageActionsBlurMotionBlur5x5,
+            this.mnuViewImageActionsBlurMotionBlur5x5At45Degrees,
+            this.mnuViewImageActionsBlurMotionBlur5x5At135Degrees,
+            this.mnuViewImageActionsBlurMotionBlur7x7,
+            this.mnuViewImageActionsBlurMotionBlur7x7At45Degrees,
+            this.mnuViewImageActionsBlurMotionBlur9x9,
+            this.mnuViewImageActionsBlurMotionBlur9x9At45Degrees,
+            this.mnuViewImageActionsBlurMotionBlur9x9At135Degrees,
+            this.mnuViewImageActionsBlurMean3x3Average3x3,
+            this.mnuViewImageActionsBlurMean5x5Average5x5,
+            this.mnuViewImageActionsBlurMean7x7Average7x7,
+            this.mnuViewImageActionsBlurMean9x9Average9x9});
+            this.mnuFilterBlur.Name = "mnuFilterBlur";
+            this.mnuFilterBlur.Text = "Blur";
+            // 
+            // mnuViewImageActionsSmooth
+            // 
+            this.mnuViewImageActionsSmooth.Name = "mnuViewImageActionsSmooth";
+            this.mnuViewImageActionsSmooth.Text = "Smooth";
+            this.mnuViewImageActionsSmooth.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlur3x3
+            // 
+            this.mnuViewImageActionsBlur3x3.Name = "mnuViewImageActionsBlur3x3";
+            this.mnuViewImageActionsBlur3x3.Text = "Blur 3x3";
+            this.mnuViewImageActionsBlur3x3.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlur5x5
+            // 
+            this.mnuViewImageActionsBlur5x5.Name = "mnuViewImageActionsBlur5x5";
+            this.mnuViewImageActionsBlur5x5.Text = "Blur 5x5";
+            this.mnuViewImageActionsBlur5x5.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsGaussianBlur3x3
+            // 
+            this.mnuViewImageActionsGaussianBlur3x3.Name = "mnuViewImageActionsGaussianBlur3x3";
+            this.mnuViewImageActionsGaussianBlur3x3.Text = "Gaussian Blur 3x3";
+            this.mnuViewImageActionsGaussianBlur3x3.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsGaussianBlur5x5
+            // 
+            this.mnuViewImageActionsGaussianBlur5x5.Name = "mnuViewImageActionsGaussianBlur5x5";
+            this.mnuViewImageActionsGaussianBlur5x5.Text = "Gaussian Blur 5x5";
+            this.mnuViewImageActionsGaussianBlur5x5.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSoftenFilter
+            // 
+            this.mnuViewImageActionsSoftenFilter.Name = "mnuViewImageActionsSoftenFilter";
+            this.mnuViewImageActionsSoftenFilter.Text = "Soften Filter";
+            this.mnuViewImageActionsSoftenFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMotionBlurFilter
+            // 
+            this.mnuViewImageActionsMotionBlurFilter.Name = "mnuViewImageActionsMotionBlurFilter";
+            this.mnuViewImageActionsMotionBlurFilter.Text = "Motion Blur Filter";
+            this.mnuViewImageActionsMotionBlurFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMotionBlurLeftToRightFilter
+            // 
+            this.mnuViewImageActionsMotionBlurLeftToRightFilter.Name = "mnuViewImageActionsMotionBlurLeftToRightFilter";
+            this.mnuViewImageActionsMotionBlurLeftToRightFilter.Text = "Motion Blur Left To Right Filter";
+            this.mnuViewImageActionsMotionBlurLeftToRightFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMotionBlurRightToLeftFilter
+            // 
+            this.mnuViewImageActionsMotionBlurRightToLeftFilter.Name = "mnuViewImageActionsMotionBlurRightToLeftFilter";
+            this.mnuViewImageActionsMotionBlurRightToLeftFilter.Text = "Motion Blur Right To Left Filter";
+            this.mnuViewImageActionsMotionBlurRightToLeftFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur5x5
+            // 
+            this.mnuViewImageActionsBlurMotionBlur5x5.Name = "mnuViewImageActionsBlurMotionBlur5x5";
+            this.mnuViewImageActionsBlurMotionBlur5x5.Text = "Blur Motion Blur 5x5";
+            this.mnuViewImageActionsBlurMotionBlur5x5.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur5x5At45Degrees
+            // 
+            this.mnuViewImageActionsBlurMotionBlur5x5At45Degrees.Name = "mnuViewImageActionsBlurMotionBlur5x5At45Degrees";
+            this.mnuViewImageActionsBlurMotionBlur5x5At45Degrees.Text = "Blur Motion Blur 5x5 At 45 Degrees";
+            this.mnuViewImageActionsBlurMotionBlur5x5At45Degrees.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur5x5At135Degrees
+            // 
+            this.mnuViewImageActionsBlurMotionBlur5x5At135Degrees.Name = "mnuViewImageActionsBlurMotionBlur5x5At135Degrees";
+            this.mnuViewImageActionsBlurMotionBlur5x5At135Degrees.Text = "Blur Motion Blur 5x5 At 135 Degrees";
+            this.mnuViewImageActionsBlurMotionBlur5x5At135Degrees.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur7x7
+            // 
+            this.mnuViewImageActionsBlurMotionBlur7x7.Name = "mnuViewImageActionsBlurMotionBlur7x7";
+            this.mnuViewImageActionsBlurMotionBlur7x7.Text = "Blur Motion Blur 7x7";
+            this.mnuViewImageActionsBlurMotionBlur7x7.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur7x7At45Degrees
+            // 
+            this.mnuViewImageActionsBlurMotionBlur7x7At45Degrees.Name = "mnuViewImageActionsBlurMotionBlur7x7At45Degrees";
+            this.mnuViewImageActionsBlurMotionBlur7x7At45Degrees.Text = "Blur Motion Blur 7x7 At 45 Degrees";
+            this.mnuViewImageActionsBlurMotionBlur7x7At45Degrees.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur9x9
+            // 
+            this.mnuViewImageActionsBlurMotionBlur9x9.Name = "mnuViewImageActionsBlurMotionBlur9x9";
+            this.mnuViewImageActionsBlurMotionBlur9x9.Text = "Blur Motion Blur 9x9";
+            this.mnuViewImageActionsBlurMotionBlur9x9.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur9x9At45Degrees
+            // 
+            this.mnuViewImageActionsBlurMotionBlur9x9At45Degrees.Name = "mnuViewImageActionsBlurMotionBlur9x9At45Degrees";
+            this.mnuViewImageActionsBlurMotionBlur9x9At45Degrees.Text = "Blur Motion Blur 9x9 At 45 Degrees";
+            this.mnuViewImageActionsBlurMotionBlur9x9At45Degrees.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMotionBlur9x9At135Degrees
+            // 
+            this.mnuViewImageActionsBlurMotionBlur9x9At135Degrees.Name = "mnuViewImageActionsBlurMotionBlur9x9At135Degrees";
+            this.mnuViewImageActionsBlurMotionBlur9x9At135Degrees.Text = "Blur Motion Blur 9x9 At 135 Degrees";
+            this.mnuViewImageActionsBlurMotionBlur9x9At135Degrees.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMean3x3Average3x3
+            // 
+            this.mnuViewImageActionsBlurMean3x3Average3x3.Name = "mnuViewImageActionsBlurMean3x3/Average3x3";
+            this.mnuViewImageActionsBlurMean3x3Average3x3.Text = "Blur Mean 3x3/Average 3x3";
+            this.mnuViewImageActionsBlurMean3x3Average3x3.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMean5x5Average5x5
+            // 
+            this.mnuViewImageActionsBlurMean5x5Average5x5.Name = "mnuViewImageActionsBlurMean5x5/Average5x5";
+            this.mnuViewImageActionsBlurMean5x5Average5x5.Text = "Blur Mean 5x5/Average 5x5";
+            this.mnuViewImageActionsBlurMean5x5Average5x5.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMean7x7Average7x7
+            // 
+            this.mnuViewImageActionsBlurMean7x7Average7x7.Name = "mnuViewImageActionsBlurMean7x7/Average7x7";
+            this.mnuViewImageActionsBlurMean7x7Average7x7.Text = "Blur Mean 7x7/Average 7x7";
+            this.mnuViewImageActionsBlurMean7x7Average7x7.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsBlurMean9x9Average9x9
+            // 
+            this.mnuViewImageActionsBlurMean9x9Average9x9.Name = "mnuViewImageActionsBlurMean9x9/Average9x9";
+            this.mnuViewImageActionsBlurMean9x9Average9x9.Text = "Blur Mean 9x9/Average 9x9";
+            this.mnuViewImageActionsBlurMean9x9Average9x9.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterSharpen
+            // 
+            this.mnuFilterSharpen.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsMeanRemoval,
+            this.mnuViewImageActionsSharpenFilter,
+            this.mnuViewImageActionsSharpen3x3,
+            this.mnuViewImageActionsSharpen3x3Factor,
+            this.mnuViewImageActionsSharpen5x5,
+            this.mnuViewImageActionsIntenseSharpenFilter});
+            this.mnuFilterSharpen.Name = "mnuFilterSharpen";
+            this.mnuFilterSharpen.Text = "Sharpen";
+            // 
+            // mnuViewImageActionsMeanRemoval
+            // 
+            this.mnuViewImageActionsMeanRemoval.Name = "mnuViewImageActionsMeanRemoval";
+            this.mnuViewImageActionsMeanRemoval.Text = "Mean Removal";
+            this.mnuViewImageActionsMeanRemoval.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSharpenFilter
+            // 
+            this.mnuViewImageActionsSharpenFilter.Name = "mnuViewImageActionsSharpenFilter";
+            this.mnuViewImageActionsSharpenFilter.Text = "Sharpen Filter";
+            this.mnuViewImageActionsSharpenFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSharpen3x3
+            // 
+            this.mnuViewImageActionsSharpen3x3.Name = "mnuViewImageActionsSharpen3x3";
+            this.mnuViewImageActionsSharpen3x3.Text = "Sharpen 3x3";
+            this.mnuViewImageActionsSharpen3x3.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSharpen3x3Factor
+            // 
+            this.mnuViewImageActionsSharpen3x3Factor.Name = "mnuViewImageActionsSharpen3x3Factor";
+            this.mnuViewImageActionsSharpen3x3Factor.Text = "Sharpen 3x3 Factor";
+            this.mnuViewImageActionsSharpen3x3Factor.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSharpen5x5
+            // 
+            this.mnuViewImageActionsSharpen5x5.Name = "mnuViewImageActionsSharpen5x5";
+            this.mnuViewImageActionsSharpen5x5.Text = "Sharpen 5x5";
+            this.mnuViewImageActionsSharpen5x5.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsIntenseSharpenFilter
+            // 
+            this.mnuViewImageActionsIntenseSharpenFilter.Name = "mnuViewImageActionsIntenseSharpenFilter";
+            this.mnuViewImageActionsIntenseSharpenFilter.Text = "Intense Sharpen Filter";
+            this.mnuViewImageActionsIntenseSharpenFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterMedian
+            // 
+            this.mnuFilterMedian.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsMedianFilter3,
+            this.mnuViewImageActionsMedianFilter5,
+            this.mnuViewImageActionsMedianFilter7,
+            this.mnuViewImageActionsMedianFilter9,
+            this.mnuViewImageActionsMedianFilter11,
+            this.mnuViewImageActionsMedianFilter13});
+            this.mnuFilterMedian.Name = "mnuFilterMedian";
+            this.mnuFilterMedian.Text = "Median";
+            // 
+            // mnuViewImageActionsMedianFilter3
+            // 
+            this.mnuViewImageActionsMedianFilter3.Name = "mnuViewImageActionsMedianFilter3";
+            this.mnuViewImageActionsMedianFilter3.Text = "Median Filter 3";
+            this.mnuViewImageActionsMedianFilter3.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMedianFilter5
+            // 
+            this.mnuViewImageActionsMedianFilter5.Name = "mnuViewImageActionsMedianFilter5";
+            this.mnuViewImageActionsMedianFilter5.Text = "Median Filter 5";
+            this.mnuViewImageActionsMedianFilter5.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMedianFilter7
+            // 
+            this.mnuViewImageActionsMedianFilter7.Name = "mnuViewImageActionsMedianFilter7";
+            this.mnuViewImageActionsMedianFilter7.Text = "Median Filter 7";
+            this.mnuViewImageActionsMedianFilter7.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMedianFilter9
+            // 
+            this.mnuViewImageActionsMedianFilter9.Name = "mnuViewImageActionsMedianFilter9";
+            this.mnuViewImageActionsMedianFilter9.Text = "Median Filter 9";
+            this.mnuViewImageActionsMedianFilter9.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMedianFilter11
+            // 
+            this.mnuViewImageActionsMedianFilter11.Name = "mnuViewImageActionsMedianFilter11";
+            this.mnuViewImageActionsMedianFilter11.Text = "Median Filter 11";
+            this.mnuViewImageActionsMedianFilter11.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMedianFilter13
+            // 
+            this.mnuViewImageActionsMedianFilter13.Name = "mnuViewImageActionsMedianFilter13";
+            this.mnuViewImageActionsMedianFilter13.Text = "Median Filter 13";
+            this.mnuViewImageActionsMedianFilter13.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterEmboss
+            // 
+            this.mnuFilterEmboss.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsEmbossFilter,
+            this.mnuViewImageActionsEmboss45DegreeFilter,
+            this.mnuViewImageActionsEmbossTopLeftBottomRightFilter,
+            this.mnuViewImageActionsIntenseEmbossFilter});
+            this.mnuFilterEmboss.Name = "mnuFilterEmboss";
+            this.mnuFilterEmboss.Text = "Emboss";
+            // 
+            // mnuViewImageActionsEmbossFilter
+            // 
+            this.mnuViewImageActionsEmbossFilter.Name = "mnuViewImageActionsEmbossFilter";
+            this.mnuViewImageActionsEmbossFilter.Text = "Emboss Filter";
+            this.mnuViewImageActionsEmbossFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEmboss45DegreeFilter
+            // 
+            this.mnuViewImageActionsEmboss45DegreeFilter.Name = "mnuViewImageActionsEmboss45DegreeFilter";
+            this.mnuViewImageActionsEmboss45DegreeFilter.Text = "Emboss 45 Degree Filter";
+            this.mnuViewImageActionsEmboss45DegreeFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEmbossTopLeftBottomRightFilter
+            // 
+            this.mnuViewImageActionsEmbossTopLeftBottomRightFilter.Name = "mnuViewImageActionsEmbossTopLeftBottomRightFilter";
+            this.mnuViewImageActionsEmbossTopLeftBottomRightFilter.Text = "Emboss Top Left Bottom Right Filter";
+            this.mnuViewImageActionsEmbossTopLeftBottomRightFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsIntenseEmbossFilter
+            // 
+            this.mnuViewImageActionsIntenseEmbossFilter.Name = "mnuViewImageActionsIntenseEmbossFilter";
+            this.mnuViewImageActionsIntenseEmbossFilter.Text = "Intense Emboss Filter";
+            this.mnuViewImageActionsIntenseEmbossFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterEdgeDetect
+            // 
+            this.mnuFilterEdgeDetect.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsEdgeDetectQuick,
+            this.mnuViewImageActionsEdgeDetectHorizontal,
+            this.mnuViewImageActionsEdgeDetectVertical,
+            this.mnuViewImageActionsEdgeDetectHomogenity,
+            this.mnuViewImageActionsEdgeDetectDifference,
+            this.mnuViewImageActionsEdgeEnhance,
+            this.mnuViewImageActionsEdgeDetection45DegreeFilter,
+            this.mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter});
+            this.mnuFilterEdgeDetect.Name = "mnuFilterEdgeDetect";
+            this.mnuFilterEdgeDetect.Text = "Edge Detect";
+            // 
+            // mnuViewImageActionsEdgeDetectQuick
+            // 
+            this.mnuViewImageActionsEdgeDetectQuick.Name = "mnuViewImageActionsEdgeDetectQuick";
+            this.mnuViewImageActionsEdgeDetectQuick.Text = "Edge Detect Quick";
+            this.mnuViewImageActionsEdgeDetectQuick.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEdgeDetectHorizontal
+            // 
+            this.mnuViewImageActionsEdgeDetectHorizontal.Name = "mnuViewImageActionsEdgeDetectHorizontal";
+            this.mnuViewImageActionsEdgeDetectHorizontal.Text = "Edge Detect Horizontal";
+            this.mnuViewImageActionsEdgeDetectHorizontal.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEdgeDetectVertical
+            // 
+            this.mnuViewImageActionsEdgeDetectVertical.Name = "mnuViewImageActionsEdgeDetectVertical";
+            this.mnuViewImageActionsEdgeDetectVertical.Text = "Edge Detect Vertical";
+            this.mnuViewImageActionsEdgeDetectVertical.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEdgeDetectHomogenity
+            // 
+            this.mnuViewImageActionsEdgeDetectHomogenity.Name = "mnuViewImageActionsEdgeDetectHomogenity";
+            this.mnuViewImageActionsEdgeDetectHomogenity.Text = "Edge Detect Homogenity";
+            this.mnuViewImageActionsEdgeDetectHomogenity.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEdgeDetectDifference
+            // 
+            this.mnuViewImageActionsEdgeDetectDifference.Name = "mnuViewImageActionsEdgeDetectDifference";
+            this.mnuViewImageActionsEdgeDetectDifference.Text = "Edge Detect Difference";
+            this.mnuViewImageActionsEdgeDetectDifference.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEdgeEnhance
+            // 
+            this.mnuViewImageActionsEdgeEnhance.Name = "mnuViewImageActionsEdgeEnhance";
+            this.mnuViewImageActionsEdgeEnhance.Text = "Edge Enhance";
+            this.mnuViewImageActionsEdgeEnhance.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEdgeDetection45DegreeFilter
+            // 
+            this.mnuViewImageActionsEdgeDetection45DegreeFilter.Name = "mnuViewImageActionsEdgeDetection45DegreeFilter";
+            this.mnuViewImageActionsEdgeDetection45DegreeFilter.Text = "Edge Detection 45 Degree Filter";
+            this.mnuViewImageActionsEdgeDetection45DegreeFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter
+            // 
+            this.mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter.Name = "mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter";
+            this.mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter.Text = "Edge Detection Top Left Bottom Right Filter";
+            this.mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterEdgeOperators
+            // 
+            this.mnuFilterEdgeOperators.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground,
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground,
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3,
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1,
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2,
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground,
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground,
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3,
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1,
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2,
+            this.mnuViewImageActionsLaplacianOfGaussianOperator,
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground,
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground,
+            this.mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground,
+            this.mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground,
+            this.mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground,
+            this.mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground});
+            this.mnuFilterEdgeOperators.Name = "mnuFilterEdgeOperators";
+            this.mnuFilterEdgeOperators.Text = "Edge Operators";
+            // 
+            // mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground
+            // 
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground.Name = "mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground";
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground.Text = "Laplacian 3x3 Operator Edges With Existing Image Background";
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground
+            // 
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground.Name = "mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground";
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground.Text = "Laplacian 3x3 Operator Edges Without Existing Image Background";
+            this.mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3
+            // 
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3.Name = "mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3";
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3.Text = "Laplacian 3x3 Operator Of Gaussian 3x3";
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1
+            // 
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1.Name = "mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1";
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1.Text = "Laplacian 3x3 Operator Of Gaussian 5x5 Type 1";
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2
+            // 
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2.Name = "mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2";
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2.Text = "Laplacian 3x3 Operator Of Gaussian 5x5 Type 2";
+            this.mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground
+            // 
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground.Name = "mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground";
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground.Text = "Laplacian 5x5 Operator Edges With Existing Image Background";
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground
+            // 
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground.Name = "mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground";
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground.Text = "Laplacian 5x5 Operator Edges Without Existing Image Background";
+            this.mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3
+            // 
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3.Name = "mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3";
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3.Text = "Laplacian 5x5 Operator Of Gaussian 3x3";
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1
+            // 
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1.Name = "mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1";
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1.Text = "Laplacian 5x5 Operator Of Gaussian 5x5 Type 1";
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2
+            // 
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2.Name = "mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2";
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2.Text = "Laplacian 5x5 Operator Of Gaussian 5x5 Type 2";
+            this.mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsLaplacianOfGaussianOperator
+            // 
+            this.mnuViewImageActionsLaplacianOfGaussianOperator.Name = "mnuViewImageActionsLaplacianOfGaussianOperator";
+            this.mnuViewImageActionsLaplacianOfGaussianOperator.Text = "Laplacian Of Gaussian Operator";
+            this.mnuViewImageActionsLaplacianOfGaussianOperator.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground
+            // 
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground.Name = "mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground";
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground.Text = "Sobel 3x3 Operator Edges With Existing Image Background";
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground
+            // 
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground.Name = "mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground";
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground.Text = "Sobel 3x3 Operator Edges Without Existing Image Background";
+            this.mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground
+            // 
+            this.mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground.Name = "mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground";
+            this.mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground.Text = "Kirsch Operator Edges With Existing Image Background";
+            this.mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground
+            // 
+            this.mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground.Name = "mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground";
+            this.mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground.Text = "Kirsch Operator Edges Without Existing Image Background";
+            this.mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground
+            // 
+            this.mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground.Name = "mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground";
+            this.mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground.Text = "Prewitt Operator Edges With Existing Image Background";
+            this.mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground
+            // 
+            this.mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground.Name = "mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground";
+            this.mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground.Text = "Prewitt Operator Edges Without Existing Image Background";
+            this.mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterCompassEdgeDetection
+            // 
+            this.mnuFilterCompassEdgeDetection.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4,
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8});
+            this.mnuFilterCompassEdgeDetection.Name = "mnuFilterCompassEdgeDetection";
+            this.mnuFilterCompassEdgeDetection.Text = "Compass Edge Detection";
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4.Text = "Compass Edge Detection Filter Prewitt 3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8.Name = "mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8.Text = "Compass Edge Detection Filter Prewitt 3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4.Text = "Compass Edge Detection Filter Prewitt 5x5x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4.Text = "Compass Edge Detection Filter Sobel 3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8.Name = "mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8.Text = "Compass Edge Detection Filter Sobel 3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4.Text = "Compass Edge Detection Filter Sobel 5x5x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4.Text = "Compass Edge Detection Filter Scharr 3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8.Name = "mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8.Text = "Compass Edge Detection Filter Scharr 3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4.Text = "Compass Edge Detection Filter Scharr 5x5x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4.Text = "Compass Edge Detection Filter Kirsch 3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8.Name = "mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8.Text = "Compass Edge Detection Filter Kirsch 3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4.Name = "mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4.Text = "Compass Edge Detection Filter Isotropic 3x3x4";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8
+            // 
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8.Name = "mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8.Text = "Compass Edge Detection Filter Isotropic 3x3x8";
+            this.mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterDistort
+            // 
+            this.mnuFilterDistort.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsRandomJitter,
+            this.mnuViewImageActionsSwirl,
+            this.mnuViewImageActionsSwirlInvert,
+            this.mnuViewImageActionsSphere,
+            this.mnuViewImageActionsSphereInvert,
+            this.mnuViewImageActionsTimeWarp,
+            this.mnuViewImageActionsTimeWarpInvert,
+            this.mnuViewImageActionsMoire,
+            this.mnuViewImageActionsWater,
+            this.mnuViewImageActionsWaterInvert,
+            this.mnuViewImageActionsPixelate,
+            this.mnuViewImageActionsPixelateInvert});
+            this.mnuFilterDistort.Name = "mnuFilterDistort";
+            this.mnuFilterDistort.Text = "Distort";
+            // 
+            // mnuViewImageActionsRandomJitter
+            // 
+            this.mnuViewImageActionsRandomJitter.Name = "mnuViewImageActionsRandomJitter";
+            this.mnuViewImageActionsRandomJitter.Text = "Random Jitter";
+            this.mnuViewImageActionsRandomJitter.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSwirl
+            // 
+            this.mnuViewImageActionsSwirl.Name = "mnuViewImageActionsSwirl";
+            this.mnuViewImageActionsSwirl.Text = "Swirl";
+            this.mnuViewImageActionsSwirl.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSwirlInvert
+            // 
+            this.mnuViewImageActionsSwirlInvert.Name = "mnuViewImageActionsSwirlInvert";
+            this.mnuViewImageActionsSwirlInvert.Text = "Swirl Invert";
+            this.mnuViewImageActionsSwirlInvert.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSphere
+            // 
+            this.mnuViewImageActionsSphere.Name = "mnuViewImageActionsSphere";
+            this.mnuViewImageActionsSphere.Text = "Sphere";
+            this.mnuViewImageActionsSphere.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSphereInvert
+            // 
+            this.mnuViewImageActionsSphereInvert.Name = "mnuViewImageActionsSphereInvert";
+            this.mnuViewImageActionsSphereInvert.Text = "Sphere Invert";
+            this.mnuViewImageActionsSphereInvert.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsTimeWarp
+            // 
+            this.mnuViewImageActionsTimeWarp.Name = "mnuViewImageActionsTimeWarp";
+            this.mnuViewImageActionsTimeWarp.Text = "Time Warp";
+            this.mnuViewImageActionsTimeWarp.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsTimeWarpInvert
+            // 
+            this.mnuViewImageActionsTimeWarpInvert.Name = "mnuViewImageActionsTimeWarpInvert";
+            this.mnuViewImageActionsTimeWarpInvert.Text = "Time Warp Invert";
+            this.mnuViewImageActionsTimeWarpInvert.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsMoire
+            // 
+            this.mnuViewImageActionsMoire.Name = "mnuViewImageActionsMoire";
+            this.mnuViewImageActionsMoire.Text = "Moire";
+            this.mnuViewImageActionsMoire.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsWater
+            // 
+            this.mnuViewImageActionsWater.Name = "mnuViewImageActionsWater";
+            this.mnuViewImageActionsWater.Text = "Water";
+            this.mnuViewImageActionsWater.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsWaterInvert
+            // 
+            this.mnuViewImageActionsWaterInvert.Name = "mnuViewImageActionsWaterInvert";
+            this.mnuViewImageActionsWaterInvert.Text = "Water Invert";
+            this.mnuViewImageActionsWaterInvert.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsPixelate
+            // 
+            this.mnuViewImageActionsPixelate.Name = "mnuViewImageActionsPixelate";
+            this.mnuViewImageActionsPixelate.Text = "Pixelate";
+            this.mnuViewImageActionsPixelate.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsPixelateInvert
+            // 
+            this.mnuViewImageActionsPixelateInvert.Name = "mnuViewImageActionsPixelateInvert";
+            this.mnuViewImageActionsPixelateInvert.Text = "Pixelate Invert";
+            this.mnuViewImageActionsPixelateInvert.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuFilterColorSpace
+            // 
+            this.mnuFilterColorSpace.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuViewImageActionsColorSpaceSepia,
+            this.mnuViewImageActionsColorSpaceNegative,
+            this.mnuViewImageActionsColorSpaceGrayscale,
+            this.mnuViewImageActionsSolarize});
+            this.mnuFilterColorSpace.Name = "mnuFilterColorSpace";
+            this.mnuFilterColorSpace.Text = "Color Space";
+            // 
+            // mnuViewImageActionsColorSpaceSepia
+            // 
+            this.mnuViewImageActionsColorSpaceSepia.Name = "mnuViewImageActionsColorSpaceSepia";
+            this.mnuViewImageActionsColorSpaceSepia.Text = "Color Space Sepia";
+            this.mnuViewImageActionsColorSpaceSepia.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsColorSpaceNegative
+            // 
+            this.mnuViewImageActionsColorSpaceNegative.Name = "mnuViewImageActionsColorSpaceNegative";
+            this.mnuViewImageActionsColorSpaceNegative.Text = "Color Space Negative";
+            this.mnuViewImageActionsColorSpaceNegative.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsColorSpaceGrayscale
+            // 
+            this.mnuViewImageActionsColorSpaceGrayscale.Name = "mnuViewImageActionsColorSpaceGrayscale";
+            this.mnuViewImageActionsColorSpaceGrayscale.Text = "Color Space Grayscale";
+            this.mnuViewImageActionsColorSpaceGrayscale.Click += new System.EventHandler(this.ApplyFilterClick);
+            // 
+            // mnuViewImageActionsSolarize
+            // 
+            this.mnuViewImageActionsSolarize.Name = "mnuViewImageActionsSolarize";
+            this.mnuViewImageActionsSolarize.Text = "Solarize";
+            this.mnuViewImageActionsSolarize.Click += new System.EventHandler(this.ApplyFilterClick);
             // 
             // transformToolStripMenuItem
             // 
@@ -762,6 +1569,27 @@ namespace ScreenRecorder4dots {
             resources.ApplyResources(this.aboutToolStripMenuItem, "ce371c5424f7b91ce8b3c6e7f922bcc5e");
             this.aboutToolStripMenuItem.Click += new System.EventHandler(this.OnAboutClick);
             // 
+            // timScreenshot
+            // 
+            this.timScreenshot.Interval = 100;
+            this.timScreenshot.Tick += new System.EventHandler(this.CaptureScreenshot);
+            // 
+            // timFix
+            // 
+            this.timFix.Interval = 100;
+            this.timFix.Tick += new System.EventHandler(this.OnSnapshotTimerTick);
+            // 
+            // bwDelete
+            // 
+            this.bwDelete.WorkerReportsProgress = true;
+            this.bwDelete.DoWork += new System.ComponentModel.DoWorkEventHandler(this.OnDeleteDoWork);
+            this.bwDelete.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.OnDeleteProgressChanged);
+            // 
+            // bwProgress
+            // 
+            this.bwProgress.WorkerSupportsCancellation = true;
+            this.bwProgress.DoWork += new System.ComponentModel.DoWorkEventHandler(this.OnProgressDoWork);
+            // 
             // frmMain
             // 
             resources.ApplyResources(this, "$this");
@@ -795,5 +1623,211 @@ namespace ScreenRecorder4dots {
             this.PerformLayout();
 
         }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components = null;
+        internal System.Windows.Forms.Panel CropPanel;
+        internal System.Windows.Forms.Button VerticalTextButton;
+        internal System.Windows.Forms.Button CancelTextButton;
+        internal System.Windows.Forms.Button ApplyTextButton;
+        internal System.Windows.Forms.Label TextCaptionLabel;
+        internal System.Windows.Forms.TextBox HiddenFocusBox;
+        internal System.Windows.Forms.Button FontColorButton;
+        internal System.Windows.Forms.Button StrikethroughButton;
+        internal System.Windows.Forms.Button UnderlineButton;
+        internal System.Windows.Forms.Button ItalicsButton;
+        internal System.Windows.Forms.Button BoldButton;
+        internal System.Windows.Forms.ComboBox FontSizeBox;
+        internal System.Windows.Forms.ComboBox FontNameBox;
+        internal ScreenRecorder4dots.SliderPictureBox picSelector;
+        internal System.Windows.Forms.Label lblSelectionTime;
+        internal System.Windows.Forms.Label lblSelectionTimeCaption;
+        internal System.Windows.Forms.Label lblEndSelection;
+        internal System.Windows.Forms.Label lblEndSelectionCaption;
+        internal System.Windows.Forms.Label lblStartSelection;
+        internal System.Windows.Forms.Label lblStartSelectionCaption;
+        internal System.Windows.Forms.Label lblTotalTime;
+        internal System.Windows.Forms.Label lblTotalTimeCaption;
+        internal System.Windows.Forms.Button btnCut;
+        internal System.Windows.Forms.PictureBox picMain;
+        internal System.Windows.Forms.ToolStrip toolStripMain;
+        internal System.Windows.Forms.ToolStripButton tsbRecord;
+        internal System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        internal System.Windows.Forms.ToolStripButton tsbOptions;
+        internal System.Windows.Forms.ToolStripButton tsbExport;
+        internal System.Windows.Forms.MenuStrip menuStripMain;
+        internal System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem undoToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem redoToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem settingOneToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem settingTwoToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem exploreOnFinishMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem actionsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem recordToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem adjustToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem rgbToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem brightnessContrastToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem hslToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem placeholderAToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem placeholderBToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem rootMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterBlur;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSmooth;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlur3x3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlur5x5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsGaussianBlur3x3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsGaussianBlur5x5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSoftenFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMotionBlurFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMotionBlurLeftToRightFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMotionBlurRightToLeftFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur5x5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur5x5At45Degrees;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur5x5At135Degrees;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur7x7;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur7x7At45Degrees;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur9x9;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur9x9At45Degrees;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMotionBlur9x9At135Degrees;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMean3x3Average3x3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMean5x5Average5x5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMean7x7Average7x7;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlurMean9x9Average9x9;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterSharpen;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMeanRemoval;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSharpenFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSharpen3x3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSharpen3x3Factor;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSharpen5x5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsIntenseSharpenFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterMedian;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMedianFilter3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMedianFilter5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMedianFilter7;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMedianFilter9;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMedianFilter11;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMedianFilter13;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterEmboss;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEmbossFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEmboss45DegreeFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEmbossTopLeftBottomRightFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsIntenseEmbossFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterEdgeDetect;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeDetectQuick;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeDetectHorizontal;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeDetectVertical;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeDetectHomogenity;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeDetectDifference;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeEnhance;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeDetection45DegreeFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsEdgeDetectionTopLeftBottomRightFilter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterEdgeOperators;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian3x3OperatorEdgesWithExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian3x3OperatorEdgesWithoutExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian3x3OperatorOfGaussian3x3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type1;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian3x3OperatorOfGaussian5x5Type2;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian5x5OperatorEdgesWithExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian5x5OperatorEdgesWithoutExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian5x5OperatorOfGaussian3x3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type1;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacian5x5OperatorOfGaussian5x5Type2;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsLaplacianOfGaussianOperator;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSobel3x3OperatorEdgesWithExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSobel3x3OperatorEdgesWithoutExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsKirschOperatorEdgesWithExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsKirschOperatorEdgesWithoutExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsPrewittOperatorEdgesWithExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsPrewittOperatorEdgesWithoutExistingImageBackground;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterCompassEdgeDetection;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterPrewitt3x3x8;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterPrewitt5x5x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterSobel3x3x8;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterSobel5x5x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterScharr3x3x8;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterScharr5x5x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterKirsch3x3x8;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x4;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsCompassEdgeDetectionFilterIsotropic3x3x8;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterDistort;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsRandomJitter;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSwirl;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSwirlInvert;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSphere;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSphereInvert;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsTimeWarp;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsTimeWarpInvert;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsMoire;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsWater;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsWaterInvert;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsPixelate;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsPixelateInvert;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFilterColorSpace;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsColorSpaceSepia;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsColorSpaceNegative;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsColorSpaceGrayscale;
+        internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSolarize;
+        internal System.Windows.Forms.ToolStripMenuItem transformToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem flipHorizontalToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem flipVerticalToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator transformSeparator;
+        internal System.Windows.Forms.ToolStripMenuItem rotate90ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem rotate270ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem rotate180ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem allFramesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem allFramesHeaderToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem canvasAllToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem borderAllToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem swapColorsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem swapColors3840x2160ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem swapColors2160x3840ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem swapColors1280x720ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem swapColors1920x1080ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem swapColors1080x1920ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem grayscaleToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem grayscale3840x2160ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem grayscale2160x3840ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem grayscale1280x720ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem watermarkAllToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem regionSelectionToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem extraToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem extraOneToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem extraTwoToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem purchaseMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem priceMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem registerToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem helpContentsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem helpBuyToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem helpItemThreeToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem helpItemFourToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem helpItemFiveToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator helpSeparator;
+        internal System.Windows.Forms.ToolStripMenuItem twitterToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem websiteToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
+        internal System.Windows.Forms.Timer timScreenshot;
+        internal System.Windows.Forms.Timer timFix;
+        internal System.Windows.Forms.Timer timer1;
+        internal System.ComponentModel.BackgroundWorker bwDelete;
+        internal System.ComponentModel.BackgroundWorker bwProgress;
     }
 }

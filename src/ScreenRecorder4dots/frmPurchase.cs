@@ -105,7 +105,7 @@ namespace ScreenRecorder4dots
 
         private void btnBuy_Click(object sender, EventArgs e)
         {
-            Process.Start(ImageLoader.App_Buy_Web_Site);
+            Process.Start("explorer.exe", ImageLoader.App_Buy_Web_Site);
         }
     }
 }

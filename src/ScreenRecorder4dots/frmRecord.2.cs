@@ -550,6 +550,55 @@ namespace ScreenRecorder4dots
             LoadSettingsToControls();
             ResizeControls();
         }
+        /// <summary>
+        /// Fits the page just moved into the panel: the panel scrolls to every one of its
+        /// controls.
+        /// </summary>
+        private void ResizeControls()
+        {
+            int right = 0, bottom = 0;
+            for (int i = 0; i < panelInternalTabControl.Controls.Count; i++)
+            {
+                right = Math.Max(right, panelInternalTabControl.Controls[i].Right);
+                bottom = Math.Max(bottom, panelInternalTabControl.Controls[i].Bottom);
+            }
+            panelInternalTabControl.AutoScroll = true;
+            panelInternalTabControl.AutoScrollMinSize = new Size(right, bottom);
+        }
+
+        /// <summary>
+        /// The frame fix after Stop. The timFix tick may list one capture file several times, so
+        /// every entry of the active, slider and undo lists gets a file of its own in the folder
+        /// that Undo moves files back into; editing one frame then changes that frame alone. With
+        /// no frame the fix is aborted.
+        /// </summary>
+        private void OnFixFramesDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            if (frmMain.Instance.SliderScreenshotImages.Count == 0)
+            {
+                RecordingController.FixingAborted = true;
+                return;
+            }
+
+            string FramesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+            if (!Directory.Exists(FramesFolder))
+            {
+                Directory.CreateDirectory(FramesFolder);
+            }
+
+            for (int i = 0; i < frmMain.Instance.SliderScreenshotImages.Count; i++)
+            {
+                // The capture name is unique per frame captured, and the index per entry.
+                string source = frmMain.Instance.SliderScreenshotImages[i];
+                string frame = Path.Combine(FramesFolder, Path.GetFileNameWithoutExtension(source) + "_" + i.ToString("D8") + Path.GetExtension(source));
+                File.Copy(source, frame, true);
+
+                frmMain.Instance.ActiveScreenshotImages[i] = frame;
+                frmMain.Instance.SliderScreenshotImages[i] = frame;
+                frmMain.Instance.UndoSliderScreenshotImages[i] = frame;
+            }
+        }
+
         private void OnChooseColorClick(object sender, EventArgs e)
         {
             ColorDialog dlg = new ColorDialog();

@@ -12,73 +12,75 @@ namespace ScreenRecorder4dots
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRecord));
             this.tsMain = new System.Windows.Forms.ToolStrip();
-            this.tsbRecord = new System.Windows.Forms.ToolStripButton();
-            this.tsbStopRecording = new System.Windows.Forms.ToolStripButton();
+            this.cmdRecord = new System.Windows.Forms.ToolStripButton();
+            this.cmdStop = new System.Windows.Forms.ToolStripButton();
             this.tsbPause = new System.Windows.Forms.ToolStripSeparator();
-            this.tabControlMain = new System.Windows.Forms.TabControl();
-            this.tabPageRecord = new System.Windows.Forms.TabPage();
-            this.cbRecordMode = new System.Windows.Forms.ComboBox();
-            this.cbShowRectangleWhenRecording = new System.Windows.Forms.CheckBox();
-            this.cbShowRecordingIconOnTray = new System.Windows.Forms.CheckBox();
+            this.tabMain = new System.Windows.Forms.TabControl();
+            this.tabCapture = new System.Windows.Forms.TabPage();
+            this.cboMouseClickSound = new System.Windows.Forms.ComboBox();
+            this.chkPlayMouseClickSound = new System.Windows.Forms.CheckBox();
+            this.chkCaptureWindowResize = new System.Windows.Forms.CheckBox();
             this.panelArea = new System.Windows.Forms.Panel();
             this.nudTop = new System.Windows.Forms.NumericUpDown();
             this.label4 = new System.Windows.Forms.Label();
             this.nudLeft = new System.Windows.Forms.NumericUpDown();
             this.label2 = new System.Windows.Forms.Label();
-            this.nudBottom = new System.Windows.Forms.NumericUpDown();
+            this.nudHeight = new System.Windows.Forms.NumericUpDown();
             this.label1 = new System.Windows.Forms.Label();
-            this.nudRight = new System.Windows.Forms.NumericUpDown();
+            this.nudWidth = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
             this.btnDefaultSettings = new System.Windows.Forms.Button();
-            this.tabPageScreenshot = new System.Windows.Forms.TabPage();
-            this.chkPlayAudio = new System.Windows.Forms.CheckBox();
-            this.cbSoundVolume = new System.Windows.Forms.CheckBox();
+            this.tabDisplay = new System.Windows.Forms.TabPage();
+            this.chkDrawMouseCircle = new System.Windows.Forms.CheckBox();
+            this.chkGrayscaleMouseCircle = new System.Windows.Forms.CheckBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.tbSoundVolume = new System.Windows.Forms.TrackBar();
+            this.trkOpacity = new System.Windows.Forms.TrackBar();
             this.labelSoundVolume = new System.Windows.Forms.Label();
-            this.btnScreenshotDefaultSettings = new System.Windows.Forms.Button();
+            this.cmdMouseCircleColor = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
-            this.nudBorderSize = new System.Windows.Forms.NumericUpDown();
+            this.nudCircleSize = new System.Windows.Forms.NumericUpDown();
             this.label8 = new System.Windows.Forms.Label();
-            this.cbHideDesktopIcons = new System.Windows.Forms.CheckBox();
-            this.tabPageOutput = new System.Windows.Forms.TabPage();
-            this.nudFPS = new System.Windows.Forms.NumericUpDown();
+            this.chkHighlightMouseCircle = new System.Windows.Forms.CheckBox();
+            this.tabConvert = new System.Windows.Forms.TabPage();
+            this.nudWaveFrames = new System.Windows.Forms.NumericUpDown();
             this.label9 = new System.Windows.Forms.Label();
-            this.btnDefaultOutput = new System.Windows.Forms.Button();
+            this.cmdWaveColor = new System.Windows.Forms.Button();
             this.label10 = new System.Windows.Forms.Label();
-            this.cbPressMouseButtonWhenTakingPreview = new System.Windows.Forms.CheckBox();
-            this.tabPageWatermark = new System.Windows.Forms.TabPage();
-            this.wmMiddleMarginVertical = new System.Windows.Forms.NumericUpDown();
+            this.chkMouseDownWave = new System.Windows.Forms.CheckBox();
+            this.tabMain1 = new System.Windows.Forms.TabPage();
+            this.nudZoomFrames = new System.Windows.Forms.NumericUpDown();
             this.label12 = new System.Windows.Forms.Label();
-            this.wmTransparency = new System.Windows.Forms.NumericUpDown();
+            this.nudZoomScale = new System.Windows.Forms.NumericUpDown();
             this.label13 = new System.Windows.Forms.Label();
-            this.wmMiddleMarginHorizontal = new System.Windows.Forms.NumericUpDown();
+            this.nudZoomWidth = new System.Windows.Forms.NumericUpDown();
             this.label14 = new System.Windows.Forms.Label();
-            this.wmVerticalMargin = new System.Windows.Forms.NumericUpDown();
+            this.nudZoomHeight = new System.Windows.Forms.NumericUpDown();
             this.label15 = new System.Windows.Forms.Label();
-            this.cbTransp = new System.Windows.Forms.CheckBox();
-            this.tabPageUpdate = new System.Windows.Forms.TabPage();
+            this.chkMouseDownZoomInOut = new System.Windows.Forms.CheckBox();
+            this.tabAudio = new System.Windows.Forms.TabPage();
             this.btnCheckForUpdates = new System.Windows.Forms.Button();
-            this.cbCheckForUpdatesEveryNumberOfDays = new System.Windows.Forms.ComboBox();
-            this.chkAutomaticallyCheckForUpdates = new System.Windows.Forms.CheckBox();
-            this.cdiUpdateToDevVersions = new System.Windows.Forms.CheckBox();
+            this.tbBatchFile = new System.Windows.Forms.TextBox();
+            this.cboAudioDevices = new System.Windows.Forms.ComboBox();
+            this.chkKeyStrokeSound = new System.Windows.Forms.CheckBox();
+            this.chkAudioCaptureComputerAudio = new System.Windows.Forms.CheckBox();
             this.tabPageCheckWhenToRecord = new System.Windows.Forms.TabPage();
-            this.chkRecordDurationSpecificTime = new System.Windows.Forms.CheckBox();
-            this.tabPageJoinScreenshots = new System.Windows.Forms.TabPage();
-            this.cbJoinScreenshotsEnabled = new System.Windows.Forms.CheckBox();
-            this.cbJoinScreenshotsSuperimpose = new System.Windows.Forms.CheckBox();
-            this.joinScreenshotsFolderHistory = new System.Windows.Forms.TextBox();
+            this.chkStartup = new System.Windows.Forms.CheckBox();
+            this.tabFilters = new System.Windows.Forms.TabPage();
+            this.chkCaptureScheduleStealthMode = new System.Windows.Forms.CheckBox();
+            this.chkShowIndicator = new System.Windows.Forms.CheckBox();
+            this.txtCaptureScheduleFilenameDate = new System.Windows.Forms.TextBox();
             this.label18 = new System.Windows.Forms.Label();
-            this.joinScreenshotsFolder = new System.Windows.Forms.TextBox();
+            this.txtCaptureScheduleFilenamePrefix = new System.Windows.Forms.TextBox();
             this.label17 = new System.Windows.Forms.Label();
-            this.joinScreenshotsStatus = new System.Windows.Forms.TextBox();
+            this.txtScheduleFolder = new System.Windows.Forms.TextBox();
             this.btnJoinScreenshots = new System.Windows.Forms.Button();
             this.label16 = new System.Windows.Forms.Label();
-            this.groupBoxDayFrom = new System.Windows.Forms.GroupBox();
-            this.cbPreviewByMonth = new System.Windows.Forms.CheckBox();
-            this.chkSpecificMonth = new System.Windows.Forms.CheckBox();
+            this.grpCaptureScheduleWeekA = new System.Windows.Forms.GroupBox();
+            this.chkCaptureScheduleA = new System.Windows.Forms.CheckBox();
+            this.chkCaptureScheduleDateOnlyA = new System.Windows.Forms.CheckBox();
             this.chkSpecificDayFrom = new System.Windows.Forms.Label();
             this.permanent = new System.Windows.Forms.CheckBox();
             this.czasOstatnie5Min = new System.Windows.Forms.CheckBox();
@@ -87,12 +89,12 @@ namespace ScreenRecorder4dots
             this.czasOstatnie1H = new System.Windows.Forms.CheckBox();
             this.czasOstatnie2H = new System.Windows.Forms.CheckBox();
             this.czasOstatniDzien = new System.Windows.Forms.CheckBox();
-            this.dtpDayFrom = new System.Windows.Forms.DateTimePicker();
+            this.dtpCaptureScheduleStartA = new System.Windows.Forms.DateTimePicker();
             this.cbM = new System.Windows.Forms.Label();
-            this.dtpMonthFrom = new System.Windows.Forms.DateTimePicker();
-            this.groupBoxHourFrom = new System.Windows.Forms.GroupBox();
-            this.cbJoinPreviewByYear = new System.Windows.Forms.CheckBox();
-            this.chkYearSpecificFrom = new System.Windows.Forms.CheckBox();
+            this.dtpCaptureScheduleEndA = new System.Windows.Forms.DateTimePicker();
+            this.grpCaptureScheduleWeekB = new System.Windows.Forms.GroupBox();
+            this.chkCaptureScheduleB = new System.Windows.Forms.CheckBox();
+            this.chkCaptureScheduleDateOnlyB = new System.Windows.Forms.CheckBox();
             this.label25 = new System.Windows.Forms.Label();
             this.cbJoinLast5Minutes = new System.Windows.Forms.CheckBox();
             this.cbJoinLast15Minutes = new System.Windows.Forms.CheckBox();
@@ -101,69 +103,73 @@ namespace ScreenRecorder4dots
             this.cbJoinLast2Hours = new System.Windows.Forms.CheckBox();
             this.cbJoinLastDay = new System.Windows.Forms.CheckBox();
             this.cbJoinPreviewByMonth = new System.Windows.Forms.CheckBox();
-            this.dtpYearFrom = new System.Windows.Forms.DateTimePicker();
+            this.dtpCaptureScheduleStartB = new System.Windows.Forms.DateTimePicker();
             this.label26 = new System.Windows.Forms.Label();
-            this.dtpTimeFrom = new System.Windows.Forms.DateTimePicker();
+            this.dtpCaptureScheduleEndB = new System.Windows.Forms.DateTimePicker();
             this.tabPageHelp = new System.Windows.Forms.TabPage();
-            this.panelHelp = new System.Windows.Forms.Panel();
-            this.lbHelpTopicsList = new System.Windows.Forms.ListBox();
+            this.panelInternalTabControl = new System.Windows.Forms.Panel();
+            this.cboGoToTab = new System.Windows.Forms.ListBox();
             this.tabPageFollowHistory = new System.Windows.Forms.TabPage();
             this.followHistory = new System.Windows.Forms.CheckBox();
-            this.tabPageForbear = new System.Windows.Forms.TabPage();
-            this.CBcheckForExistingNewerVersion = new System.Windows.Forms.CheckBox();
-            this.autoCloseTime = new System.Windows.Forms.TextBox();
+            this.tabKeyboardShortcuts = new System.Windows.Forms.TabPage();
+            this.chkPrintDateTime = new System.Windows.Forms.CheckBox();
+            this.txtPrintDateTimeFormat = new System.Windows.Forms.TextBox();
             this.label28 = new System.Windows.Forms.Label();
-            this.autoCloseEnabled = new System.Windows.Forms.CheckBox();
-            this.butForbear = new System.Windows.Forms.Button();
+            this.chkPrintDateTimeElapsedTime = new System.Windows.Forms.CheckBox();
+            this.cmdPrintDateTimeFontColor = new System.Windows.Forms.Button();
             this.label27 = new System.Windows.Forms.Label();
-            this.nudShowEvery5MinutesAfterDays = new System.Windows.Forms.NumericUpDown();
+            this.nudPrintDateTimeFontSize = new System.Windows.Forms.NumericUpDown();
             this.label20 = new System.Windows.Forms.Label();
-            this.nudShowEvery15MinutesAfterDays = new System.Windows.Forms.NumericUpDown();
+            this.nudX = new System.Windows.Forms.NumericUpDown();
             this.label21 = new System.Windows.Forms.Label();
-            this.nudShowOneScreenshotPer30MinutesAfterDay = new System.Windows.Forms.NumericUpDown();
+            this.nudY = new System.Windows.Forms.NumericUpDown();
             this.label22 = new System.Windows.Forms.Label();
-            this.IP = new System.Windows.Forms.TextBox();
+            this.txtPrintDateTimeElapsedTimeFormat = new System.Windows.Forms.TextBox();
             this.label23 = new System.Windows.Forms.Label();
             this.label24 = new System.Windows.Forms.Label();
-            this.forbearList = new System.Windows.Forms.ComboBox();
-            this.forbearOnPause = new System.Windows.Forms.CheckBox();
-            this.label19 = new System.Windows.Forms.Label();
+            this.cboPrintDateTimeLocation = new System.Windows.Forms.ComboBox();
+            this.chkPrintFrameNumber = new System.Windows.Forms.CheckBox();
+            this.lblRecordingTime = new System.Windows.Forms.Label();
             this.menuStrip2 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsbRecord1 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsbStop = new System.Windows.Forms.ToolStripMenuItem();
-            this.rMouse = new System.Windows.Forms.RadioButton();
-            this.rMouseDragging = new System.Windows.Forms.RadioButton();
-            this.rHowToRecord_FullScreen = new System.Windows.Forms.RadioButton();
-            this.cbDisableDragging = new System.Windows.Forms.CheckBox();
+            this.optCaptureArea = new System.Windows.Forms.RadioButton();
+            this.optCaptureWindow = new System.Windows.Forms.RadioButton();
+            this.optCaptureEntireScreen = new System.Windows.Forms.RadioButton();
+            this.timTimerRecord = new System.Windows.Forms.Timer(this.components);
+            this.timStopRecording = new System.Windows.Forms.Timer(this.components);
+            this.timTimerStop = new System.Windows.Forms.Timer(this.components);
+            this.bwFixFrames = new System.ComponentModel.BackgroundWorker();
+            this.chkMouseClickSound = new System.Windows.Forms.CheckBox();
             this.tsMain.SuspendLayout();
-            this.tabControlMain.SuspendLayout();
-            this.tabPageRecord.SuspendLayout();
+            this.tabMain.SuspendLayout();
+            this.tabCapture.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudTop)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudLeft)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudBottom)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudRight)).BeginInit();
-            this.tabPageScreenshot.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tbSoundVolume)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudBorderSize)).BeginInit();
-            this.tabPageOutput.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.nudFPS)).BeginInit();
-            this.tabPageWatermark.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.wmMiddleMarginVertical)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.wmTransparency)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.wmMiddleMarginHorizontal)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.wmVerticalMargin)).BeginInit();
-            this.tabPageUpdate.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudWidth)).BeginInit();
+            this.tabDisplay.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trkOpacity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudCircleSize)).BeginInit();
+            this.tabConvert.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudWaveFrames)).BeginInit();
+            this.tabMain1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomFrames)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomScale)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomWidth)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomHeight)).BeginInit();
+            this.tabAudio.SuspendLayout();
             this.tabPageCheckWhenToRecord.SuspendLayout();
-            this.tabPageJoinScreenshots.SuspendLayout();
-            this.groupBoxDayFrom.SuspendLayout();
-            this.groupBoxHourFrom.SuspendLayout();
+            this.tabFilters.SuspendLayout();
+            this.grpCaptureScheduleWeekA.SuspendLayout();
+            this.grpCaptureScheduleWeekB.SuspendLayout();
             this.tabPageHelp.SuspendLayout();
             this.tabPageFollowHistory.SuspendLayout();
-            this.tabPageForbear.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.nudShowEvery5MinutesAfterDays)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudShowEvery15MinutesAfterDays)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudShowOneScreenshotPer30MinutesAfterDay)).BeginInit();
+            this.tabKeyboardShortcuts.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPrintDateTimeFontSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudY)).BeginInit();
             this.menuStrip2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -171,24 +177,24 @@ namespace ScreenRecorder4dots
             // 
             resources.ApplyResources(this.tsMain, "tsMain");
             this.tsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsbRecord,
-            this.tsbStopRecording,
+            this.cmdRecord,
+            this.cmdStop,
             this.tsbPause});
             this.tsMain.Name = "tsMain";
             // 
             // tsbRecord
             // 
-            resources.ApplyResources(this.tsbRecord, "tsbRecord");
-            this.tsbRecord.Image = global::Licensing.ImageResources.nav_plain_blue;
-            this.tsbRecord.Name = "tsbRecord";
-            this.tsbRecord.Click += new System.EventHandler(this.tsbRecord_Click);
+            resources.ApplyResources(this.cmdRecord, "tsbRecord");
+            this.cmdRecord.Image = global::Licensing.ImageResources.nav_plain_blue;
+            this.cmdRecord.Name = "tsbRecord";
+            this.cmdRecord.Click += new System.EventHandler(this.tsbRecord_Click);
             // 
             // tsbStopRecording
             // 
-            resources.ApplyResources(this.tsbStopRecording, "tsbStopRecording");
-            this.tsbStopRecording.Image = global::Licensing.ImageResources.media_stop1;
-            this.tsbStopRecording.Name = "tsbStopRecording";
-            this.tsbStopRecording.Click += new System.EventHandler(this.tsbStopRecording_Click);
+            resources.ApplyResources(this.cmdStop, "tsbStopRecording");
+            this.cmdStop.Image = global::Licensing.ImageResources.media_stop1;
+            this.cmdStop.Name = "tsbStopRecording";
+            this.cmdStop.Click += new System.EventHandler(this.tsbStopRecording_Click);
             // 
             // tsbPause
             // 
@@ -197,63 +203,63 @@ namespace ScreenRecorder4dots
             // 
             // tabControlMain
             // 
-            this.tabControlMain.Controls.Add(this.tabPageRecord);
-            this.tabControlMain.Controls.Add(this.tabPageScreenshot);
-            this.tabControlMain.Controls.Add(this.tabPageOutput);
-            this.tabControlMain.Controls.Add(this.tabPageWatermark);
-            this.tabControlMain.Controls.Add(this.tabPageUpdate);
-            this.tabControlMain.Controls.Add(this.tabPageCheckWhenToRecord);
-            this.tabControlMain.Controls.Add(this.tabPageJoinScreenshots);
-            this.tabControlMain.Controls.Add(this.tabPageHelp);
-            this.tabControlMain.Controls.Add(this.tabPageFollowHistory);
-            this.tabControlMain.Controls.Add(this.tabPageForbear);
-            resources.ApplyResources(this.tabControlMain, "tabControlMain");
-            this.tabControlMain.Name = "tabControlMain";
-            this.tabControlMain.SelectedIndex = 0;
+            this.tabMain.Controls.Add(this.tabCapture);
+            this.tabMain.Controls.Add(this.tabDisplay);
+            this.tabMain.Controls.Add(this.tabConvert);
+            this.tabMain.Controls.Add(this.tabMain1);
+            this.tabMain.Controls.Add(this.tabAudio);
+            this.tabMain.Controls.Add(this.tabPageCheckWhenToRecord);
+            this.tabMain.Controls.Add(this.tabFilters);
+            this.tabMain.Controls.Add(this.tabPageHelp);
+            this.tabMain.Controls.Add(this.tabPageFollowHistory);
+            this.tabMain.Controls.Add(this.tabKeyboardShortcuts);
+            resources.ApplyResources(this.tabMain, "tabControlMain");
+            this.tabMain.Name = "tabControlMain";
+            this.tabMain.SelectedIndex = 0;
             // 
             // tabPageRecord
             // 
-            this.tabPageRecord.Controls.Add(this.rHowToRecord_FullScreen);
-            this.tabPageRecord.Controls.Add(this.rMouseDragging);
-            this.tabPageRecord.Controls.Add(this.rMouse);
-            this.tabPageRecord.Controls.Add(this.cbRecordMode);
-            this.tabPageRecord.Controls.Add(this.cbDisableDragging);
-            this.tabPageRecord.Controls.Add(this.cbShowRectangleWhenRecording);
-            this.tabPageRecord.Controls.Add(this.cbShowRecordingIconOnTray);
-            this.tabPageRecord.Controls.Add(this.panelArea);
-            this.tabPageRecord.Controls.Add(this.nudTop);
-            this.tabPageRecord.Controls.Add(this.label4);
-            this.tabPageRecord.Controls.Add(this.nudLeft);
-            this.tabPageRecord.Controls.Add(this.label2);
-            this.tabPageRecord.Controls.Add(this.nudBottom);
-            this.tabPageRecord.Controls.Add(this.label1);
-            this.tabPageRecord.Controls.Add(this.nudRight);
-            this.tabPageRecord.Controls.Add(this.label3);
-            this.tabPageRecord.Controls.Add(this.btnDefaultSettings);
-            resources.ApplyResources(this.tabPageRecord, "tabPageRecord");
-            this.tabPageRecord.Name = "tabPageRecord";
-            this.tabPageRecord.UseVisualStyleBackColor = true;
+            this.tabCapture.Controls.Add(this.optCaptureEntireScreen);
+            this.tabCapture.Controls.Add(this.optCaptureWindow);
+            this.tabCapture.Controls.Add(this.optCaptureArea);
+            this.tabCapture.Controls.Add(this.cboMouseClickSound);
+            this.tabCapture.Controls.Add(this.chkMouseClickSound);
+            this.tabCapture.Controls.Add(this.chkPlayMouseClickSound);
+            this.tabCapture.Controls.Add(this.chkCaptureWindowResize);
+            this.tabCapture.Controls.Add(this.panelArea);
+            this.tabCapture.Controls.Add(this.nudTop);
+            this.tabCapture.Controls.Add(this.label4);
+            this.tabCapture.Controls.Add(this.nudLeft);
+            this.tabCapture.Controls.Add(this.label2);
+            this.tabCapture.Controls.Add(this.nudHeight);
+            this.tabCapture.Controls.Add(this.label1);
+            this.tabCapture.Controls.Add(this.nudWidth);
+            this.tabCapture.Controls.Add(this.label3);
+            this.tabCapture.Controls.Add(this.btnDefaultSettings);
+            resources.ApplyResources(this.tabCapture, "tabPageRecord");
+            this.tabCapture.Name = "tabPageRecord";
+            this.tabCapture.UseVisualStyleBackColor = true;
             // 
             // cbRecordMode
             // 
-            this.cbRecordMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.cbRecordMode, "cbRecordMode");
-            this.cbRecordMode.FormattingEnabled = true;
-            this.cbRecordMode.Name = "cbRecordMode";
+            this.cboMouseClickSound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.cboMouseClickSound, "cbRecordMode");
+            this.cboMouseClickSound.FormattingEnabled = true;
+            this.cboMouseClickSound.Name = "cbRecordMode";
             // 
             // cbShowRectangleWhenRecording
             // 
-            resources.ApplyResources(this.cbShowRectangleWhenRecording, "cbShowRectangleWhenRecording");
-            this.cbShowRectangleWhenRecording.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbShowRectangleWhenRecording.Name = "cbShowRectangleWhenRecording";
-            this.cbShowRectangleWhenRecording.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkPlayMouseClickSound, "cbShowRectangleWhenRecording");
+            this.chkPlayMouseClickSound.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkPlayMouseClickSound.Name = "cbShowRectangleWhenRecording";
+            this.chkPlayMouseClickSound.UseVisualStyleBackColor = true;
             // 
             // cbShowRecordingIconOnTray
             // 
-            resources.ApplyResources(this.cbShowRecordingIconOnTray, "cbShowRecordingIconOnTray");
-            this.cbShowRecordingIconOnTray.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbShowRecordingIconOnTray.Name = "cbShowRecordingIconOnTray";
-            this.cbShowRecordingIconOnTray.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkCaptureWindowResize, "cbShowRecordingIconOnTray");
+            this.chkCaptureWindowResize.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkCaptureWindowResize.Name = "cbShowRecordingIconOnTray";
+            this.chkCaptureWindowResize.UseVisualStyleBackColor = true;
             // 
             // panelArea
             // 
@@ -299,13 +305,13 @@ namespace ScreenRecorder4dots
             // 
             // nudBottom
             // 
-            resources.ApplyResources(this.nudBottom, "nudBottom");
-            this.nudBottom.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudHeight, "nudBottom");
+            this.nudHeight.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.nudBottom.Name = "nudBottom";
+            this.nudHeight.Name = "nudBottom";
             // 
             // label1
             // 
@@ -315,13 +321,13 @@ namespace ScreenRecorder4dots
             // 
             // nudRight
             // 
-            resources.ApplyResources(this.nudRight, "nudRight");
-            this.nudRight.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudWidth, "nudRight");
+            this.nudWidth.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.nudRight.Name = "nudRight";
+            this.nudWidth.Name = "nudRight";
             // 
             // label3
             // 
@@ -338,33 +344,33 @@ namespace ScreenRecorder4dots
             // 
             // tabPageScreenshot
             // 
-            this.tabPageScreenshot.Controls.Add(this.chkPlayAudio);
-            this.tabPageScreenshot.Controls.Add(this.cbSoundVolume);
-            this.tabPageScreenshot.Controls.Add(this.label5);
-            this.tabPageScreenshot.Controls.Add(this.tbSoundVolume);
-            this.tabPageScreenshot.Controls.Add(this.labelSoundVolume);
-            this.tabPageScreenshot.Controls.Add(this.btnScreenshotDefaultSettings);
-            this.tabPageScreenshot.Controls.Add(this.label7);
-            this.tabPageScreenshot.Controls.Add(this.nudBorderSize);
-            this.tabPageScreenshot.Controls.Add(this.label8);
-            this.tabPageScreenshot.Controls.Add(this.cbHideDesktopIcons);
-            resources.ApplyResources(this.tabPageScreenshot, "tabPageScreenshot");
-            this.tabPageScreenshot.Name = "tabPageScreenshot";
-            this.tabPageScreenshot.UseVisualStyleBackColor = true;
+            this.tabDisplay.Controls.Add(this.chkDrawMouseCircle);
+            this.tabDisplay.Controls.Add(this.chkGrayscaleMouseCircle);
+            this.tabDisplay.Controls.Add(this.label5);
+            this.tabDisplay.Controls.Add(this.trkOpacity);
+            this.tabDisplay.Controls.Add(this.labelSoundVolume);
+            this.tabDisplay.Controls.Add(this.cmdMouseCircleColor);
+            this.tabDisplay.Controls.Add(this.label7);
+            this.tabDisplay.Controls.Add(this.nudCircleSize);
+            this.tabDisplay.Controls.Add(this.label8);
+            this.tabDisplay.Controls.Add(this.chkHighlightMouseCircle);
+            resources.ApplyResources(this.tabDisplay, "tabPageScreenshot");
+            this.tabDisplay.Name = "tabPageScreenshot";
+            this.tabDisplay.UseVisualStyleBackColor = true;
             // 
             // chkPlayAudio
             // 
-            resources.ApplyResources(this.chkPlayAudio, "chkPlayAudio");
-            this.chkPlayAudio.ForeColor = System.Drawing.Color.DarkBlue;
-            this.chkPlayAudio.Name = "chkPlayAudio";
-            this.chkPlayAudio.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkDrawMouseCircle, "chkPlayAudio");
+            this.chkDrawMouseCircle.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkDrawMouseCircle.Name = "chkPlayAudio";
+            this.chkDrawMouseCircle.UseVisualStyleBackColor = true;
             // 
             // cbSoundVolume
             // 
-            resources.ApplyResources(this.cbSoundVolume, "cbSoundVolume");
-            this.cbSoundVolume.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbSoundVolume.Name = "cbSoundVolume";
-            this.cbSoundVolume.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkGrayscaleMouseCircle, "cbSoundVolume");
+            this.chkGrayscaleMouseCircle.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkGrayscaleMouseCircle.Name = "cbSoundVolume";
+            this.chkGrayscaleMouseCircle.UseVisualStyleBackColor = true;
             // 
             // label5
             // 
@@ -374,10 +380,10 @@ namespace ScreenRecorder4dots
             // 
             // tbSoundVolume
             // 
-            resources.ApplyResources(this.tbSoundVolume, "tbSoundVolume");
-            this.tbSoundVolume.Maximum = 255;
-            this.tbSoundVolume.Name = "tbSoundVolume";
-            this.tbSoundVolume.Scroll += new System.EventHandler(this.OnSoundVolumeScroll);
+            resources.ApplyResources(this.trkOpacity, "tbSoundVolume");
+            this.trkOpacity.Maximum = 255;
+            this.trkOpacity.Name = "tbSoundVolume";
+            this.trkOpacity.Scroll += new System.EventHandler(this.trkOpacity_ValueChanged);
             // 
             // labelSoundVolume
             // 
@@ -387,10 +393,10 @@ namespace ScreenRecorder4dots
             // 
             // btnScreenshotDefaultSettings
             // 
-            resources.ApplyResources(this.btnScreenshotDefaultSettings, "btnScreenshotDefaultSettings");
-            this.btnScreenshotDefaultSettings.Name = "btnScreenshotDefaultSettings";
-            this.btnScreenshotDefaultSettings.UseVisualStyleBackColor = true;
-            this.btnScreenshotDefaultSettings.Click += new System.EventHandler(this.OnScreenshotDefaultSettingsClick);
+            resources.ApplyResources(this.cmdMouseCircleColor, "btnScreenshotDefaultSettings");
+            this.cmdMouseCircleColor.Name = "btnScreenshotDefaultSettings";
+            this.cmdMouseCircleColor.UseVisualStyleBackColor = true;
+            this.cmdMouseCircleColor.Click += new System.EventHandler(this.OnScreenshotDefaultSettingsClick);
             // 
             // label7
             // 
@@ -400,19 +406,19 @@ namespace ScreenRecorder4dots
             // 
             // nudBorderSize
             // 
-            resources.ApplyResources(this.nudBorderSize, "nudBorderSize");
-            this.nudBorderSize.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudCircleSize, "nudBorderSize");
+            this.nudCircleSize.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.nudBorderSize.Minimum = new decimal(new int[] {
+            this.nudCircleSize.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.nudBorderSize.Name = "nudBorderSize";
-            this.nudBorderSize.Value = new decimal(new int[] {
+            this.nudCircleSize.Name = "nudBorderSize";
+            this.nudCircleSize.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -426,37 +432,37 @@ namespace ScreenRecorder4dots
             // 
             // cbHideDesktopIcons
             // 
-            resources.ApplyResources(this.cbHideDesktopIcons, "cbHideDesktopIcons");
-            this.cbHideDesktopIcons.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbHideDesktopIcons.Name = "cbHideDesktopIcons";
-            this.cbHideDesktopIcons.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkHighlightMouseCircle, "cbHideDesktopIcons");
+            this.chkHighlightMouseCircle.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkHighlightMouseCircle.Name = "cbHideDesktopIcons";
+            this.chkHighlightMouseCircle.UseVisualStyleBackColor = true;
             // 
             // tabPageOutput
             // 
-            this.tabPageOutput.Controls.Add(this.nudFPS);
-            this.tabPageOutput.Controls.Add(this.label9);
-            this.tabPageOutput.Controls.Add(this.btnDefaultOutput);
-            this.tabPageOutput.Controls.Add(this.label10);
-            this.tabPageOutput.Controls.Add(this.cbPressMouseButtonWhenTakingPreview);
-            resources.ApplyResources(this.tabPageOutput, "tabPageOutput");
-            this.tabPageOutput.Name = "tabPageOutput";
-            this.tabPageOutput.UseVisualStyleBackColor = true;
+            this.tabConvert.Controls.Add(this.nudWaveFrames);
+            this.tabConvert.Controls.Add(this.label9);
+            this.tabConvert.Controls.Add(this.cmdWaveColor);
+            this.tabConvert.Controls.Add(this.label10);
+            this.tabConvert.Controls.Add(this.chkMouseDownWave);
+            resources.ApplyResources(this.tabConvert, "tabPageOutput");
+            this.tabConvert.Name = "tabPageOutput";
+            this.tabConvert.UseVisualStyleBackColor = true;
             // 
             // nudFPS
             // 
-            resources.ApplyResources(this.nudFPS, "nudFPS");
-            this.nudFPS.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudWaveFrames, "nudFPS");
+            this.nudWaveFrames.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.nudFPS.Minimum = new decimal(new int[] {
+            this.nudWaveFrames.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.nudFPS.Name = "nudFPS";
-            this.nudFPS.Value = new decimal(new int[] {
+            this.nudWaveFrames.Name = "nudFPS";
+            this.nudWaveFrames.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -470,10 +476,10 @@ namespace ScreenRecorder4dots
             // 
             // btnDefaultOutput
             // 
-            resources.ApplyResources(this.btnDefaultOutput, "btnDefaultOutput");
-            this.btnDefaultOutput.Name = "btnDefaultOutput";
-            this.btnDefaultOutput.UseVisualStyleBackColor = true;
-            this.btnDefaultOutput.Click += new System.EventHandler(this.OnMouseDownWaveColorClick);
+            resources.ApplyResources(this.cmdWaveColor, "btnDefaultOutput");
+            this.cmdWaveColor.Name = "btnDefaultOutput";
+            this.cmdWaveColor.UseVisualStyleBackColor = true;
+            this.cmdWaveColor.Click += new System.EventHandler(this.OnMouseDownWaveColorClick);
             // 
             // label10
             // 
@@ -483,41 +489,41 @@ namespace ScreenRecorder4dots
             // 
             // cbPressMouseButtonWhenTakingPreview
             // 
-            resources.ApplyResources(this.cbPressMouseButtonWhenTakingPreview, "cbPressMouseButtonWhenTakingPreview");
-            this.cbPressMouseButtonWhenTakingPreview.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbPressMouseButtonWhenTakingPreview.Name = "cbPressMouseButtonWhenTakingPreview";
-            this.cbPressMouseButtonWhenTakingPreview.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkMouseDownWave, "cbPressMouseButtonWhenTakingPreview");
+            this.chkMouseDownWave.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkMouseDownWave.Name = "cbPressMouseButtonWhenTakingPreview";
+            this.chkMouseDownWave.UseVisualStyleBackColor = true;
             // 
             // tabPageWatermark
             // 
-            this.tabPageWatermark.Controls.Add(this.wmMiddleMarginVertical);
-            this.tabPageWatermark.Controls.Add(this.label12);
-            this.tabPageWatermark.Controls.Add(this.wmTransparency);
-            this.tabPageWatermark.Controls.Add(this.label13);
-            this.tabPageWatermark.Controls.Add(this.wmMiddleMarginHorizontal);
-            this.tabPageWatermark.Controls.Add(this.label14);
-            this.tabPageWatermark.Controls.Add(this.wmVerticalMargin);
-            this.tabPageWatermark.Controls.Add(this.label15);
-            this.tabPageWatermark.Controls.Add(this.cbTransp);
-            resources.ApplyResources(this.tabPageWatermark, "tabPageWatermark");
-            this.tabPageWatermark.Name = "tabPageWatermark";
-            this.tabPageWatermark.UseVisualStyleBackColor = true;
+            this.tabMain1.Controls.Add(this.nudZoomFrames);
+            this.tabMain1.Controls.Add(this.label12);
+            this.tabMain1.Controls.Add(this.nudZoomScale);
+            this.tabMain1.Controls.Add(this.label13);
+            this.tabMain1.Controls.Add(this.nudZoomWidth);
+            this.tabMain1.Controls.Add(this.label14);
+            this.tabMain1.Controls.Add(this.nudZoomHeight);
+            this.tabMain1.Controls.Add(this.label15);
+            this.tabMain1.Controls.Add(this.chkMouseDownZoomInOut);
+            resources.ApplyResources(this.tabMain1, "tabPageWatermark");
+            this.tabMain1.Name = "tabPageWatermark";
+            this.tabMain1.UseVisualStyleBackColor = true;
             // 
             // wmMiddleMarginVertical
             // 
-            resources.ApplyResources(this.wmMiddleMarginVertical, "wmничMiddleMarginVertical");
-            this.wmMiddleMarginVertical.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudZoomFrames, "wmничMiddleMarginVertical");
+            this.nudZoomFrames.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.wmMiddleMarginVertical.Minimum = new decimal(new int[] {
+            this.nudZoomFrames.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.wmMiddleMarginVertical.Name = "wmничMiddleMarginVertical";
-            this.wmMiddleMarginVertical.Value = new decimal(new int[] {
+            this.nudZoomFrames.Name = "wmничMiddleMarginVertical";
+            this.nudZoomFrames.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -531,20 +537,20 @@ namespace ScreenRecorder4dots
             // 
             // wmTransparency
             // 
-            this.wmTransparency.DecimalPlaces = 1;
-            resources.ApplyResources(this.wmTransparency, "wmTransparency");
-            this.wmTransparency.Maximum = new decimal(new int[] {
+            this.nudZoomScale.DecimalPlaces = 1;
+            resources.ApplyResources(this.nudZoomScale, "wmTransparency");
+            this.nudZoomScale.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.wmTransparency.Minimum = new decimal(new int[] {
+            this.nudZoomScale.Minimum = new decimal(new int[] {
             11,
             0,
             0,
             65536});
-            this.wmTransparency.Name = "wmTransparency";
-            this.wmTransparency.Value = new decimal(new int[] {
+            this.nudZoomScale.Name = "wmTransparency";
+            this.nudZoomScale.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -558,19 +564,19 @@ namespace ScreenRecorder4dots
             // 
             // wmMiddleMarginHorizontal
             // 
-            resources.ApplyResources(this.wmMiddleMarginHorizontal, "wmMiddleMarginHorizontal");
-            this.wmMiddleMarginHorizontal.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudZoomWidth, "wmMiddleMarginHorizontal");
+            this.nudZoomWidth.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.wmMiddleMarginHorizontal.Minimum = new decimal(new int[] {
+            this.nudZoomWidth.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.wmMiddleMarginHorizontal.Name = "wmMiddleMarginHorizontal";
-            this.wmMiddleMarginHorizontal.Value = new decimal(new int[] {
+            this.nudZoomWidth.Name = "wmMiddleMarginHorizontal";
+            this.nudZoomWidth.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -584,19 +590,19 @@ namespace ScreenRecorder4dots
             // 
             // wmVerticalMargin
             // 
-            resources.ApplyResources(this.wmVerticalMargin, "wmVerticalMargin");
-            this.wmVerticalMargin.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudZoomHeight, "wmVerticalMargin");
+            this.nudZoomHeight.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.wmVerticalMargin.Minimum = new decimal(new int[] {
+            this.nudZoomHeight.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.wmVerticalMargin.Name = "wmVerticalMargin";
-            this.wmVerticalMargin.Value = new decimal(new int[] {
+            this.nudZoomHeight.Name = "wmVerticalMargin";
+            this.nudZoomHeight.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -610,20 +616,21 @@ namespace ScreenRecorder4dots
             // 
             // cbTransp
             // 
-            resources.ApplyResources(this.cbTransp, "cbTransp");
-            this.cbTransp.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbTransp.Name = "cbTransp";
-            this.cbTransp.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkMouseDownZoomInOut, "cbTransp");
+            this.chkMouseDownZoomInOut.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkMouseDownZoomInOut.Name = "cbTransp";
+            this.chkMouseDownZoomInOut.UseVisualStyleBackColor = true;
             // 
             // tabPageUpdate
             // 
-            this.tabPageUpdate.Controls.Add(this.btnCheckForUpdates);
-            this.tabPageUpdate.Controls.Add(this.cbCheckForUpdatesEveryNumberOfDays);
-            this.tabPageUpdate.Controls.Add(this.chkAutomaticallyCheckForUpdates);
-            this.tabPageUpdate.Controls.Add(this.cdiUpdateToDevVersions);
-            resources.ApplyResources(this.tabPageUpdate, "tabPageUpdate");
-            this.tabPageUpdate.Name = "tabPageUpdate";
-            this.tabPageUpdate.UseVisualStyleBackColor = true;
+            this.tabAudio.Controls.Add(this.btnCheckForUpdates);
+            this.tabAudio.Controls.Add(this.tbBatchFile);
+            this.tabAudio.Controls.Add(this.cboAudioDevices);
+            this.tabAudio.Controls.Add(this.chkKeyStrokeSound);
+            this.tabAudio.Controls.Add(this.chkAudioCaptureComputerAudio);
+            resources.ApplyResources(this.tabAudio, "tabPageUpdate");
+            this.tabAudio.Name = "tabPageUpdate";
+            this.tabAudio.UseVisualStyleBackColor = true;
             // 
             // btnCheckForUpdates
             // 
@@ -632,76 +639,81 @@ namespace ScreenRecorder4dots
             this.btnCheckForUpdates.UseVisualStyleBackColor = true;
             this.btnCheckForUpdates.Click += new System.EventHandler(this.OnBrowseFileClick);
             // 
+            // tbBatchFile
+            // 
+            resources.ApplyResources(this.tbBatchFile, "tbBatchFile");
+            this.tbBatchFile.Name = "tbBatchFile";
+            // 
             // cbCheckForUpdatesEveryNumberOfDays
             // 
-            this.cbCheckForUpdatesEveryNumberOfDays.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.cbCheckForUpdatesEveryNumberOfDays, "cbCheckForUpdatesEveryNumberOfDays");
-            this.cbCheckForUpdatesEveryNumberOfDays.FormattingEnabled = true;
-            this.cbCheckForUpdatesEveryNumberOfDays.Name = "cbCheckForUpdatesEveryNumberOfDays";
+            this.cboAudioDevices.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.cboAudioDevices, "cbCheckForUpdatesEveryNumberOfDays");
+            this.cboAudioDevices.FormattingEnabled = true;
+            this.cboAudioDevices.Name = "cbCheckForUpdatesEveryNumberOfDays";
             // 
             // chkAutomaticallyCheckForUpdates
             // 
-            resources.ApplyResources(this.chkAutomaticallyCheckForUpdates, "chkAutomaticallyCheckForUpdates");
-            this.chkAutomaticallyCheckForUpdates.ForeColor = System.Drawing.Color.DarkBlue;
-            this.chkAutomaticallyCheckForUpdates.Name = "chkAutomaticallyCheckForUpdates";
-            this.chkAutomaticallyCheckForUpdates.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkKeyStrokeSound, "chkAutomaticallyCheckForUpdates");
+            this.chkKeyStrokeSound.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkKeyStrokeSound.Name = "chkAutomaticallyCheckForUpdates";
+            this.chkKeyStrokeSound.UseVisualStyleBackColor = true;
             // 
             // cdiUpdateToDevVersions
             // 
-            resources.ApplyResources(this.cdiUpdateToDevVersions, "cdiUpdateToDevVersions");
-            this.cdiUpdateToDevVersions.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cdiUpdateToDevVersions.Name = "cdiUpdateToDevVersions";
-            this.cdiUpdateToDevVersions.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkAudioCaptureComputerAudio, "cdiUpdateToDevVersions");
+            this.chkAudioCaptureComputerAudio.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkAudioCaptureComputerAudio.Name = "cdiUpdateToDevVersions";
+            this.chkAudioCaptureComputerAudio.UseVisualStyleBackColor = true;
             // 
             // tabPageCheckWhenToRecord
             // 
-            this.tabPageCheckWhenToRecord.Controls.Add(this.chkRecordDurationSpecificTime);
+            this.tabPageCheckWhenToRecord.Controls.Add(this.chkStartup);
             resources.ApplyResources(this.tabPageCheckWhenToRecord, "tabPageCheckWhenToRecord");
             this.tabPageCheckWhenToRecord.Name = "tabPageCheckWhenToRecord";
             this.tabPageCheckWhenToRecord.UseVisualStyleBackColor = true;
             // 
             // chkRecordDurationSpecificTime
             // 
-            resources.ApplyResources(this.chkRecordDurationSpecificTime, "chkRecordDurationSpecificTime");
-            this.chkRecordDurationSpecificTime.ForeColor = System.Drawing.Color.DarkBlue;
-            this.chkRecordDurationSpecificTime.Name = "chkRecordDurationSpecificTime";
-            this.chkRecordDurationSpecificTime.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkStartup, "chkRecordDurationSpecificTime");
+            this.chkStartup.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkStartup.Name = "chkRecordDurationSpecificTime";
+            this.chkStartup.UseVisualStyleBackColor = true;
             // 
             // tabPageJoinScreenshots
             // 
-            this.tabPageJoinScreenshots.Controls.Add(this.cbJoinScreenshotsEnabled);
-            this.tabPageJoinScreenshots.Controls.Add(this.cbJoinScreenshotsSuperimpose);
-            this.tabPageJoinScreenshots.Controls.Add(this.joinScreenshotsFolderHistory);
-            this.tabPageJoinScreenshots.Controls.Add(this.label18);
-            this.tabPageJoinScreenshots.Controls.Add(this.joinScreenshotsFolder);
-            this.tabPageJoinScreenshots.Controls.Add(this.label17);
-            this.tabPageJoinScreenshots.Controls.Add(this.joinScreenshotsStatus);
-            this.tabPageJoinScreenshots.Controls.Add(this.btnJoinScreenshots);
-            this.tabPageJoinScreenshots.Controls.Add(this.label16);
-            this.tabPageJoinScreenshots.Controls.Add(this.groupBoxDayFrom);
-            this.tabPageJoinScreenshots.Controls.Add(this.groupBoxHourFrom);
-            resources.ApplyResources(this.tabPageJoinScreenshots, "tabPageJoinScreenshots");
-            this.tabPageJoinScreenshots.Name = "tabPageJoinScreenshots";
-            this.tabPageJoinScreenshots.UseVisualStyleBackColor = true;
+            this.tabFilters.Controls.Add(this.chkCaptureScheduleStealthMode);
+            this.tabFilters.Controls.Add(this.chkShowIndicator);
+            this.tabFilters.Controls.Add(this.txtCaptureScheduleFilenameDate);
+            this.tabFilters.Controls.Add(this.label18);
+            this.tabFilters.Controls.Add(this.txtCaptureScheduleFilenamePrefix);
+            this.tabFilters.Controls.Add(this.label17);
+            this.tabFilters.Controls.Add(this.txtScheduleFolder);
+            this.tabFilters.Controls.Add(this.btnJoinScreenshots);
+            this.tabFilters.Controls.Add(this.label16);
+            this.tabFilters.Controls.Add(this.grpCaptureScheduleWeekA);
+            this.tabFilters.Controls.Add(this.grpCaptureScheduleWeekB);
+            resources.ApplyResources(this.tabFilters, "tabPageJoinScreenshots");
+            this.tabFilters.Name = "tabPageJoinScreenshots";
+            this.tabFilters.UseVisualStyleBackColor = true;
             // 
             // cbJoinScreenshotsEnabled
             // 
-            resources.ApplyResources(this.cbJoinScreenshotsEnabled, "cbJoinScreenshotsEnabled");
-            this.cbJoinScreenshotsEnabled.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinScreenshotsEnabled.Name = "cbJoinScreenshotsEnabled";
-            this.cbJoinScreenshotsEnabled.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkCaptureScheduleStealthMode, "cbJoinScreenshotsEnabled");
+            this.chkCaptureScheduleStealthMode.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkCaptureScheduleStealthMode.Name = "cbJoinScreenshotsEnabled";
+            this.chkCaptureScheduleStealthMode.UseVisualStyleBackColor = true;
             // 
             // cbJoinScreenshotsSuperimpose
             // 
-            resources.ApplyResources(this.cbJoinScreenshotsSuperimpose, "cbJoinScreenshotsSuperimpose");
-            this.cbJoinScreenshotsSuperimpose.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinScreenshotsSuperimpose.Name = "cbJoinScreenshotsSuperimpose";
-            this.cbJoinScreenshotsSuperimpose.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkShowIndicator, "cbJoinScreenshotsSuperimpose");
+            this.chkShowIndicator.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkShowIndicator.Name = "cbJoinScreenshotsSuperimpose";
+            this.chkShowIndicator.UseVisualStyleBackColor = true;
             // 
             // joinScreenshotsFolderHistory
             // 
-            resources.ApplyResources(this.joinScreenshotsFolderHistory, "joinScreenshotsFolderhostory");
-            this.joinScreenshotsFolderHistory.Name = "joinScreenshotsFolderhostory";
+            resources.ApplyResources(this.txtCaptureScheduleFilenameDate, "joinScreenshotsFolderhostory");
+            this.txtCaptureScheduleFilenameDate.Name = "joinScreenshotsFolderhostory";
             // 
             // label18
             // 
@@ -711,8 +723,8 @@ namespace ScreenRecorder4dots
             // 
             // joinScreenshotsFolder
             // 
-            resources.ApplyResources(this.joinScreenshotsFolder, "joinScreenshotsFolder");
-            this.joinScreenshotsFolder.Name = "joinScreenshotsFolder";
+            resources.ApplyResources(this.txtCaptureScheduleFilenamePrefix, "joinScreenshotsFolder");
+            this.txtCaptureScheduleFilenamePrefix.Name = "joinScreenshotsFolder";
             // 
             // label17
             // 
@@ -722,9 +734,9 @@ namespace ScreenRecorder4dots
             // 
             // joinScreenshotsStatus
             // 
-            resources.ApplyResources(this.joinScreenshotsStatus, "joinScreenshotsStatus");
-            this.joinScreenshotsStatus.Name = "joinScreenshotsStatus";
-            this.joinScreenshotsStatus.ReadOnly = true;
+            resources.ApplyResources(this.txtScheduleFolder, "joinScreenshotsStatus");
+            this.txtScheduleFolder.Name = "joinScreenshotsStatus";
+            this.txtScheduleFolder.ReadOnly = true;
             // 
             // btnJoinScreenshots
             // 
@@ -741,36 +753,36 @@ namespace ScreenRecorder4dots
             // 
             // groupBoxDayFrom
             // 
-            this.groupBoxDayFrom.Controls.Add(this.cbPreviewByMonth);
-            this.groupBoxDayFrom.Controls.Add(this.chkSpecificMonth);
-            this.groupBoxDayFrom.Controls.Add(this.chkSpecificDayFrom);
-            this.groupBoxDayFrom.Controls.Add(this.permanent);
-            this.groupBoxDayFrom.Controls.Add(this.czasOstatnie5Min);
-            this.groupBoxDayFrom.Controls.Add(this.czasOstatnie15Min);
-            this.groupBoxDayFrom.Controls.Add(this.czasOstatnie30Min);
-            this.groupBoxDayFrom.Controls.Add(this.czasOstatnie1H);
-            this.groupBoxDayFrom.Controls.Add(this.czasOstatnie2H);
-            this.groupBoxDayFrom.Controls.Add(this.czasOstatniDzien);
-            this.groupBoxDayFrom.Controls.Add(this.dtpDayFrom);
-            this.groupBoxDayFrom.Controls.Add(this.cbM);
-            this.groupBoxDayFrom.Controls.Add(this.dtpMonthFrom);
-            resources.ApplyResources(this.groupBoxDayFrom, "c5cd863ca816ac0240b6708edb5899327");
-            this.groupBoxDayFrom.Name = "c5cd863ca816ac0240b6708edb5899327";
-            this.groupBoxDayFrom.TabStop = false;
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkCaptureScheduleA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkCaptureScheduleDateOnlyA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkSpecificDayFrom);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.permanent);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie5Min);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie15Min);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie30Min);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie1H);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie2H);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatniDzien);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.dtpCaptureScheduleStartA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.cbM);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.dtpCaptureScheduleEndA);
+            resources.ApplyResources(this.grpCaptureScheduleWeekA, "c5cd863ca816ac0240b6708edb5899327");
+            this.grpCaptureScheduleWeekA.Name = "c5cd863ca816ac0240b6708edb5899327";
+            this.grpCaptureScheduleWeekA.TabStop = false;
             // 
             // cbPreviewByMonth
             // 
-            resources.ApplyResources(this.cbPreviewByMonth, "cbPreviewByMonth");
-            this.cbPreviewByMonth.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbPreviewByMonth.Name = "cbPreviewByMonth";
-            this.cbPreviewByMonth.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkCaptureScheduleA, "cbPreviewByMonth");
+            this.chkCaptureScheduleA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkCaptureScheduleA.Name = "cbPreviewByMonth";
+            this.chkCaptureScheduleA.UseVisualStyleBackColor = true;
             // 
             // chkSpecificMonth
             // 
-            resources.ApplyResources(this.chkSpecificMonth, "chkSpecificMonth");
-            this.chkSpecificMonth.ForeColor = System.Drawing.Color.DarkBlue;
-            this.chkSpecificMonth.Name = "chkSpecificMonth";
-            this.chkSpecificMonth.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkCaptureScheduleDateOnlyA, "chkSpecificMonth");
+            this.chkCaptureScheduleDateOnlyA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkCaptureScheduleDateOnlyA.Name = "chkSpecificMonth";
+            this.chkCaptureScheduleDateOnlyA.UseVisualStyleBackColor = true;
             // 
             // chkSpecificDayFrom
             // 
@@ -783,7 +795,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.permanent, "permanent");
             this.permanent.ForeColor = System.Drawing.Color.DarkBlue;
             this.permanent.Name = "permanent";
-            this.permanent.Tag = "-1";
+            this.permanent.Tag = "0";
             this.permanent.UseVisualStyleBackColor = true;
             // 
             // czasOstatnie5Min
@@ -791,7 +803,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.czasOstatnie5Min, "czasOstatnie5Min");
             this.czasOstatnie5Min.ForeColor = System.Drawing.Color.DarkBlue;
             this.czasOstatnie5Min.Name = "czasOstatnie5Min";
-            this.czasOstatnie5Min.Tag = "5";
+            this.czasOstatnie5Min.Tag = "1";
             this.czasOstatnie5Min.UseVisualStyleBackColor = true;
             // 
             // czasOstatnie15Min
@@ -799,7 +811,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.czasOstatnie15Min, "czasOstatnie15Min");
             this.czasOstatnie15Min.ForeColor = System.Drawing.Color.DarkBlue;
             this.czasOstatnie15Min.Name = "czasOstatnie15Min";
-            this.czasOstatnie15Min.Tag = "15";
+            this.czasOstatnie15Min.Tag = "2";
             this.czasOstatnie15Min.UseVisualStyleBackColor = true;
             // 
             // czasOstatnie30Min
@@ -807,7 +819,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.czasOstatnie30Min, "czasOstatnie30Min");
             this.czasOstatnie30Min.ForeColor = System.Drawing.Color.DarkBlue;
             this.czasOstatnie30Min.Name = "czasOstatnie30Min";
-            this.czasOstatnie30Min.Tag = "30";
+            this.czasOstatnie30Min.Tag = "3";
             this.czasOstatnie30Min.UseVisualStyleBackColor = true;
             // 
             // czasOstatnie1H
@@ -815,7 +827,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.czasOstatnie1H, "czasOstatnie1H");
             this.czasOstatnie1H.ForeColor = System.Drawing.Color.DarkBlue;
             this.czasOstatnie1H.Name = "czasOstatnie1H";
-            this.czasOstatnie1H.Tag = "60";
+            this.czasOstatnie1H.Tag = "4";
             this.czasOstatnie1H.UseVisualStyleBackColor = true;
             // 
             // czasOstatnie2H
@@ -823,7 +835,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.czasOstatnie2H, "czasOstatnie2H");
             this.czasOstatnie2H.ForeColor = System.Drawing.Color.DarkBlue;
             this.czasOstatnie2H.Name = "czasOstatnie2H";
-            this.czasOstatnie2H.Tag = "120";
+            this.czasOstatnie2H.Tag = "5";
             this.czasOstatnie2H.UseVisualStyleBackColor = true;
             // 
             // czasOstatniDzien
@@ -831,14 +843,14 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.czasOstatniDzien, "czasOstatniDzień");
             this.czasOstatniDzien.ForeColor = System.Drawing.Color.DarkBlue;
             this.czasOstatniDzien.Name = "czasOstatniDzień";
-            this.czasOstatniDzien.Tag = "1440";
+            this.czasOstatniDzien.Tag = "6";
             this.czasOstatniDzien.UseVisualStyleBackColor = true;
             // 
             // dtpDayFrom
             // 
-            this.dtpDayFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            resources.ApplyResources(this.dtpDayFrom, "dtpDayFrom");
-            this.dtpDayFrom.Name = "dtpDayFrom";
+            this.dtpCaptureScheduleStartA.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            resources.ApplyResources(this.dtpCaptureScheduleStartA, "dtpDayFrom");
+            this.dtpCaptureScheduleStartA.Name = "dtpDayFrom";
             // 
             // cbM
             // 
@@ -848,42 +860,42 @@ namespace ScreenRecorder4dots
             // 
             // dtpMonthFrom
             // 
-            this.dtpMonthFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            resources.ApplyResources(this.dtpMonthFrom, "dtpMonthFrom");
-            this.dtpMonthFrom.Name = "dtpMonthFrom";
+            this.dtpCaptureScheduleEndA.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            resources.ApplyResources(this.dtpCaptureScheduleEndA, "dtpMonthFrom");
+            this.dtpCaptureScheduleEndA.Name = "dtpMonthFrom";
             // 
             // groupBoxHourFrom
             // 
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinPreviewByYear);
-            this.groupBoxHourFrom.Controls.Add(this.chkYearSpecificFrom);
-            this.groupBoxHourFrom.Controls.Add(this.label25);
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinLast5Minutes);
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinLast15Minutes);
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinLast30Minutes);
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinLast1Hour);
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinLast2Hours);
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinLastDay);
-            this.groupBoxHourFrom.Controls.Add(this.cbJoinPreviewByMonth);
-            this.groupBoxHourFrom.Controls.Add(this.dtpYearFrom);
-            this.groupBoxHourFrom.Controls.Add(this.label26);
-            this.groupBoxHourFrom.Controls.Add(this.dtpTimeFrom);
-            resources.ApplyResources(this.groupBoxHourFrom, "groupBoxHourFrom");
-            this.groupBoxHourFrom.Name = "groupBoxHourFrom";
-            this.groupBoxHourFrom.TabStop = false;
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkCaptureScheduleB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkCaptureScheduleDateOnlyB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.label25);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast5Minutes);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast15Minutes);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast30Minutes);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast1Hour);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast2Hours);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLastDay);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinPreviewByMonth);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.dtpCaptureScheduleStartB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.label26);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.dtpCaptureScheduleEndB);
+            resources.ApplyResources(this.grpCaptureScheduleWeekB, "groupBoxHourFrom");
+            this.grpCaptureScheduleWeekB.Name = "groupBoxHourFrom";
+            this.grpCaptureScheduleWeekB.TabStop = false;
             // 
             // cbJoinPreviewByYear
             // 
-            resources.ApplyResources(this.cbJoinPreviewByYear, "cbJoinPreviewByYear");
-            this.cbJoinPreviewByYear.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinPreviewByYear.Name = "cbJoinPreviewByYear";
-            this.cbJoinPreviewByYear.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkCaptureScheduleB, "cbJoinPreviewByYear");
+            this.chkCaptureScheduleB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkCaptureScheduleB.Name = "cbJoinPreviewByYear";
+            this.chkCaptureScheduleB.UseVisualStyleBackColor = true;
             // 
             // chkYearSpecificFrom
             // 
-            resources.ApplyResources(this.chkYearSpecificFrom, "chkYearSpecificFrom");
-            this.chkYearSpecificFrom.ForeColor = System.Drawing.Color.DarkBlue;
-            this.chkYearSpecificFrom.Name = "chkYearSpecificFrom";
-            this.chkYearSpecificFrom.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkCaptureScheduleDateOnlyB, "chkYearSpecificFrom");
+            this.chkCaptureScheduleDateOnlyB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkCaptureScheduleDateOnlyB.Name = "chkYearSpecificFrom";
+            this.chkCaptureScheduleDateOnlyB.UseVisualStyleBackColor = true;
             // 
             // label25
             // 
@@ -896,7 +908,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.cbJoinLast5Minutes, "cbJoinLast5Minutes");
             this.cbJoinLast5Minutes.ForeColor = System.Drawing.Color.DarkBlue;
             this.cbJoinLast5Minutes.Name = "cbJoinLast5Minutes";
-            this.cbJoinLast5Minutes.Tag = "-1";
+            this.cbJoinLast5Minutes.Tag = "0";
             this.cbJoinLast5Minutes.UseVisualStyleBackColor = true;
             // 
             // cbJoinLast15Minutes
@@ -904,7 +916,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.cbJoinLast15Minutes, "cbJoinLast15Minutes");
             this.cbJoinLast15Minutes.ForeColor = System.Drawing.Color.DarkBlue;
             this.cbJoinLast15Minutes.Name = "cbJoinLast15Minutes";
-            this.cbJoinLast15Minutes.Tag = "5";
+            this.cbJoinLast15Minutes.Tag = "1";
             this.cbJoinLast15Minutes.UseVisualStyleBackColor = true;
             // 
             // cbJoinLast30Minutes
@@ -912,7 +924,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.cbJoinLast30Minutes, "cbJoinLast30Minutes");
             this.cbJoinLast30Minutes.ForeColor = System.Drawing.Color.DarkBlue;
             this.cbJoinLast30Minutes.Name = "cbJoinLast30Minutes";
-            this.cbJoinLast30Minutes.Tag = "15";
+            this.cbJoinLast30Minutes.Tag = "2";
             this.cbJoinLast30Minutes.UseVisualStyleBackColor = true;
             // 
             // cbJoinLast1Hour
@@ -920,7 +932,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.cbJoinLast1Hour, "cbJoinLast1Hour");
             this.cbJoinLast1Hour.ForeColor = System.Drawing.Color.DarkBlue;
             this.cbJoinLast1Hour.Name = "cbJoinLast1Hour";
-            this.cbJoinLast1Hour.Tag = "30";
+            this.cbJoinLast1Hour.Tag = "3";
             this.cbJoinLast1Hour.UseVisualStyleBackColor = true;
             // 
             // cbJoinLast2Hours
@@ -928,7 +940,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.cbJoinLast2Hours, "cbJoinLast2Hours");
             this.cbJoinLast2Hours.ForeColor = System.Drawing.Color.DarkBlue;
             this.cbJoinLast2Hours.Name = "cbJoinLast2Hours";
-            this.cbJoinLast2Hours.Tag = "60";
+            this.cbJoinLast2Hours.Tag = "4";
             this.cbJoinLast2Hours.UseVisualStyleBackColor = true;
             // 
             // cbJoinLastDay
@@ -936,7 +948,7 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.cbJoinLastDay, "cbJoinLastDay");
             this.cbJoinLastDay.ForeColor = System.Drawing.Color.DarkBlue;
             this.cbJoinLastDay.Name = "cbJoinLastDay";
-            this.cbJoinLastDay.Tag = "120";
+            this.cbJoinLastDay.Tag = "5";
             this.cbJoinLastDay.UseVisualStyleBackColor = true;
             // 
             // cbJoinPreviewByMonth
@@ -944,14 +956,14 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.cbJoinPreviewByMonth, "cbJoinPreviewByMonth");
             this.cbJoinPreviewByMonth.ForeColor = System.Drawing.Color.DarkBlue;
             this.cbJoinPreviewByMonth.Name = "cbJoinPreviewByMonth";
-            this.cbJoinPreviewByMonth.Tag = "1440";
+            this.cbJoinPreviewByMonth.Tag = "6";
             this.cbJoinPreviewByMonth.UseVisualStyleBackColor = true;
             // 
             // dtpYearFrom
             // 
-            this.dtpYearFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            resources.ApplyResources(this.dtpYearFrom, "dtpYearFrom");
-            this.dtpYearFrom.Name = "dtpYearFrom";
+            this.dtpCaptureScheduleStartB.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            resources.ApplyResources(this.dtpCaptureScheduleStartB, "dtpYearFrom");
+            this.dtpCaptureScheduleStartB.Name = "dtpYearFrom";
             // 
             // label26
             // 
@@ -961,30 +973,30 @@ namespace ScreenRecorder4dots
             // 
             // dtpTimeFrom
             // 
-            this.dtpTimeFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            resources.ApplyResources(this.dtpTimeFrom, "dtpTimeFrom");
-            this.dtpTimeFrom.Name = "dtpTimeFrom";
+            this.dtpCaptureScheduleEndB.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            resources.ApplyResources(this.dtpCaptureScheduleEndB, "dtpTimeFrom");
+            this.dtpCaptureScheduleEndB.Name = "dtpTimeFrom";
             // 
             // tabPageHelp
             // 
-            this.tabPageHelp.Controls.Add(this.panelHelp);
-            this.tabPageHelp.Controls.Add(this.lbHelpTopicsList);
+            this.tabPageHelp.Controls.Add(this.panelInternalTabControl);
+            this.tabPageHelp.Controls.Add(this.cboGoToTab);
             resources.ApplyResources(this.tabPageHelp, "control69Help");
             this.tabPageHelp.Name = "control69Help";
             this.tabPageHelp.UseVisualStyleBackColor = true;
             // 
             // panelHelp
             // 
-            this.panelHelp.BackColor = System.Drawing.Color.WhiteSmoke;
-            resources.ApplyResources(this.panelHelp, "control2");
-            this.panelHelp.Name = "control2";
+            this.panelInternalTabControl.BackColor = System.Drawing.Color.WhiteSmoke;
+            resources.ApplyResources(this.panelInternalTabControl, "control2");
+            this.panelInternalTabControl.Name = "control2";
             // 
             // lbHelpTopicsList
             // 
-            resources.ApplyResources(this.lbHelpTopicsList, "lb69HelpTopicsList");
-            this.lbHelpTopicsList.FormattingEnabled = true;
-            this.lbHelpTopicsList.Name = "lb69HelpTopicsList";
-            this.lbHelpTopicsList.SelectedIndexChanged += new System.EventHandler(this.OnSelectedPageChanged);
+            resources.ApplyResources(this.cboGoToTab, "lb69HelpTopicsList");
+            this.cboGoToTab.FormattingEnabled = true;
+            this.cboGoToTab.Name = "lb69HelpTopicsList";
+            this.cboGoToTab.SelectedIndexChanged += new System.EventHandler(this.OnSelectedPageChanged);
             // 
             // tabPageFollowHistory
             // 
@@ -1002,38 +1014,38 @@ namespace ScreenRecorder4dots
             // 
             // tabPageForbear
             // 
-            this.tabPageForbear.Controls.Add(this.CBcheckForExistingNewerVersion);
-            this.tabPageForbear.Controls.Add(this.autoCloseTime);
-            this.tabPageForbear.Controls.Add(this.label28);
-            this.tabPageForbear.Controls.Add(this.autoCloseEnabled);
-            this.tabPageForbear.Controls.Add(this.butForbear);
-            this.tabPageForbear.Controls.Add(this.label27);
-            this.tabPageForbear.Controls.Add(this.nudShowEvery5MinutesAfterDays);
-            this.tabPageForbear.Controls.Add(this.label20);
-            this.tabPageForbear.Controls.Add(this.nudShowEvery15MinutesAfterDays);
-            this.tabPageForbear.Controls.Add(this.label21);
-            this.tabPageForbear.Controls.Add(this.nudShowOneScreenshotPer30MinutesAfterDay);
-            this.tabPageForbear.Controls.Add(this.label22);
-            this.tabPageForbear.Controls.Add(this.IP);
-            this.tabPageForbear.Controls.Add(this.label23);
-            this.tabPageForbear.Controls.Add(this.label24);
-            this.tabPageForbear.Controls.Add(this.forbearList);
-            this.tabPageForbear.Controls.Add(this.forbearOnPause);
-            resources.ApplyResources(this.tabPageForbear, "tabPageForbear");
-            this.tabPageForbear.Name = "tabPageForbear";
-            this.tabPageForbear.UseVisualStyleBackColor = true;
+            this.tabKeyboardShortcuts.Controls.Add(this.chkPrintDateTime);
+            this.tabKeyboardShortcuts.Controls.Add(this.txtPrintDateTimeFormat);
+            this.tabKeyboardShortcuts.Controls.Add(this.label28);
+            this.tabKeyboardShortcuts.Controls.Add(this.chkPrintDateTimeElapsedTime);
+            this.tabKeyboardShortcuts.Controls.Add(this.cmdPrintDateTimeFontColor);
+            this.tabKeyboardShortcuts.Controls.Add(this.label27);
+            this.tabKeyboardShortcuts.Controls.Add(this.nudPrintDateTimeFontSize);
+            this.tabKeyboardShortcuts.Controls.Add(this.label20);
+            this.tabKeyboardShortcuts.Controls.Add(this.nudX);
+            this.tabKeyboardShortcuts.Controls.Add(this.label21);
+            this.tabKeyboardShortcuts.Controls.Add(this.nudY);
+            this.tabKeyboardShortcuts.Controls.Add(this.label22);
+            this.tabKeyboardShortcuts.Controls.Add(this.txtPrintDateTimeElapsedTimeFormat);
+            this.tabKeyboardShortcuts.Controls.Add(this.label23);
+            this.tabKeyboardShortcuts.Controls.Add(this.label24);
+            this.tabKeyboardShortcuts.Controls.Add(this.cboPrintDateTimeLocation);
+            this.tabKeyboardShortcuts.Controls.Add(this.chkPrintFrameNumber);
+            resources.ApplyResources(this.tabKeyboardShortcuts, "tabPageForbear");
+            this.tabKeyboardShortcuts.Name = "tabPageForbear";
+            this.tabKeyboardShortcuts.UseVisualStyleBackColor = true;
             // 
             // CBcheckForExistingNewerVersion
             // 
-            resources.ApplyResources(this.CBcheckForExistingNewerVersion, "CBcheckForExistingNewerVersion");
-            this.CBcheckForExistingNewerVersion.ForeColor = System.Drawing.Color.DarkBlue;
-            this.CBcheckForExistingNewerVersion.Name = "CBcheckForExistingNewerVersion";
-            this.CBcheckForExistingNewerVersion.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkPrintDateTime, "CBcheckForExistingNewerVersion");
+            this.chkPrintDateTime.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkPrintDateTime.Name = "CBcheckForExistingNewerVersion";
+            this.chkPrintDateTime.UseVisualStyleBackColor = true;
             // 
             // autoCloseTime
             // 
-            resources.ApplyResources(this.autoCloseTime, "autoCloseTime");
-            this.autoCloseTime.Name = "autoCloseTime";
+            resources.ApplyResources(this.txtPrintDateTimeFormat, "autoCloseTime");
+            this.txtPrintDateTimeFormat.Name = "autoCloseTime";
             // 
             // label28
             // 
@@ -1043,17 +1055,17 @@ namespace ScreenRecorder4dots
             // 
             // autoCloseEnabled
             // 
-            resources.ApplyResources(this.autoCloseEnabled, "autoCloseEnabled");
-            this.autoCloseEnabled.ForeColor = System.Drawing.Color.DarkBlue;
-            this.autoCloseEnabled.Name = "autoCloseEnabled";
-            this.autoCloseEnabled.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkPrintDateTimeElapsedTime, "autoCloseEnabled");
+            this.chkPrintDateTimeElapsedTime.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkPrintDateTimeElapsedTime.Name = "autoCloseEnabled";
+            this.chkPrintDateTimeElapsedTime.UseVisualStyleBackColor = true;
             // 
             // butForbear
             // 
-            resources.ApplyResources(this.butForbear, "butForbear");
-            this.butForbear.Name = "butForbear";
-            this.butForbear.UseVisualStyleBackColor = true;
-            this.butForbear.Click += new System.EventHandler(this.OnChooseColorClick);
+            resources.ApplyResources(this.cmdPrintDateTimeFontColor, "butForbear");
+            this.cmdPrintDateTimeFontColor.Name = "butForbear";
+            this.cmdPrintDateTimeFontColor.UseVisualStyleBackColor = true;
+            this.cmdPrintDateTimeFontColor.Click += new System.EventHandler(this.OnChooseColorClick);
             // 
             // label27
             // 
@@ -1063,19 +1075,19 @@ namespace ScreenRecorder4dots
             // 
             // nudShowEvery5MinutesAfterDays
             // 
-            resources.ApplyResources(this.nudShowEvery5MinutesAfterDays, "nudShowEvery5MinutesAfterDays");
-            this.nudShowEvery5MinutesAfterDays.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudPrintDateTimeFontSize, "nudShowEvery5MinutesAfterDays");
+            this.nudPrintDateTimeFontSize.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.nudShowEvery5MinutesAfterDays.Minimum = new decimal(new int[] {
+            this.nudPrintDateTimeFontSize.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.nudShowEvery5MinutesAfterDays.Name = "nudShowEvery5MinutesAfterDays";
-            this.nudShowEvery5MinutesAfterDays.Value = new decimal(new int[] {
+            this.nudPrintDateTimeFontSize.Name = "nudShowEvery5MinutesAfterDays";
+            this.nudPrintDateTimeFontSize.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -1089,19 +1101,19 @@ namespace ScreenRecorder4dots
             // 
             // nudShowEvery15MinutesAfterDays
             // 
-            resources.ApplyResources(this.nudShowEvery15MinutesAfterDays, "nudShowEvery15MinutesAfterDays");
-            this.nudShowEvery15MinutesAfterDays.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudX, "nudShowEvery15MinutesAfterDays");
+            this.nudX.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.nudShowEvery15MinutesAfterDays.Minimum = new decimal(new int[] {
+            this.nudX.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.nudShowEvery15MinutesAfterDays.Name = "nudShowEvery15MinutesAfterDays";
-            this.nudShowEvery15MinutesAfterDays.Value = new decimal(new int[] {
+            this.nudX.Name = "nudShowEvery15MinutesAfterDays";
+            this.nudX.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -1115,19 +1127,19 @@ namespace ScreenRecorder4dots
             // 
             // nudShowOneScreenshotPer30MinutesAfterDay
             // 
-            resources.ApplyResources(this.nudShowOneScreenshotPer30MinutesAfterDay, "nudShowOneScreenshotPer30MinutesAfterDay");
-            this.nudShowOneScreenshotPer30MinutesAfterDay.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.nudY, "nudShowOneScreenshotPer30MinutesAfterDay");
+            this.nudY.Maximum = new decimal(new int[] {
             1316134912,
             2328,
             0,
             0});
-            this.nudShowOneScreenshotPer30MinutesAfterDay.Minimum = new decimal(new int[] {
+            this.nudY.Minimum = new decimal(new int[] {
             3,
             0,
             0,
             0});
-            this.nudShowOneScreenshotPer30MinutesAfterDay.Name = "nudShowOneScreenshotPer30MinutesAfterDay";
-            this.nudShowOneScreenshotPer30MinutesAfterDay.Value = new decimal(new int[] {
+            this.nudY.Name = "nudShowOneScreenshotPer30MinutesAfterDay";
+            this.nudY.Value = new decimal(new int[] {
             3,
             0,
             0,
@@ -1141,8 +1153,8 @@ namespace ScreenRecorder4dots
             // 
             // IP
             // 
-            resources.ApplyResources(this.IP, "IP");
-            this.IP.Name = "IP";
+            resources.ApplyResources(this.txtPrintDateTimeElapsedTimeFormat, "IP");
+            this.txtPrintDateTimeElapsedTimeFormat.Name = "IP";
             // 
             // label23
             // 
@@ -1158,24 +1170,24 @@ namespace ScreenRecorder4dots
             // 
             // forbearList
             // 
-            this.forbearList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.forbearList, "forbearList");
-            this.forbearList.FormattingEnabled = true;
-            this.forbearList.Name = "forbearList";
+            this.cboPrintDateTimeLocation.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.cboPrintDateTimeLocation, "forbearList");
+            this.cboPrintDateTimeLocation.FormattingEnabled = true;
+            this.cboPrintDateTimeLocation.Name = "forbearList";
             // 
             // forbearOnPause
             // 
-            resources.ApplyResources(this.forbearOnPause, "forbearOnPause");
-            this.forbearOnPause.ForeColor = System.Drawing.Color.DarkBlue;
-            this.forbearOnPause.Name = "forbearOnPause";
-            this.forbearOnPause.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkPrintFrameNumber, "forbearOnPause");
+            this.chkPrintFrameNumber.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkPrintFrameNumber.Name = "forbearOnPause";
+            this.chkPrintFrameNumber.UseVisualStyleBackColor = true;
             // 
             // label19
             // 
-            this.label19.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.label19, "label19");
-            this.label19.ForeColor = System.Drawing.Color.DarkBlue;
-            this.label19.Name = "label19";
+            this.lblRecordingTime.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.lblRecordingTime, "label19");
+            this.lblRecordingTime.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblRecordingTime.Name = "label19";
             // 
             // menuStrip2
             // 
@@ -1206,40 +1218,60 @@ namespace ScreenRecorder4dots
             // 
             // rMouse
             // 
-            resources.ApplyResources(this.rMouse, "rMouse");
-            this.rMouse.ForeColor = System.Drawing.Color.DarkBlue;
-            this.rMouse.Name = "rMouse";
-            this.rMouse.TabStop = true;
-            this.rMouse.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.optCaptureArea, "rMouse");
+            this.optCaptureArea.ForeColor = System.Drawing.Color.DarkBlue;
+            this.optCaptureArea.Name = "rMouse";
+            this.optCaptureArea.TabStop = true;
+            this.optCaptureArea.UseVisualStyleBackColor = true;
+            this.optCaptureArea.CheckedChanged += new System.EventHandler(this.OnSecondOptionCheckedChanged);
             // 
             // rMouseDragging
             // 
-            resources.ApplyResources(this.rMouseDragging, "rMouseDragging");
-            this.rMouseDragging.ForeColor = System.Drawing.Color.DarkBlue;
-            this.rMouseDragging.Name = "rMouseDragging";
-            this.rMouseDragging.TabStop = true;
-            this.rMouseDragging.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.optCaptureWindow, "rMouseDragging");
+            this.optCaptureWindow.ForeColor = System.Drawing.Color.DarkBlue;
+            this.optCaptureWindow.Name = "rMouseDragging";
+            this.optCaptureWindow.TabStop = true;
+            this.optCaptureWindow.UseVisualStyleBackColor = true;
+            this.optCaptureWindow.CheckedChanged += new System.EventHandler(this.OnThirdOptionCheckedChanged);
             // 
             // rHowToRecord_FullScreen
             // 
-            resources.ApplyResources(this.rHowToRecord_FullScreen, "rHowToRecord_FullScreen");
-            this.rHowToRecord_FullScreen.ForeColor = System.Drawing.Color.DarkBlue;
-            this.rHowToRecord_FullScreen.Name = "rHowToRecord_FullScreen";
-            this.rHowToRecord_FullScreen.TabStop = true;
-            this.rHowToRecord_FullScreen.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.optCaptureEntireScreen, "rHowToRecord_FullScreen");
+            this.optCaptureEntireScreen.ForeColor = System.Drawing.Color.DarkBlue;
+            this.optCaptureEntireScreen.Name = "rHowToRecord_FullScreen";
+            this.optCaptureEntireScreen.TabStop = true;
+            this.optCaptureEntireScreen.UseVisualStyleBackColor = true;
+            this.optCaptureEntireScreen.CheckedChanged += new System.EventHandler(this.OnFirstOptionCheckedChanged);
             // 
             // cbDisableDragging
             // 
-            resources.ApplyResources(this.cbDisableDragging, "cbDisableDragging");
-            this.cbDisableDragging.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbDisableDragging.Name = "cbDisableDragging";
-            this.cbDisableDragging.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkMouseClickSound, "cbDisableDragging");
+            this.chkMouseClickSound.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkMouseClickSound.Name = "cbDisableDragging";
+            this.chkMouseClickSound.UseVisualStyleBackColor = true;
+            // 
+            // timTimerRecord
+            // 
+            this.timTimerRecord.Interval = 1000;
+            this.timTimerRecord.Tick += new System.EventHandler(this.OnTimerTick);
+            // 
+            // timStopRecording
+            // 
+            this.timStopRecording.Interval = 1000;
+            // 
+            // timTimerStop
+            // 
+            this.timTimerStop.Interval = 1000;
+            // 
+            // bwFixFrames
+            // 
+            this.bwFixFrames.DoWork += new System.ComponentModel.DoWorkEventHandler(this.OnFixFramesDoWork);
             // 
             // frmRecord
             // 
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.label19);
-            this.Controls.Add(this.tabControlMain);
+            this.Controls.Add(this.lblRecordingTime);
+            this.Controls.Add(this.tabMain);
             this.Controls.Add(this.tsMain);
             this.Controls.Add(this.menuStrip2);
             this.MainMenuStrip = this.menuStrip2;
@@ -1251,44 +1283,44 @@ namespace ScreenRecorder4dots
             this.QueryContinueDrag += new System.Windows.Forms.QueryContinueDragEventHandler(this.OnTargetQueryContinueDrag);
             this.tsMain.ResumeLayout(false);
             this.tsMain.PerformLayout();
-            this.tabControlMain.ResumeLayout(false);
-            this.tabPageRecord.ResumeLayout(false);
-            this.tabPageRecord.PerformLayout();
+            this.tabMain.ResumeLayout(false);
+            this.tabCapture.ResumeLayout(false);
+            this.tabCapture.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudTop)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudLeft)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudBottom)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudRight)).EndInit();
-            this.tabPageScreenshot.ResumeLayout(false);
-            this.tabPageScreenshot.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tbSoundVolume)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudBorderSize)).EndInit();
-            this.tabPageOutput.ResumeLayout(false);
-            this.tabPageOutput.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.nudFPS)).EndInit();
-            this.tabPageWatermark.ResumeLayout(false);
-            this.tabPageWatermark.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.wmMiddleMarginVertical)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.wmTransparency)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.wmMiddleMarginHorizontal)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.wmVerticalMargin)).EndInit();
-            this.tabPageUpdate.ResumeLayout(false);
-            this.tabPageUpdate.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudHeight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudWidth)).EndInit();
+            this.tabDisplay.ResumeLayout(false);
+            this.tabDisplay.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trkOpacity)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudCircleSize)).EndInit();
+            this.tabConvert.ResumeLayout(false);
+            this.tabConvert.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudWaveFrames)).EndInit();
+            this.tabMain1.ResumeLayout(false);
+            this.tabMain1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomFrames)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomScale)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomWidth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZoomHeight)).EndInit();
+            this.tabAudio.ResumeLayout(false);
+            this.tabAudio.PerformLayout();
             this.tabPageCheckWhenToRecord.ResumeLayout(false);
             this.tabPageCheckWhenToRecord.PerformLayout();
-            this.tabPageJoinScreenshots.ResumeLayout(false);
-            this.tabPageJoinScreenshots.PerformLayout();
-            this.groupBoxDayFrom.ResumeLayout(false);
-            this.groupBoxDayFrom.PerformLayout();
-            this.groupBoxHourFrom.ResumeLayout(false);
-            this.groupBoxHourFrom.PerformLayout();
+            this.tabFilters.ResumeLayout(false);
+            this.tabFilters.PerformLayout();
+            this.grpCaptureScheduleWeekA.ResumeLayout(false);
+            this.grpCaptureScheduleWeekA.PerformLayout();
+            this.grpCaptureScheduleWeekB.ResumeLayout(false);
+            this.grpCaptureScheduleWeekB.PerformLayout();
             this.tabPageHelp.ResumeLayout(false);
             this.tabPageFollowHistory.ResumeLayout(false);
             this.tabPageFollowHistory.PerformLayout();
-            this.tabPageForbear.ResumeLayout(false);
-            this.tabPageForbear.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.nudShowEvery5MinutesAfterDays)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudShowEvery15MinutesAfterDays)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudShowOneScreenshotPer30MinutesAfterDay)).EndInit();
+            this.tabKeyboardShortcuts.ResumeLayout(false);
+            this.tabKeyboardShortcuts.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPrintDateTimeFontSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudX)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudY)).EndInit();
             this.menuStrip2.ResumeLayout(false);
             this.menuStrip2.PerformLayout();
             this.ResumeLayout(false);
@@ -1296,5 +1328,135 @@ namespace ScreenRecorder4dots
         }
         
         #endregion
+
+        private System.Windows.Forms.ToolStrip tsMain;
+        private System.Windows.Forms.ToolStripButton cmdRecord;
+        private System.Windows.Forms.ToolStripButton cmdStop;
+        private System.Windows.Forms.ToolStripSeparator tsbPause;
+        private System.Windows.Forms.TabControl tabMain;
+        private System.Windows.Forms.TabPage tabCapture;
+        private System.Windows.Forms.ComboBox cboMouseClickSound;
+        private System.Windows.Forms.CheckBox chkPlayMouseClickSound;
+        private System.Windows.Forms.CheckBox chkCaptureWindowResize;
+        private System.Windows.Forms.Panel panelArea;
+        private System.Windows.Forms.NumericUpDown nudTop;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.NumericUpDown nudLeft;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.NumericUpDown nudHeight;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.NumericUpDown nudWidth;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Button btnDefaultSettings;
+        private System.Windows.Forms.TabPage tabDisplay;
+        private System.Windows.Forms.CheckBox chkDrawMouseCircle;
+        private System.Windows.Forms.CheckBox chkGrayscaleMouseCircle;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TrackBar trkOpacity;
+        private System.Windows.Forms.Label labelSoundVolume;
+        private System.Windows.Forms.Button cmdMouseCircleColor;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.NumericUpDown nudCircleSize;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.CheckBox chkHighlightMouseCircle;
+        private System.Windows.Forms.TabPage tabConvert;
+        private System.Windows.Forms.NumericUpDown nudWaveFrames;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Button cmdWaveColor;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.CheckBox chkMouseDownWave;
+        private System.Windows.Forms.TabPage tabMain1;
+        private System.Windows.Forms.NumericUpDown nudZoomFrames;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.NumericUpDown nudZoomScale;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.NumericUpDown nudZoomWidth;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.NumericUpDown nudZoomHeight;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.CheckBox chkMouseDownZoomInOut;
+        private System.Windows.Forms.TabPage tabAudio;
+        private System.Windows.Forms.Button btnCheckForUpdates;
+        private System.Windows.Forms.TextBox tbBatchFile;
+        private System.Windows.Forms.ComboBox cboAudioDevices;
+        private System.Windows.Forms.CheckBox chkKeyStrokeSound;
+        private System.Windows.Forms.CheckBox chkAudioCaptureComputerAudio;
+        private System.Windows.Forms.TabPage tabPageCheckWhenToRecord;
+        private System.Windows.Forms.CheckBox chkStartup;
+        private System.Windows.Forms.TabPage tabFilters;
+        private System.Windows.Forms.CheckBox chkCaptureScheduleStealthMode;
+        private System.Windows.Forms.CheckBox chkShowIndicator;
+        private System.Windows.Forms.TextBox txtCaptureScheduleFilenameDate;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.TextBox txtCaptureScheduleFilenamePrefix;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.TextBox txtScheduleFolder;
+        private System.Windows.Forms.Button btnJoinScreenshots;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.GroupBox grpCaptureScheduleWeekA;
+        private System.Windows.Forms.CheckBox chkCaptureScheduleA;
+        private System.Windows.Forms.CheckBox chkCaptureScheduleDateOnlyA;
+        private System.Windows.Forms.Label chkSpecificDayFrom;
+        private System.Windows.Forms.CheckBox permanent;
+        private System.Windows.Forms.CheckBox czasOstatnie5Min;
+        private System.Windows.Forms.CheckBox czasOstatnie15Min;
+        private System.Windows.Forms.CheckBox czasOstatnie30Min;
+        private System.Windows.Forms.CheckBox czasOstatnie1H;
+        private System.Windows.Forms.CheckBox czasOstatnie2H;
+        private System.Windows.Forms.CheckBox czasOstatniDzien;
+        private System.Windows.Forms.DateTimePicker dtpCaptureScheduleStartA;
+        private System.Windows.Forms.Label cbM;
+        private System.Windows.Forms.DateTimePicker dtpCaptureScheduleEndA;
+        private System.Windows.Forms.GroupBox grpCaptureScheduleWeekB;
+        private System.Windows.Forms.CheckBox chkCaptureScheduleB;
+        private System.Windows.Forms.CheckBox chkCaptureScheduleDateOnlyB;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.CheckBox cbJoinLast5Minutes;
+        private System.Windows.Forms.CheckBox cbJoinLast15Minutes;
+        private System.Windows.Forms.CheckBox cbJoinLast30Minutes;
+        private System.Windows.Forms.CheckBox cbJoinLast1Hour;
+        private System.Windows.Forms.CheckBox cbJoinLast2Hours;
+        private System.Windows.Forms.CheckBox cbJoinLastDay;
+        private System.Windows.Forms.CheckBox cbJoinPreviewByMonth;
+        private System.Windows.Forms.DateTimePicker dtpCaptureScheduleStartB;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.DateTimePicker dtpCaptureScheduleEndB;
+        private System.Windows.Forms.TabPage tabPageHelp;
+        private System.Windows.Forms.Panel panelInternalTabControl;
+        private System.Windows.Forms.ListBox cboGoToTab;
+        private System.Windows.Forms.TabPage tabPageFollowHistory;
+        private System.Windows.Forms.CheckBox followHistory;
+        private System.Windows.Forms.TabPage tabKeyboardShortcuts;
+        private System.Windows.Forms.CheckBox chkPrintDateTime;
+        private System.Windows.Forms.TextBox txtPrintDateTimeFormat;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.CheckBox chkPrintDateTimeElapsedTime;
+        private System.Windows.Forms.Button cmdPrintDateTimeFontColor;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.NumericUpDown nudPrintDateTimeFontSize;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.NumericUpDown nudX;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.NumericUpDown nudY;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.TextBox txtPrintDateTimeElapsedTimeFormat;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.ComboBox cboPrintDateTimeLocation;
+        private System.Windows.Forms.CheckBox chkPrintFrameNumber;
+        private System.Windows.Forms.Label lblRecordingTime;
+        private System.Windows.Forms.MenuStrip menuStrip2;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tsbRecord1;
+        private System.Windows.Forms.ToolStripMenuItem tsbStop;
+        private System.Windows.Forms.RadioButton optCaptureArea;
+        private System.Windows.Forms.RadioButton optCaptureWindow;
+        private System.Windows.Forms.RadioButton optCaptureEntireScreen;
+        private System.Windows.Forms.Timer timTimerRecord;
+        private System.Windows.Forms.Timer timStopRecording;
+        private System.Windows.Forms.Timer timTimerStop;
+        private System.ComponentModel.BackgroundWorker bwFixFrames;
+        private System.Windows.Forms.CheckBox chkMouseClickSound;
+        private System.ComponentModel.IContainer components = null;
     }
 }

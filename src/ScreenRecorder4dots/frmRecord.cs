@@ -8,6 +8,71 @@ namespace ScreenRecorder4dots
 {
     public partial class frmRecord : CustomForm2
     {
+        public static frmRecord Instance;
+
+        public MicrophoneHelper MicrophoneHelper;
+
+        // The window picked with the target, and the program that owns it.
+        public IntPtr RecordWindowHandle = IntPtr.Zero;
+        public string RecordApplication = string.Empty;
+
+        // Set when the first frame is captured; the overlays print the elapsed time and frame
+        // number from them.
+        public DateTime RecordingStartDateTime = DateTime.Now;
+        public int RecordingFrameNumber = 1;
+
+        private int CountdownCount = 0;
+        // Seconds shown by lblRecordingTime.
+        private int _ctr = 0;
+        // -1 until a page is shown.
+        private int ActiveTabIndexOptions = -1;
+
+        // The editor's window state before recording, given back after Stop.
+        private FormWindowState _FormWindowState = FormWindowState.Normal;
+        private FormWindowState WindowState1 { get { return _FormWindowState; } set { _FormWindowState = value; } }
+
+        // Schedules A and B: the file-name stamps, whether a scheduled recording runs, and the
+        // days (DayOfWeek values) on which each starts.
+        public string CaptureStartFilenameDateA = string.Empty;
+        public string CaptureStartFilenameDateB = string.Empty;
+        public string CaptureFilenameDateA = string.Empty;
+        public string CaptureFilenameDateB = string.Empty;
+        private bool CaptureScheduleRecordingA = false;
+        private bool CaptureScheduleRecordingB = false;
+        private bool CaptureScheduleStartNowA = false;
+        private System.Collections.Generic.List<int> CaptureScheduleWeekDaysA = new System.Collections.Generic.List<int>();
+        private System.Collections.Generic.List<int> CaptureScheduleWeekDaysB = new System.Collections.Generic.List<int>();
+
+        // The countdown sound that loops while a recording with audio starts; WaveProcessor holds
+        // it, and its Stop ends it.
+        private System.Media.SoundPlayer SoundPlayerRecording { get { return WaveProcessor.Player; } }
+
+        // Other names the code-behind uses for the same controls.
+        private ListBox comboBoxSettings { get { return cboGoToTab; } }
+        private TabPage tabPage1 { get { return tabCapture; } }
+        private TabPage tabPage2 { get { return tabDisplay; } }
+        private TabPage tabPage3 { get { return tabConvert; } }
+        private TabPage tabPage4 { get { return tabMain1; } }
+        private TabPage tabPage5 { get { return tabAudio; } }
+        private TabPage tabPage6 { get { return tabFilters; } }
+        private TabPage tabPage7 { get { return tabKeyboardShortcuts; } }
+        private NumericUpDown numHeight { get { return nudHeight; } }
+        private NumericUpDown numWidth { get { return nudWidth; } }
+        private NumericUpDown numTop { get { return nudTop; } }
+        private NumericUpDown numLeft { get { return nudLeft; } }
+        private ToolStripButton pbRecord { get { return cmdRecord; } }
+        private RadioButton rdbRecAem { get { return optCaptureEntireScreen; } }
+        private RadioButton rdbRecLpt { get { return optCaptureArea; } }
+        private RadioButton rdbRecLptPnp { get { return optCaptureWindow; } }
+        private Button panelPrintDateTimeColor { get { return cmdPrintDateTimeFontColor; } }
+        private TextBox tbOutputDir { get { return txtScheduleFolder; } }
+
+        public frmRecord()
+        {
+            InitializeComponent();
+            Instance = this;
+        }
+
         public void frmRecord_Load(object sender, EventArgs e)
         {
             if (!ImageLoader.IsRegistered) AppShutdown.CheckRegistration();
@@ -88,6 +153,7 @@ namespace ScreenRecorder4dots
             trkOpacity_ValueChanged(null, null);
 
             var Files = ListSystemFiles();
+            this.cboMouseClickSound.Items.Clear();
             for (int I = 0; I < Files.Count; I++)
             {
                 this.cboMouseClickSound.Items.Add(Files[I]);
@@ -276,12 +342,177 @@ namespace ScreenRecorder4dots
             #endregion
         }
 
+        /// <summary>
+        /// Writes back into the settings every value that LoadSettingsToControls puts into a
+        /// control, and the start-up Run value for chkStartup. Save is left to the caller.
+        /// </summary>
+        private void saveLogAndNonUISettings()
+        {
+            #region Mouse settings
+
+            Properties.Settings.Default.DrawMouseCircle = this.chkDrawMouseCircle.Checked;
+            Properties.Settings.Default.MouseDownWave = this.chkMouseDownWave.Checked;
+            Properties.Settings.Default.ZoomMouseDown = this.chkMouseDownZoomInOut.Checked;
+            Properties.Settings.Default.MouseCircleColor = this.cmdMouseCircleColor.BackColor;
+            Properties.Settings.Default.MouseCircleOpacity = 255 - this.trkOpacity.Value;
+            Properties.Settings.Default.MouseCircleRadius = (int)this.nudCircleSize.Value;
+            Properties.Settings.Default.MouseDownWaveColor = this.cmdWaveColor.BackColor;
+            Properties.Settings.Default.MouseDownWaveFrames = (int)this.nudWaveFrames.Value;
+            Properties.Settings.Default.ZoomMouseDownFrames = (int)this.nudZoomFrames.Value;
+            Properties.Settings.Default.ZoomMouseDownHeight = (int)this.nudZoomHeight.Value;
+            Properties.Settings.Default.ZoomMouseDownScale = (double)this.nudZoomScale.Value;
+            Properties.Settings.Default.ZoomMouseDownWidth = (int)this.nudZoomWidth.Value;
+
+            Properties.Settings.Default.MouseClickWavFile = this.cboMouseClickSound.Text;
+            Properties.Settings.Default.MouseClickSound = this.chkMouseClickSound.Checked;
+            Properties.Settings.Default.MouseClickWav = this.chkPlayMouseClickSound.Checked;
+
+            #endregion
+
+            #region Capture
+
+            // The boxes show the inner area; the stored frame adds the handle border again.
+            Properties.Settings.Default.fHeight = (int)this.nudHeight.Value + (2 * Properties.Settings.Default.HandleSize);
+            Properties.Settings.Default.fWidth = (int)this.nudWidth.Value + (2 * Properties.Settings.Default.HandleSize);
+            Properties.Settings.Default.fTop = (int)this.nudTop.Value - Properties.Settings.Default.HandleSize;
+            Properties.Settings.Default.fLeft = (int)this.nudLeft.Value - Properties.Settings.Default.HandleSize;
+
+            Properties.Settings.Default.CaptureEntireScreen = this.optCaptureEntireScreen.Checked;
+            Properties.Settings.Default.CaptureArea = this.optCaptureArea.Checked;
+            Properties.Settings.Default.CaptureWindow = this.optCaptureWindow.Checked;
+
+            Properties.Settings.Default.CaptureWindowResize = this.chkCaptureWindowResize.Checked;
+            Properties.Settings.Default.KeyStrokeSound = this.chkKeyStrokeSound.Checked;
+
+            #endregion
+
+            #region Filters
+
+            Properties.Settings.Default.CaptureComputerAudio = this.chkAudioCaptureComputerAudio.Checked;
+            Properties.Settings.Default.GrayscaleMouseCircle = this.chkGrayscaleMouseCircle.Checked;
+            Properties.Settings.Default.HighlightMouseCircle = this.chkHighlightMouseCircle.Checked;
+
+            #endregion
+
+            #region Schedule
+
+            Properties.Settings.Default.CaptureScheduleA = this.chkCaptureScheduleA.Checked;
+            Properties.Settings.Default.CaptureScheduleB = this.chkCaptureScheduleB.Checked;
+            Properties.Settings.Default.CaptureScheduleDateOnlyA = this.chkCaptureScheduleDateOnlyA.Checked;
+            Properties.Settings.Default.CaptureScheduleDateOnlyB = this.chkCaptureScheduleDateOnlyB.Checked;
+
+            Properties.Settings.Default.CaptureScheduleStartA = this.dtpCaptureScheduleStartA.Value;
+            Properties.Settings.Default.CaptureScheduleStartB = this.dtpCaptureScheduleStartB.Value;
+            Properties.Settings.Default.CaptureScheduleEndA = this.dtpCaptureScheduleEndA.Value;
+            Properties.Settings.Default.CaptureScheduleEndB = this.dtpCaptureScheduleEndB.Value;
+
+            // The same "|"-separated list of day tags that LoadSettingsToControls reads.
+            Properties.Settings.Default.CaptureScheduleWeekA = string.Join("|", CheckedWeekDays(this.grpCaptureScheduleWeekA));
+            Properties.Settings.Default.CaptureScheduleWeekB = string.Join("|", CheckedWeekDays(this.grpCaptureScheduleWeekB));
+
+            Properties.Settings.Default.CaptureScheduleFilenameDate = this.txtCaptureScheduleFilenameDate.Text;
+            Properties.Settings.Default.CaptureScheduleFilenamePrefix = this.txtCaptureScheduleFilenamePrefix.Text;
+            Properties.Settings.Default.CaptureScheduleFolder = this.txtScheduleFolder.Text;
+            Properties.Settings.Default.CaptureScheduleStealthMode = this.chkCaptureScheduleStealthMode.Checked;
+
+            #endregion
+
+            Properties.Settings.Default.ShowIndicator = this.chkShowIndicator.Checked;
+
+            #region Startup
+
+            Microsoft.Win32.RegistryKey RKey = Microsoft.Win32.Registry.CurrentUser;
+            try
+            {
+                // The Run value under the app name starts the program with Windows; unticking the
+                // box removes it.
+                if (this.chkStartup.Checked)
+                {
+                    RKey = RKey.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                }
+                else
+                {
+                    RKey = RKey.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+                }
+                if (RKey != null)
+                {
+                    if (this.chkStartup.Checked) RKey.SetValue(ImageLoader.AppName, "\"" + Application.ExecutablePath + "\"");
+                    else if (RKey.GetValue(ImageLoader.AppName) != null) RKey.DeleteValue(ImageLoader.AppName, false);
+                    RKey.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                ImageLoader.ShowErrors("Error Startup:", ex.Message);
+            }
+
+            #endregion
+
+            #region Print text
+
+            Properties.Settings.Default.PrintDateTimeLocation = this.cboPrintDateTimeLocation.SelectedIndex;
+            Properties.Settings.Default.PrintDateTimeFontSize = (int)this.nudPrintDateTimeFontSize.Value;
+            Properties.Settings.Default.PrintDateTimeXOffset = (int)this.nudX.Value;
+            Properties.Settings.Default.PrintDateTimeYOffset = (int)this.nudY.Value;
+
+            Properties.Settings.Default.PrintDateTimeFontColor = this.cmdPrintDateTimeFontColor.BackColor;
+            Properties.Settings.Default.PrintDateTimeFormat = this.txtPrintDateTimeFormat.Text;
+
+            Properties.Settings.Default.PrintDateTime = this.chkPrintDateTime.Checked;
+            Properties.Settings.Default.PrintDateTimeElapsedTime = this.chkPrintDateTimeElapsedTime.Checked;
+            Properties.Settings.Default.PrintDateTimeElapsedTimeFormat = this.txtPrintDateTimeElapsedTimeFormat.Text;
+            Properties.Settings.Default.PrintFrameNumber = this.chkPrintFrameNumber.Checked;
+
+            #endregion
+        }
+
+        /// <summary>
+        /// The days (the Tags "0" Sunday to "6" Saturday) whose boxes are ticked in a schedule
+        /// group.
+        /// </summary>
+        private System.Collections.Generic.List<int> CheckedWeekDays(GroupBox grp)
+        {
+            var Days = new System.Collections.Generic.List<int>();
+            for (int I = 0; I < grp.Controls.Count; I++)
+            {
+                if (grp.Controls[I].Tag != null && ((CheckBox)grp.Controls[I]).Checked)
+                {
+                    Days.Add(int.Parse(grp.Controls[I].Tag.ToString()));
+                }
+            }
+            return Days;
+        }
+
+        /// <summary>
+        /// Stores the form's values into the settings that the recording reads, and builds the
+        /// weekday lists of schedules A and B from their ticked day boxes.
+        /// </summary>
+        private void cmdRecord_ImageButton1_Click()
+        {
+            saveLogAndNonUISettings();
+            if (this.cboAudioDevices.SelectedIndex >= 0)
+            {
+                Properties.Settings.Default.AudioSourceIndex = this.cboAudioDevices.SelectedIndex;
+            }
+
+            CaptureScheduleWeekDaysA = CheckedWeekDays(this.grpCaptureScheduleWeekA);
+            CaptureScheduleWeekDaysB = CheckedWeekDays(this.grpCaptureScheduleWeekB);
+        }
+
+        private void trkOpacity_ValueChanged(object sender, EventArgs e)
+        {
+            // The trackbar runs opposite to the stored opacity.
+            Properties.Settings.Default.MouseCircleOpacity = 255 - this.trkOpacity.Value;
+        }
+
         private System.Collections.Generic.List<string> ListSystemFiles()
         {
             // This is the parent of the System folder plus "media". For example,
             // C:\Windows\System32 gives C:\Windows\media. Full paths of top-level .wav files are
-            // returned.
-            string folder = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.System)), "media");
+            // returned. Where there is no System folder (Mono), the application's own media folder
+            // is read instead.
+            string systemFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
+            string folder = systemFolder == string.Empty ? System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(frmRecord).Assembly.Location), "media") : System.IO.Path.Combine(System.IO.Path.GetDirectoryName(systemFolder), "media");
             string[] Files = System.IO.Directory.GetFiles(folder, "*.wav", System.IO.SearchOption.TopDirectoryOnly);
             return new System.Collections.Generic.List<string>(Files);
         }
@@ -296,6 +527,19 @@ namespace ScreenRecorder4dots
                 this.cmdWaveColor.BackColor = dlg.Color;
                 // This writes only to the in-memory settings. This method does not save them.
                 Properties.Settings.Default.MouseDownWaveColor = dlg.Color;
+            }
+        }
+
+        private void OnScreenshotDefaultSettingsClick(object sender, EventArgs e)
+        {
+            ColorDialog dlg = new ColorDialog();
+            dlg.FullOpen = true;
+            dlg.Color = this.cmdMouseCircleColor.BackColor;
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                this.cmdMouseCircleColor.BackColor = dlg.Color;
+                // This writes only to the in-memory settings. This method does not save them.
+                Properties.Settings.Default.MouseCircleColor = dlg.Color;
             }
         }
 
@@ -338,8 +582,9 @@ namespace ScreenRecorder4dots
 
                 #region Start recording
 
-                // Both "Stop" and "Start" tags take this path.
-                if (frmMain.Instance.timScreenshotTag.ToString() == "Stop" || frmMain.Instance.timScreenshotTag.ToString() == "Start")
+                // "Stop", and "Start" while capture is idle (a schedule armed above), take this path;
+                // "Start" while capturing pauses below.
+                if (frmMain.Instance.timScreenshotTag.ToString() == "Stop" || (frmMain.Instance.timScreenshotTag.ToString() == "Start" && !frmMain.Instance.timScreenshot.Enabled))
                 {
                     // Frame capture is off while the lists are cleared. It is turned back on only
                     // after the countdown and audio are ready.

@@ -1,0 +1,82 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Licensing;
+
+namespace ScreenRecorder4dots
+{
+    /// <summary>
+    /// Base of the adjust dialogs. A dialog overrides Apply with its change; ShowResult previews
+    /// that change on the editor's frame, OK writes it into every frame of the selection (Undo
+    /// brings them back), and Cancel leaves the frames as they are on disk.
+    /// </summary>
+    public class IWorkForm : Form
+    {
+        /// <summary>
+        /// Returns the changed image. It may return the bitmap it was given, or dispose that one
+        /// and return a new one, so the caller only uses what comes back.
+        /// </summary>
+        protected virtual Bitmap Apply(Bitmap bmp0)
+        {
+            return bmp0;
+        }
+
+        /// <summary>
+        /// Shows the change on a copy of the selected frame, read from its file, so the previews
+        /// never pile up on each other.
+        /// </summary>
+        protected void ShowResult()
+        {
+            string FileName = frmMain.Instance.SliderScreenshotImages[frmMain.Instance.SelectedFrame];
+            Bitmap copy = ImageLoader.ImageFromFile(FileName) as Bitmap;
+            frmMain.Instance.picMain.Image = Apply(copy);
+        }
+
+        protected void btnOK_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                Enabled = false;
+
+                // Must come before the loop, while the frame files are still unchanged.
+                VideoActions.AddToUndoImages();
+
+                for (int i = frmMain.Instance.picSelector.StartFrame; i <= frmMain.Instance.picSelector.EndFrame; i++)
+                {
+                    string FileName = frmMain.Instance.SliderScreenshotImages[i];
+                    Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+                    // Apply gets a clone, so Original is disposed on its own below.
+                    Bitmap bmp = Apply((Bitmap)Original.Clone());
+                    if (File.Exists(FileName))
+                    {
+                        File.Delete(FileName);
+                    }
+                    bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                    Original.Dispose();
+                    Original = null;
+                    bmp.Dispose();
+                    bmp = null;
+                    GC.WaitForPendingFinalizers();
+                    GC.Collect();
+                }
+            }
+            finally
+            {
+                Cursor = null;
+                Enabled = true;
+                frmMain.Instance.UpdateSelectedFrame();
+            }
+            Close();
+        }
+
+        protected void btnCancel_Click(object sender, EventArgs e)
+        {
+            // The preview may still be on screen, so the frame is shown again from its file.
+            frmMain.Instance.UpdateSelectedFrame();
+            Close();
+        }
+    }
+}

@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Licensing;
+using ScreenRecorder4dots;
+using ScreenRecorder4dots.Properties;
+using Xunit;
+
+namespace ScreenRecorder4dots.Tests
+{
+    // Recording starts behind the licence check: frmMain is created as ValidateLicense does, and
+    // frmRecord is driven through what its Load does after AppShutdown.CheckRegistration.
+    [Collection("Forms")]
+    public class RecordTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "rec_" + Guid.NewGuid().ToString("N"));
+        readonly string oldPath = frmMain.ApplicationPath;
+
+        public RecordTests()
+        {
+            Directory.CreateDirectory(dir);
+            frmMain.ApplicationPath = dir;
+            Settings.Default.CaptureEntireScreen = false;
+            Settings.Default.CaptureArea = true;
+            Settings.Default.CaptureWindow = false;
+            Settings.Default.HandleSize = 10;
+            Settings.Default.ShowIndicator = false;
+            Settings.Default.CaptureComputerAudio = false;
+        }
+
+        public void Dispose()
+        {
+            Settings.Default.Reset(); // Stop's close saves the settings: back to the defaults
+            frmMain.ApplicationPath = oldPath;
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+        static void Area(int left, int top, int width, int height)
+        {
+            Settings.Default.fLeft = left - 10; Settings.Default.fTop = top - 10;
+            Settings.Default.fWidth = width + 20; Settings.Default.fHeight = height + 20;
+        }
+
+        static Bitmap Capture(frmMain m, bool mouseDown = false)
+        {
+            m.ControlMouseDownLeft = mouseDown;
+            Call(m, "CaptureScreenshot", null, EventArgs.Empty);
+            return (Bitmap)ImageLoader.ImageFromFile(m.ActiveScreenshotImage);
+        }
+
+        static int Diff(Color a, Color b) { return Math.Abs(a.R - b.R) + Math.Abs(a.G - b.G) + Math.Abs(a.B - b.B); }
+
+        [Theory]
+        [InlineData(101, 61, 102, 62)]
+        [InlineData(100, 60, 100, 60)]
+        public void CaptureWritesAnEvenSizedFrameOfTheArea(int w, int h, int expW, int expH)
+        {
+            Area(30, 40, w, h);
+            using (var m = new frmMain())
+            using (Bitmap frame = Capture(m))
+            {
+                Assert.StartsWith(Path.Combine(ImageLoader.CaptureFolder, "LAST_SCREENSHOT_"), m.ActiveScreenshotImage);
+                Assert.Equal(new Size(expW, expH), frame.Size);
+            }
+        }
+
+        // The pointer sits at (100, 100) of a 200x200 area at (50, 50); dx/dy is the pixel
+        // looked at, relative to the pointer (up-left, clear of the cursor image).
+        [Theory]
+        [InlineData("circle", -8, -8)]
+        [InlineData("highlight", -8, -8)]
+        [InlineData("wave", -3, -3)]
+        [InlineData("zoom", -60, 0)]
+        [InlineData("datetime", 0, 0)]
+        public void EachOverlayChangesTheFrameAsItsSettingSays(string overlay, int dx, int dy)
+        {
+            Area(50, 50, 200, 200);
+            Settings.Default.MouseCircleRadius = 40;
+            Settings.Default.MouseCircleColor = Color.Yellow;
+            Settings.Default.MouseCircleOpacity = 200;
+            Settings.Default.MouseDownWaveFrames = 5;
+            Settings.Default.MouseDownWaveColor = Color.Red;
+            Settings.Default.ZoomMouseDownWidth = 100;
+            Settings.Default.ZoomMouseDownHeight = 60;
+            Settings.Default.ZoomMouseDownScale = 2;
+            Settings.Default.ZoomMouseDownFrames = 5;
+            Settings.Default.PrintDateTimeLocation = 3;
+            Settings.Default.PrintDateTimeFontColor = Color.White;
+            Cursor.Position = new Point(150, 150);
+            Application.DoEvents();
+
+            Bitmap plain;
+            using (var m = new frmMain()) plain = Capture(m);
+
+            Settings.Default.DrawMouseCircle = overlay == "circle";
+            Settings.Default.HighlightMouseCircle = overlay == "highlight";
+            Settings.Default.MouseDownWave = overlay == "wave";
+            Settings.Default.ZoomMouseDown = overlay == "zoom";
+            Settings.Default.PrintDateTime = overlay == "datetime";
+            Bitmap marked;
+            using (var m = new frmMain())
+            {
+                if (overlay == "wave") Capture(m, true).Dispose(); // the press starts the wave
+                marked = Capture(m, overlay == "zoom");
+            }
+
+            Assert.Equal(plain.Size, marked.Size);
+            if (overlay == "datetime")
+            {
+                // The outlined text lands at the chosen location, offset by PrintDateTimeX/YOffset.
+                int changed = 0;
+                for (int x = 0; x < plain.Width; x++)
+                    for (int y = 0; y < plain.Height; y++)
+                        if (Diff(plain.GetPixel(x, y), marked.GetPixel(x, y)) > 120) changed++;
+                Assert.True(changed > 20, "text pixels: " + changed);
+            }
+            else
+            {
+                Point p = new Point(100 + dx, 100 + dy);
+                Assert.True(Diff(plain.GetPixel(p.X, p.Y), marked.GetPixel(p.X, p.Y)) > 60,
+                    plain.GetPixel(p.X, p.Y) + " vs " + marked.GetPixel(p.X, p.Y));
+                Assert.True(Diff(plain.GetPixel(5, 195), marked.GetPixel(5, 195)) < 40); // far corner untouched
+            }
+            plain.Dispose();
+            marked.Dispose();
+        }
+
+        [Theory]
+        [InlineData(true, 0, 0, true, true, true)]      // the date and time now
+        [InlineData(true, 1, 0, true, false, false)]    // tomorrow at this time
+        [InlineData(false, -3, 0, true, true, true)]    // any date, today listed
+        [InlineData(false, -3, 0, false, false, true)]  // today not listed: the end has no weekday check
+        [InlineData(false, 0, 1, true, false, false)]   // another hour
+        public void ScheduleTimesMatchDateOrListedWeekday(bool dateOnly, int days, int hours, bool todayListed, bool start, bool end)
+        {
+            while (DateTime.Now.Millisecond > 700) System.Threading.Thread.Sleep(20);
+            DateTime t = DateTime.Now.AddDays(days).AddHours(hours);
+            int today = (int)DateTime.Now.DayOfWeek;
+            var week = new List<int> { todayListed ? today : (today + 1) % 7 };
+            using (var f = new frmRecord())
+            {
+                Assert.Equal(start, f.IsCurrentStartTime(t, week, dateOnly));
+                Assert.Equal(end, f.IsCurrentEndTime(t, dateOnly));
+            }
+        }
+
+        [Fact]
+        public void RecordWindowSettingsSurviveSavingAndReload()
+        {
+            using (var f = new frmRecord())
+            {
+                Call(f, "LoadSettingsToControls");
+                F<CheckBox>(f, "chkDrawMouseCircle").Checked = true;
+                F<TrackBar>(f, "trkOpacity").Value = 200;
+                F<NumericUpDown>(f, "nudWidth").Value = 300;
+                F<RadioButton>(f, "optCaptureEntireScreen").Checked = true;
+                F<CheckBox>(f, "permanent").Checked = true;    // Sunday, schedule A
+                F<CheckBox>(f, "czasOstatnie2H").Checked = true; // Friday
+                F<ComboBox>(f, "cboPrintDateTimeLocation").SelectedIndex = 7;
+                F<TextBox>(f, "txtPrintDateTimeFormat").Text = "HH-mm";
+                var sound = F<ComboBox>(f, "cboMouseClickSound");
+                sound.SelectedIndex = sound.Items.Count - 1;
+                F<CheckBox>(f, "chkMouseClickSound").Checked = true;
+                Call(f, "saveLogAndNonUISettings");
+
+                Assert.Equal(55, Settings.Default.MouseCircleOpacity);
+                Assert.Equal(320, Settings.Default.fWidth);
+                Assert.True(Settings.Default.CaptureEntireScreen && !Settings.Default.CaptureArea);
+                Assert.Equal("0|5", Settings.Default.CaptureScheduleWeekA);
+                // The click sound chosen in the form is the one the recording reads.
+                Assert.Equal(sound.Text, Settings.Default.MouseClickSoundFile);
+                Assert.True(File.Exists(Settings.Default.MouseClickSoundFile));
+            }
+            using (var g = new frmRecord())
+            {
+                Call(g, "LoadSettingsToControls");
+                Assert.True(F<CheckBox>(g, "chkDrawMouseCircle").Checked);
+                Assert.Equal(200, F<TrackBar>(g, "trkOpacity").Value);
+                Assert.Equal(300, F<NumericUpDown>(g, "nudWidth").Value);
+                Assert.True(F<RadioButton>(g, "optCaptureEntireScreen").Checked);
+                Assert.True(F<CheckBox>(g, "permanent").Checked && F<CheckBox>(g, "czasOstatnie2H").Checked);
+                Assert.False(F<CheckBox>(g, "czasOstatnie5Min").Checked);
+                Assert.Equal(7, F<ComboBox>(g, "cboPrintDateTimeLocation").SelectedIndex);
+                Assert.Equal("HH-mm", F<TextBox>(g, "txtPrintDateTimeFormat").Text);
+                Assert.Equal(Settings.Default.MouseClickWavFile, F<ComboBox>(g, "cboMouseClickSound").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(4)]
+        public void FrameFixGivesEveryEntryItsOwnFileOrAborts(int entries)
+        {
+            using (var m = new frmMain())
+            using (var f = new frmRecord())
+            {
+                Directory.CreateDirectory(ImageLoader.CaptureFolder);
+                string a = Path.Combine(ImageLoader.CaptureFolder, "LAST_SCREENSHOT_00000001.jpg");
+                string b = Path.Combine(ImageLoader.CaptureFolder, "LAST_SCREENSHOT_00000002.jpg");
+                File.WriteAllText(a, "a");
+                File.WriteAllText(b, "b");
+                var listed = new[] { a, a, a, b }.Take(entries).ToList();
+                m.ActiveScreenshotImages.AddRange(listed);
+                m.SliderScreenshotImages.AddRange(listed);
+                m.UndoSliderScreenshotImages.AddRange(listed);
+                RecordingController.FixingAborted = false;
+
+                Call(f, "OnFixFramesDoWork", null, new DoWorkEventArgs(null));
+
+                Assert.Equal(entries == 0, RecordingController.FixingAborted);
+                string folder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+                Assert.Equal(entries, m.SliderScreenshotImages.Distinct().Count());
+                for (int i = 0; i < entries; i++)
+                {
+                    Assert.Equal(folder, Path.GetDirectoryName(m.SliderScreenshotImages[i]));
+                    Assert.Equal(File.ReadAllText(listed[i]), File.ReadAllText(m.SliderScreenshotImages[i]));
+                }
+                Assert.Equal(m.SliderScreenshotImages, m.ActiveScreenshotImages);
+                Assert.Equal(m.SliderScreenshotImages, m.UndoSliderScreenshotImages);
+            }
+        }
+
+        static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        [Fact]
+        public void RecordPauseResumeThenStopLeavesFramesInTheEditor()
+        {
+            Area(20, 20, 160, 120);
+            ImageLoader.StayMinimized = true;
+            try
+            {
+                using (var m = new frmMain())
+                {
+                    var f = new frmRecord();
+                    Call(f, "LoadSettingsToControls");
+                    m.timScreenshotTag = "Stop"; // as ShowRecordWindow leaves it
+
+                    f.tsbRecord_Click(null, null);
+                    Assert.Equal("Start", m.timScreenshotTag);
+                    Pump(1200);
+                    f.tsbRecord_Click(null, null); // pause
+                    Assert.Equal("Pause", m.timScreenshotTag);
+                    int paused = m.SliderScreenshotImages.Count;
+                    Assert.True(paused > 0);
+                    Pump(600);
+                    Assert.Equal(paused, m.SliderScreenshotImages.Count);
+                    f.tsbRecord_Click(null, null); // resume
+                    Assert.Equal("Start", m.timScreenshotTag);
+                    Pump(800);
+                    Assert.True(m.SliderScreenshotImages.Count > paused);
+
+                    f.tsbStopRecording_Click(null, null);
+
+                    Assert.Equal("Frame", m.timScreenshotTag);
+                    Assert.False(m.timScreenshot.Enabled);
+                    Assert.Equal(m.SliderScreenshotImages.Count, m.SliderScreenshotImages.Distinct().Count());
+                    Assert.True(m.SliderScreenshotImages.All(File.Exists));
+                    Assert.NotNull(m.picMain.Image);
+                    Assert.Equal(new Size(160, 120), m.picMain.Image.Size);
+                }
+            }
+            finally
+            {
+                ImageLoader.StayMinimized = false;
+            }
+        }
+    }
+}
