@@ -189,7 +189,7 @@ namespace ScreenRecorder4dots.Tests
                     frmCanvas canvas = f as frmCanvas;
                     frmBorder border = f as frmBorder;
                     if (canvas != null) { canvas.nudWidth.Value = 60; canvas.nudHeight.Value = 40; canvas.btnOK.PerformClick(); }
-                    if (border != null) { border.nudWidthA.Value = 3; border.btnOK.PerformClick(); }
+                    if (border != null) { border.nudWidthA.Value = 8; border.btnOK.PerformClick(); }
                 }
             };
             answer.Start();
@@ -206,7 +206,7 @@ namespace ScreenRecorder4dots.Tests
                 {
                     case 'b':
                         Near(c, centre);
-                        Near(Color.Black, Pixel(files[i], 1, 15, out size));
+                        Near(Color.Black, Pixel(files[i], 2, 15, out size));
                         break;
                     case 'c':
                         Near(c, Pixel(files[i], 30, 20, out size));

@@ -22,7 +22,7 @@ namespace ScreenRecorder4dots.Tests
     {
         readonly string oldApplicationPath = frmMain.ApplicationPath;
         readonly string root = Path.Combine(Path.GetTempPath(), "editor_" + Guid.NewGuid().ToString("N"));
-        frmMain form;
+        readonly frmMain form;
 
         public EditorTests()
         {
@@ -207,36 +207,19 @@ namespace ScreenRecorder4dots.Tests
         [Fact]
         public void ClosingRemovesTheTemporaryFolders()
         {
-            // Closing ends with Application.Exit, which leaves its thread's message queue quitting:
-            // the window lives on a thread of its own, as under Application.Run.
-            form.Dispose();
-            Exception error = null;
-            System.Threading.Thread ui = new System.Threading.Thread(() =>
-            {
-                try
-                {
-                    form = new frmMain();
-                    Call("OnCaptureButtonClick");
-                    WriteFrames(3, i => Filled(20, 10, Color.Gray));
-                    Select(0, 1);
-                    VideoActions.AddToUndoImages();
-                    Directory.CreateDirectory(ImageLoader.CaptureFolder);
-                    File.WriteAllText(Path.Combine(ImageLoader.CaptureFolder, "LAST_SCREENSHOT_00000000.jpg"), "x");
-                    Assert.True(ImageLoader.Folders.Count(Directory.Exists) >= 3);
+            WriteFrames(3, i => Filled(20, 10, Color.Gray));
+            Select(0, 1);
+            VideoActions.AddToUndoImages();
+            Directory.CreateDirectory(ImageLoader.CaptureFolder);
+            File.WriteAllText(Path.Combine(ImageLoader.CaptureFolder, "LAST_SCREENSHOT_00000000.jpg"), "x");
+            Assert.True(ImageLoader.Folders.Count(Directory.Exists) >= 3);
 
-                    form.Show();
-                    Application.DoEvents();
-                    Call("OnExitClick");
+            form.Show();
+            Application.DoEvents();
+            Call("OnExitClick");
 
-                    Assert.True(form.IsDisposed);
-                    Assert.DoesNotContain(ImageLoader.Folders, Directory.Exists);
-                }
-                catch (Exception ex) { error = ex; }
-            });
-            ui.SetApartmentState(System.Threading.ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            if (error != null) throw error;
+            Assert.True(form.IsDisposed);
+            Assert.DoesNotContain(ImageLoader.Folders, Directory.Exists);
         }
 
         // Frame i is 20 + i pixels wide, so the width tells which frame the editor shows.

@@ -121,7 +121,10 @@ public class ExportTests : IDisposable
     public void VideoFromFramesHasTheirSizeAndTheRecordingsDuration(string extension, int ffmpeg64)
     {
         Settings.Default.FFMPEG64Bit = ffmpeg64;
-        WriteFrames(10, 64, 48);
+        WriteFrames(20, 64, 48);
+        // Frame 9 is shown for 400 ms: the times jump after it (as a cut leaves them).
+        for (int i = 10; i < 20; i++)
+            main.SliderScreenshotTime[i] += 300;
         string video = Path.Combine(dir, "out." + extension);
 
         Assert.True(RecordingController.BuildVideoFile(video), ImageLoader.FFMpegError);
@@ -131,7 +134,8 @@ public class ExportTests : IDisposable
         Assert.Equal("video", v[0]);
         Assert.Equal("64", v[1]);
         Assert.Equal("48", v[2]);
-        Assert.Equal(1.0, Seconds(v[3]), 2);
+        // The last frame's time plus one frame time.
+        Assert.Equal(2.3, Seconds(v[3]), 2);
     }
 
     [Theory]

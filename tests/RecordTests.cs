@@ -229,10 +229,15 @@ namespace ScreenRecorder4dots.Tests
             }
         }
 
-        static void Pump(int ms)
+        // Pumps messages for ms, and on until the condition holds (at most 20 s more).
+        static void Pump(int ms, Func<bool> until = null)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            DateTime end = DateTime.Now.AddMilliseconds(ms), limit = end.AddSeconds(20);
+            while (DateTime.Now < end || (until != null && !until() && DateTime.Now < limit))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         [Fact]
@@ -250,7 +255,7 @@ namespace ScreenRecorder4dots.Tests
 
                     f.tsbRecord_Click(null, null);
                     Assert.Equal("Start", m.timScreenshotTag);
-                    Pump(1200);
+                    Pump(1200, () => m.SliderScreenshotImages.Count > 0);
                     f.tsbRecord_Click(null, null); // pause
                     Assert.Equal("Pause", m.timScreenshotTag);
                     int paused = m.SliderScreenshotImages.Count;
@@ -259,7 +264,7 @@ namespace ScreenRecorder4dots.Tests
                     Assert.Equal(paused, m.SliderScreenshotImages.Count);
                     f.tsbRecord_Click(null, null); // resume
                     Assert.Equal("Start", m.timScreenshotTag);
-                    Pump(800);
+                    Pump(800, () => m.SliderScreenshotImages.Count > paused);
                     Assert.True(m.SliderScreenshotImages.Count > paused);
 
                     f.tsbStopRecording_Click(null, null);

@@ -89,30 +89,34 @@ namespace ScreenRecorder4dots
                 }
             }
 
+            string seconds = ((decimal)totalMs / 1000).ToString("0.######", CultureInfo.InvariantCulture);
+
             string arguments = " -y -f concat -safe 0 -i \"" + listFile + "\"";
             for (int i = 0; i < audioFiles.Count; i++)
             {
                 arguments += " -i \"" + audioFiles[i] + "\"";
             }
 
-            // The audio is padded with silence and everything ends with the frames.
+            // One output frame a frame time up to the end of the last frame; the audio is padded
+            // with silence and cut there too.
+            string filter = "[0:v]fps=1000/" + frameTime + ",trim=duration=" + seconds + "[v]";
             if (audioFiles.Count == 2)
             {
-                arguments += " -filter_complex \"[1:a][2:a]amix=inputs=2:duration=longest,apad[a]\" -map 0:v -map \"[a]\"";
+                filter += ";[1:a][2:a]amix=inputs=2:duration=longest,apad[a]";
             }
             else if (audioFiles.Count == 1)
             {
-                arguments += " -map 0:v -map 1:a -af apad";
+                filter += ";[1:a]apad[a]";
             }
-            else
+            arguments += " -filter_complex \"" + filter + "\" -map \"[v]\"";
+            if (audioFiles.Count > 0)
             {
-                arguments += " -map 0:v";
+                arguments += " -map \"[a]\"";
             }
 
-            // One output frame a frame time; the streams keep their start at 0 so that the frames
-            // keep their times in every container.
-            arguments += " -r 1000/" + frameTime + " -pix_fmt yuv420p -avoid_negative_ts disabled -t " +
-                         ((decimal)totalMs / 1000).ToString("0.######", CultureInfo.InvariantCulture) + " \"" + path + "\"";
+            // The streams keep their start at 0 so that the frames keep their times in every
+            // container.
+            arguments += " -pix_fmt yuv420p -avoid_negative_ts disabled -t " + seconds + " \"" + path + "\"";
 
             Process p = new Process();
             if (Properties.Settings.Default.FFMPEG64Bit == 1)

@@ -450,42 +450,42 @@ namespace ScreenRecorder4dots
                                     startX = Width / 2 - imageWidth / 2 + xOffset;
                                     startY = endY - imageHeight - yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 4) //BottomLeft
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 6) //BottomLeft
                                 {
                                     startX = startX + xOffset;
                                     startY = endY - imageHeight - yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 1) //BottomRight
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 8) //BottomRight
                                 {
                                     startX = topRight - imageWidth - xOffset;
                                     startY = endY - imageHeight - yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 8) //MiddleCenter
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 4) //MiddleCenter
                                 {
                                     startX = Width / 2 - imageWidth / 2 + xOffset;
                                     startY = Height / 2 - imageHeight / 2 + yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 5) //MiddleLeft
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 3) //MiddleLeft
                                 {
                                     startX = startX + xOffset;
                                     startY = Height / 2 - imageHeight / 2 + yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 2) //MiddleRight
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 5) //MiddleRight
                                 {
                                     startX = topRight - imageWidth - xOffset;
                                     startY = Height / 2 - imageHeight / 2 + yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 6) //TopMiddle
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 1) //TopMiddle
                                 {
                                     startX = Width / 2 - imageWidth / 2 + xOffset;
                                     startY = centerX + yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 3) //TopLeft
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 0) //TopLeft
                                 {
                                     startX = startX + xOffset;
                                     startY = centerX + yOffset;
                                 }
-                                else if (Properties.Settings.Default.PrintDateTimeLocation == 0) //TopRight
+                                else if (Properties.Settings.Default.PrintDateTimeLocation == 2) //TopRight
                                 {
                                     startX = topRight - imageWidth - xOffset;
                                     startY = centerX + yOffset;
