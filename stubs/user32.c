@@ -219,7 +219,6 @@ static const char *arrow_rows[] = {
 #define PIXEL_FORMAT_32BPP_ARGB 0x26200A
 
 static HANDLE arrow_cursor;
-static uint32_t arrow_pixels[ARROW_SIZE * ARROW_SIZE];
 static int (*gdip_dispose_image)(HANDLE image);
 
 /* The one cursor image, a libgdiplus bitmap made on first use; 0 when libgdiplus can't be had. */
@@ -227,19 +226,22 @@ static HANDLE cursor_image(void)
 {
     static pthread_mutex_t image_lock = PTHREAD_MUTEX_INITIALIZER;
     int (*create)(int, int, int, int, void *, HANDLE *);
+    int (*set_pixel)(HANDLE, int, int, uint32_t);
     void *gdiplus;
     size_t y, x;
     pthread_mutex_lock(&image_lock);
     if (!arrow_cursor && (gdiplus = dlopen("libgdiplus.so.0", RTLD_NOW)))
     {
         create = (int (*)(int, int, int, int, void *, HANDLE *))dlsym(gdiplus, "GdipCreateBitmapFromScan0");
+        set_pixel = (int (*)(HANDLE, int, int, uint32_t))dlsym(gdiplus, "GdipBitmapSetPixel");
         gdip_dispose_image = (int (*)(HANDLE))dlsym(gdiplus, "GdipDisposeImage");
-        for (y = 0; y < sizeof(arrow_rows) / sizeof(arrow_rows[0]); y++)
+        /* No pixel buffer is passed: libgdiplus allocates the image's memory and owns it. */
+        if (!create || !set_pixel || create(ARROW_SIZE, ARROW_SIZE, 0, PIXEL_FORMAT_32BPP_ARGB, NULL, &arrow_cursor) != 0)
+            arrow_cursor = 0;
+        for (y = 0; arrow_cursor && y < sizeof(arrow_rows) / sizeof(arrow_rows[0]); y++)
             for (x = 0; arrow_rows[y][x]; x++)
                 if (arrow_rows[y][x] != ' ')
-                    arrow_pixels[y * ARROW_SIZE + x] = arrow_rows[y][x] == '#' ? 0xFF000000u : 0xFFFFFFFFu;
-        if (create && create(ARROW_SIZE, ARROW_SIZE, ARROW_SIZE * 4, PIXEL_FORMAT_32BPP_ARGB, arrow_pixels, &arrow_cursor) != 0)
-            arrow_cursor = 0;
+                    set_pixel(arrow_cursor, (int)x, (int)y, arrow_rows[y][x] == '#' ? 0xFF000000u : 0xFFFFFFFFu);
     }
     pthread_mutex_unlock(&image_lock);
     return arrow_cursor;

@@ -125,8 +125,7 @@ namespace ScreenRecorder4dots.Tests
         }
 
         // The dialog's sliders give a colour change: red +100; brightness +80; hue a third of a
-        // turn on; the saturation and luminance sliders at 50 halve those two; contrast +100
-        // doubles the distance from mid grey.
+        // turn on; the saturation and luminance sliders at 50 halve those two.
         [Theory]
         [InlineData("rgb", 0, 355, 160, 120, 180)]
         [InlineData("bc", 0, 335, 140, 200, 255)]
@@ -144,6 +143,7 @@ namespace ScreenRecorder4dots.Tests
             f.Dispose();
         }
 
+        // Contrast +100 doubles each channel's distance from mid grey.
         [Theory]
         [InlineData("rgb", 0, 355, 160, 120, 180)]
         [InlineData("bc", 1, 200, 0, 112, 232)]

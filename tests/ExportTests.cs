@@ -65,7 +65,7 @@ public class ExportTests : IDisposable
             using (Bitmap b = new Bitmap(width, height))
             {
                 using (Graphics g = Graphics.FromImage(b))
-                    g.Clear(Color.FromArgb(i * 20, 255 - i * 20, 128));
+                    g.Clear(Color.FromArgb(i * 12, 255 - i * 12, 128));
                 b.Save(f, ImageFormat.Jpeg);
             }
             main.SliderScreenshotImages.Add(f);
@@ -206,7 +206,7 @@ public class ExportTests : IDisposable
         };
         answer.Start();
 
-        main.ShowOptions(null, null);
+        main.tsbOptions.PerformClick();
         answer.Dispose();
 
         // As the export reads it.

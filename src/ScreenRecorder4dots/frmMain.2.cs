@@ -157,7 +157,7 @@ namespace ScreenRecorder4dots
             RecordingController.BuildVideoFile(e.Argument.ToString());
         }
 
-        internal void ShowOptions(object sender, EventArgs e)
+        private void ShowOptions(object sender, EventArgs e)
         {
             // The format chosen here is what the export's frmOutputFormat(true) gives back.
             frmOutputFormat frm = new frmOutputFormat(false);

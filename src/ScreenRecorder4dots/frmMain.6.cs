@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ScreenRecorder4dots.Properties;
 using Licensing;
@@ -389,24 +390,16 @@ namespace ScreenRecorder4dots
                 for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
                 {
                     string FileName = SliderScreenshotImages[i];
-                    Bitmap bmp;
-                    using (Image frame = ImageLoader.ImageFromFile(FileName))
-                    {
-                        // The JPEG frames have no alpha, so a 24-bit copy keeps every pixel; it is
-                        // also the form that libgdiplus (Mono) flips in place.
-                        bmp = new Bitmap(frame.Width, frame.Height, PixelFormat.Format24bppRgb);
-                        using (Graphics g = Graphics.FromImage(bmp))
-                        {
-                            g.DrawImage(frame, 0, 0, frame.Width, frame.Height);
-                        }
-                    }
-                    bmp.RotateFlip(rotateFlipType);
+                    Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+                    Bitmap bmp = RotateFlipFrame(Original, rotateFlipType);
                     if (File.Exists(FileName))
                     {
                         File.Delete(FileName);
                     }
                     bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 
+                    Original.Dispose();
+                    Original = null;
                     bmp.Dispose();
                     bmp = null;
                     GC.WaitForPendingFinalizers();
@@ -421,6 +414,56 @@ namespace ScreenRecorder4dots
             }
 
             UpdateSelectedFrame();
+        }
+
+        /// <summary>
+        /// Returns a new bitmap with the frame's pixels moved as rotateFlipType says (the five
+        /// turns of the Transform menu). The pixels are moved one by one: Image.RotateFlip of
+        /// libgdiplus (Mono) leaves 32-bit bitmaps unflipped and corrupts memory on 24-bit turns.
+        /// </summary>
+        private static Bitmap RotateFlipFrame(Bitmap frame, RotateFlipType rotateFlipType)
+        {
+            int w = frame.Width;
+            int h = frame.Height;
+            bool turned = rotateFlipType == RotateFlipType.Rotate90FlipNone || rotateFlipType == RotateFlipType.Rotate270FlipNone;
+            int newWidth = turned ? h : w;
+            int newHeight = turned ? w : h;
+
+            int[] source = new int[w * h];
+            BitmapData sourceData = frame.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < h; y++)
+            {
+                Marshal.Copy(sourceData.Scan0 + y * sourceData.Stride, source, y * w, w);
+            }
+            frame.UnlockBits(sourceData);
+
+            int[] result = new int[newWidth * newHeight];
+            for (int y = 0; y < h; y++)
+            {
+                for (int x = 0; x < w; x++)
+                {
+                    int nx, ny;
+                    switch (rotateFlipType)
+                    {
+                        case RotateFlipType.RotateNoneFlipX: nx = w - 1 - x; ny = y; break;
+                        case RotateFlipType.RotateNoneFlipY: nx = x; ny = h - 1 - y; break;
+                        case RotateFlipType.Rotate90FlipNone: nx = h - 1 - y; ny = x; break;
+                        case RotateFlipType.Rotate180FlipNone: nx = w - 1 - x; ny = h - 1 - y; break;
+                        case RotateFlipType.Rotate270FlipNone: nx = y; ny = w - 1 - x; break;
+                        default: nx = x; ny = y; break;
+                    }
+                    result[ny * newWidth + nx] = source[y * w + x];
+                }
+            }
+
+            Bitmap bmp = new Bitmap(newWidth, newHeight, PixelFormat.Format32bppArgb);
+            BitmapData resultData = bmp.LockBits(new Rectangle(0, 0, newWidth, newHeight), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < newHeight; y++)
+            {
+                Marshal.Copy(result, y * newWidth, resultData.Scan0 + y * resultData.Stride, newWidth);
+            }
+            bmp.UnlockBits(resultData);
+            return bmp;
         }
 
         /// <summary>
