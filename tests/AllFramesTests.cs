@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ScreenRecorder4dots;
 using Xunit;
@@ -165,6 +166,9 @@ namespace ScreenRecorder4dots.Tests
         [InlineData("grayscale2160x3840ToolStripMenuItem")]   // kind 1: luminosity
         public void MenuItemChangesEveryFrameOnItsOwnAndUndoRestoresThem(string item)
         {
+            // The batches run bwProgress; its completion is posted to this thread's message queue
+            // as in the program, not to the test framework's context, which would wait for it.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             string dir = Directory.CreateDirectory(Path.Combine(root, frmMain.UndoTempImageFolderName)).FullName;
             string[] files = new string[colors.Length];
             for (int i = 0; i < colors.Length; i++)
@@ -179,7 +183,7 @@ namespace ScreenRecorder4dots.Tests
             form.picSelector.StartFrame = 0;
             form.picSelector.EndFrame = 2;
 
-            Timer answer = new Timer { Interval = 50 };
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
             answer.Tick += delegate
             {
                 Form[] open = new Form[Application.OpenForms.Count];
@@ -195,6 +199,7 @@ namespace ScreenRecorder4dots.Tests
             answer.Start();
             ((ToolStripMenuItem)typeof(frmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form)).PerformClick();
             answer.Dispose();
+            for (int n = 0; n < 100 && form.bwProgress.IsBusy; n++) { Application.DoEvents(); Thread.Sleep(20); }
 
             Size size;
             for (int i = 0; i < colors.Length; i++)
