@@ -636,6 +636,7 @@ namespace ScreenRecorder4dots
                     frmMain.Instance.ActiveScreenshotTime.Clear();
                     frmMain.Instance.SliderScreenshotTime.Clear();
                     frmMain.Instance.UndoSliderScreenshotTime.Clear();
+                    frmMain.Instance.TickCount = 0;
 
                     frmMain.Instance.timScreenshotTag = "Start";
                     this.cmdStop.Enabled = true;
