@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using Licensing;
 
@@ -40,28 +39,8 @@ namespace ScreenRecorder4dots
                 Cursor = Cursors.WaitCursor;
                 Enabled = false;
 
-                // Must come before the loop, while the frame files are still unchanged.
-                VideoActions.AddToUndoImages();
-
-                for (int i = frmMain.Instance.picSelector.StartFrame; i <= frmMain.Instance.picSelector.EndFrame; i++)
-                {
-                    string FileName = frmMain.Instance.SliderScreenshotImages[i];
-                    Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
-                    // Apply gets a clone, so Original is disposed on its own below.
-                    Bitmap bmp = Apply((Bitmap)Original.Clone());
-                    if (File.Exists(FileName))
-                    {
-                        File.Delete(FileName);
-                    }
-                    bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
-
-                    Original.Dispose();
-                    Original = null;
-                    bmp.Dispose();
-                    bmp = null;
-                    GC.WaitForPendingFinalizers();
-                    GC.Collect();
-                }
+                // Apply gets a clone, so the frame as loaded is disposed on its own.
+                frmMain.Instance.ChangeSelectedFrames(frame => Apply((Bitmap)frame.Clone()));
             }
             finally
             {

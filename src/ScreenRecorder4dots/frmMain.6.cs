@@ -385,26 +385,7 @@ namespace ScreenRecorder4dots
 
                 bwProgress.RunWorkerAsync();
 
-                VideoActions.AddToUndoImages();
-
-                for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
-                {
-                    string FileName = SliderScreenshotImages[i];
-                    Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
-                    Bitmap bmp = RotateFlipFrame(Original, rotateFlipType);
-                    if (File.Exists(FileName))
-                    {
-                        File.Delete(FileName);
-                    }
-                    bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
-
-                    Original.Dispose();
-                    Original = null;
-                    bmp.Dispose();
-                    bmp = null;
-                    GC.WaitForPendingFinalizers();
-                    GC.Collect();
-                }
+                ChangeSelectedFrames(frame => RotateFlipFrame(frame, rotateFlipType));
             }
             finally
             {
@@ -414,6 +395,35 @@ namespace ScreenRecorder4dots
             }
 
             UpdateSelectedFrame();
+        }
+
+        /// <summary>
+        /// Saves the frames for Undo, then overwrites the file of every frame of the selection
+        /// with what change returns for it. change gets the frame as loaded, which is disposed
+        /// here, as is what change returns.
+        /// </summary>
+        internal void ChangeSelectedFrames(Func<Bitmap, Bitmap> change)
+        {
+            VideoActions.AddToUndoImages();
+
+            for (int i = picSelector.StartFrame; i <= picSelector.EndFrame; i++)
+            {
+                string FileName = SliderScreenshotImages[i];
+                Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
+                Bitmap bmp = change(Original);
+                if (File.Exists(FileName))
+                {
+                    File.Delete(FileName);
+                }
+                bmp.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                Original.Dispose();
+                Original = null;
+                bmp.Dispose();
+                bmp = null;
+                GC.WaitForPendingFinalizers();
+                GC.Collect();
+            }
         }
 
         /// <summary>
