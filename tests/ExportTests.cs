@@ -53,8 +53,11 @@ public class ExportTests : IDisposable
         Directory.Delete(dir, true);
     }
 
-    /// <summary>Frames as the frame fix leaves them: a file each, one frame time apart.</summary>
-    void WriteFrames(int count, int width, int height)
+    /// <summary>
+    /// Frames as the frame fix leaves them: a file each, one frame time apart, frame i in a colour
+    /// of its own (FrameIndices reads it back); the turned ones height x width.
+    /// </summary>
+    void WriteFrames(int count, int width, int height, params int[] turned)
     {
         main.timFix.Interval = FrameTime;
         main.SliderScreenshotImages.Clear();
@@ -62,7 +65,7 @@ public class ExportTests : IDisposable
         for (int i = 0; i < count; i++)
         {
             string f = Path.Combine(dir, "img" + i.ToString("0000000") + ".jpg");
-            using (Bitmap b = new Bitmap(width, height))
+            using (Bitmap b = turned.Contains(i) ? new Bitmap(height, width) : new Bitmap(width, height))
             {
                 using (Graphics g = Graphics.FromImage(b))
                     g.Clear(Color.FromArgb(i * 12, 255 - i * 12, 128));
@@ -115,16 +118,30 @@ public class ExportTests : IDisposable
         return double.Parse(s, CultureInfo.InvariantCulture);
     }
 
+    /// <summary>Which of WriteFrames' frames each frame of the video shows, by its colour.</summary>
+    List<int> FrameIndices(string video)
+    {
+        string rgb = Path.Combine(dir, "frames.rgb");
+        Run("ffmpeg", "-y -v error -i \"" + video + "\" -vf scale=1:1 -f rawvideo -pix_fmt rgb24 \"" + rgb + "\"");
+        byte[] b = File.ReadAllBytes(rgb);
+        return Enumerable.Range(0, b.Length / 3).Select(i => (int)Math.Round((b[3 * i] + 255 - b[3 * i + 1]) / 24.0)).ToList();
+    }
+
+    void Cut(int start, int end)
+    {
+        main.picSelector.StartFrame = start; main.picSelector.EndFrame = end;
+        main.picSelector.StartTime = start * FrameTime; main.picSelector.EndTime = end * FrameTime;
+        VideoActions.CutSelected(main.picSelector);
+    }
+
     [Theory]
     [InlineData("mp4", 0)]
     [InlineData("avi", 1)]
-    public void VideoFromFramesHasTheirSizeAndTheRecordingsDuration(string extension, int ffmpeg64)
+    public void VideoFromFramesHasTheirSizeAndTheKeptFramesDuration(string extension, int ffmpeg64)
     {
         Settings.Default.FFMPEG64Bit = ffmpeg64;
-        WriteFrames(20, 64, 48);
-        // Frame 9 is shown for 400 ms: the times jump after it (as a cut leaves them).
-        for (int i = 10; i < 20; i++)
-            main.SliderScreenshotTime[i] += 300;
+        WriteFrames(13, 64, 48);
+        Cut(4, 7);
         string video = Path.Combine(dir, "out." + extension);
 
         Assert.True(RecordingController.BuildVideoFile(video), ImageLoader.FFMpegError);
@@ -134,8 +151,51 @@ public class ExportTests : IDisposable
         Assert.Equal("video", v[0]);
         Assert.Equal("64", v[1]);
         Assert.Equal("48", v[2]);
-        // The last frame's time plus one frame time.
-        Assert.Equal(2.3, Seconds(v[3]), 2);
+        // The 9 frames left, one frame time each.
+        Assert.Equal(0.9, Seconds(v[3]), 2);
+        Assert.Equal(new[] { 0, 1, 2, 3, 8, 9, 10, 11, 12 }, FrameIndices(video));
+
+        // Undo brings the whole recording back, redo cuts it again.
+        VideoActions.UndoCutSelected(main.picSelector);
+        Assert.True(RecordingController.BuildVideoFile(video), ImageLoader.FFMpegError);
+        Assert.Equal(Enumerable.Range(0, 13), FrameIndices(video));
+        VideoActions.RedoCutSelected(main.picSelector);
+        Assert.True(RecordingController.BuildVideoFile(video), ImageLoader.FFMpegError);
+        Assert.Equal(new[] { 0, 1, 2, 3, 8, 9, 10, 11, 12 }, FrameIndices(video));
+    }
+
+    [Fact]
+    public void FramesOfAnotherSizeKeepTheirPlaceAtTheFirstFramesSize()
+    {
+        WriteFrames(6, 64, 48, 2, 3);
+        string video = Path.Combine(dir, "out.mp4");
+
+        Assert.True(RecordingController.BuildVideoFile(video), ImageLoader.FFMpegError);
+
+        string[] v = Assert.Single(Streams(video));
+        Assert.Equal(new[] { "video", "64", "48" }, v.Take(3));
+        Assert.Equal(Enumerable.Range(0, 6), FrameIndices(video));
+    }
+
+    [Fact]
+    public void ClickAfterACutSoundsUnderTheSameFrame()
+    {
+        WriteFrames(13, 64, 48);
+        Settings.Default.MouseClickWavFile = WriteTone(Path.Combine(dir, "click.wav"), 50);
+        Settings.Default.MouseClickSound = true;
+        // Under frame 10, which follows the cut frames 4 to 7: frame 6 of the video.
+        main.RecordMouseClicks.Add(new RecordMouseClick { LeftButton = true, Time = 1000 });
+        Cut(4, 7);
+        string video = Path.Combine(dir, "out.mp4");
+
+        Assert.True(RecordingController.BuildVideoFile(video), ImageLoader.FFMpegError);
+
+        string[] audio = Assert.Single(Streams(video), s => s[0] == "audio");
+        Assert.Equal(0.9, Seconds(audio[1]), 1);
+        Match click = Regex.Match(Run("ffmpeg", "-hide_banner -i \"" + video + "\" -map 0:a -af silencedetect=n=-40dB:d=0.1 -f null -"),
+                                  @"silence_end: ([\d.]+)");
+        Assert.True(click.Success);
+        Assert.Equal(0.6, Seconds(click.Groups[1].Value), 1);
     }
 
     [Theory]

@@ -29,7 +29,9 @@ namespace ScreenRecorder4dots
         /// <summary>
         /// Frame i is shown from its time in SliderScreenshotTime (ms) until the next frame's time,
         /// the first from the start of the recording and the last for one frame time (timFix).
-        /// The output's format follows the extension of path. Returns whether the file was written.
+        /// What the cuts took out (frmMain.CutStartTime: a cut's first frame's time) is left out of
+        /// the video and the audio: a cut ends the frame before it. The output's format follows the
+        /// extension of path. Returns whether the file was written.
         /// </summary>
         public static bool BuildVideoFile(string path)
         {
@@ -43,7 +45,7 @@ namespace ScreenRecorder4dots
                 return false;
             }
 
-            // The frames share one size; the encoders need an even width.
+            // Frames of another size take the first frame's size; the encoders need an even width.
             using (Image first = ImageLoader.ImageFromFile(frames[0]))
             {
                 if (first.Width % 2 != 0)
@@ -54,7 +56,10 @@ namespace ScreenRecorder4dots
             }
 
             int frameTime = (int)frmMain.Instance.timFix.Interval;
-            int totalMs = times[times.Count - 1] + frameTime;
+            List<int> cutStarts = frmMain.Instance.CutStartTime;
+            int totalMs = 0;
+            // The spans of the recording (ms) that the frames left show, joined where they meet.
+            List<int[]> kept = new List<int[]>();
 
             // The concat demuxer's list: each file with how long it is shown. The last file is
             // named twice so that its duration counts.
@@ -63,11 +68,28 @@ namespace ScreenRecorder4dots
             list.AppendLine("ffconcat version 1.0");
             for (int i = 0; i < frames.Count; i++)
             {
-                int end = (i + 1 < frames.Count) ? times[i + 1] : totalMs;
-                int start = (i == 0) ? 0 : times[i];
+                int end = (i + 1 < frames.Count) ? times[i + 1] : times[i] + frameTime;
+                int start = (i == 0 && !cutStarts.Exists(t => t <= times[0])) ? 0 : times[i];
+                foreach (int cutStart in cutStarts)
+                {
+                    if (cutStart > times[i] && cutStart < end)
+                    {
+                        end = cutStart;
+                    }
+                }
 
                 list.AppendLine("file '" + frames[i].Replace("'", "'\\''") + "'");
-                list.AppendLine("duration " + ((decimal)(end - start) / 1000).ToString("0.######", CultureInfo.InvariantCulture));
+                list.AppendLine("duration " + Seconds(end - start));
+
+                totalMs += end - start;
+                if (kept.Count > 0 && kept[kept.Count - 1][1] == start)
+                {
+                    kept[kept.Count - 1][1] = end;
+                }
+                else
+                {
+                    kept.Add(new int[] { start, end });
+                }
             }
             list.AppendLine("file '" + frames[frames.Count - 1].Replace("'", "'\\''") + "'");
             File.WriteAllText(listFile, list.ToString());
@@ -89,24 +111,26 @@ namespace ScreenRecorder4dots
                 }
             }
 
-            string seconds = ((decimal)totalMs / 1000).ToString("0.######", CultureInfo.InvariantCulture);
+            string seconds = Seconds(totalMs);
 
-            string arguments = " -y -f concat -safe 0 -i \"" + listFile + "\"";
+            // The filters keep their first frame's size when the size changes, so that no frame is
+            // dropped.
+            string arguments = " -y -reinit_filter 0 -f concat -safe 0 -i \"" + listFile + "\"";
             for (int i = 0; i < audioFiles.Count; i++)
             {
                 arguments += " -i \"" + audioFiles[i] + "\"";
             }
 
-            // One output frame a frame time up to the end of the last frame; the audio is padded
-            // with silence and cut there too.
+            // One output frame a frame time up to the end of the last frame; the audio keeps the
+            // frames' spans, is padded with silence and cut there too.
             string filter = "[0:v]fps=1000/" + frameTime + ",trim=duration=" + seconds + "[v]";
             if (audioFiles.Count == 2)
             {
-                filter += ";[1:a][2:a]amix=inputs=2:duration=longest,apad[a]";
+                filter += ";" + KeptAudio(1, kept) + ";" + KeptAudio(2, kept) + ";[a1][a2]amix=inputs=2:duration=longest,apad[a]";
             }
             else if (audioFiles.Count == 1)
             {
-                filter += ";[1:a]apad[a]";
+                filter += ";" + KeptAudio(1, kept) + ";[a1]apad[a]";
             }
             arguments += " -filter_complex \"" + filter + "\" -map \"[v]\"";
             if (audioFiles.Count > 0)
@@ -164,6 +188,33 @@ namespace ScreenRecorder4dots
             }
 
             return written;
+        }
+
+        /// <summary>
+        /// The filter that takes the spans of kept (ms of the recording) out of audio input n and
+        /// joins them, as [an].
+        /// </summary>
+        static string KeptAudio(int n, List<int[]> kept)
+        {
+            string split = "[" + n + ":a]asplit=" + kept.Count;
+            string trims = "";
+            string joined = "";
+            for (int k = 0; k < kept.Count; k++)
+            {
+                string label = n + "_" + k + "]";
+                split += "[s" + label;
+                trims += ";[s" + label + "atrim=" + Seconds(kept[k][0]) + ":" + Seconds(kept[k][1]) + ",asetpts=PTS-STARTPTS[k" + label;
+                joined += "[k" + label;
+            }
+            return split + trims + ";" + joined + "concat=n=" + kept.Count + ":v=0:a=1[a" + n + "]";
+        }
+
+        /// <summary>
+        /// ms as seconds with a dot, for ffmpeg: 1500 gives "1.5".
+        /// </summary>
+        static string Seconds(int ms)
+        {
+            return ((decimal)ms / 1000).ToString("0.######", CultureInfo.InvariantCulture);
         }
     }
 }

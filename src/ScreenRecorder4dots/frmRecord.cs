@@ -636,6 +636,11 @@ namespace ScreenRecorder4dots
                     frmMain.Instance.ActiveScreenshotTime.Clear();
                     frmMain.Instance.SliderScreenshotTime.Clear();
                     frmMain.Instance.UndoSliderScreenshotTime.Clear();
+                    // The last recording's cuts, which the export leaves out, go with its frames.
+                    frmMain.Instance.CutStartFrame.Clear();
+                    frmMain.Instance.CutEndFrame.Clear();
+                    frmMain.Instance.CutStartTime.Clear();
+                    frmMain.Instance.CutEndTime.Clear();
                     frmMain.Instance.TickCount = 0;
 
                     frmMain.Instance.timScreenshotTag = "Start";
