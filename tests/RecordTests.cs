@@ -93,7 +93,7 @@ namespace ScreenRecorder4dots.Tests
             Settings.Default.ZoomMouseDownHeight = 60;
             Settings.Default.ZoomMouseDownScale = 2;
             Settings.Default.ZoomMouseDownFrames = 5;
-            Settings.Default.PrintDateTimeLocation = 3;
+            Settings.Default.PrintDateTimeLocation = 8; // bottom right
             Settings.Default.PrintDateTimeFontColor = Color.White;
             Cursor.Position = new Point(150, 150);
             Application.DoEvents();
@@ -105,8 +105,9 @@ namespace ScreenRecorder4dots.Tests
             Settings.Default.HighlightMouseCircle = overlay == "highlight";
             Settings.Default.MouseDownWave = overlay == "wave";
             Settings.Default.ZoomMouseDown = overlay == "zoom";
-            Settings.Default.PrintDateTime = overlay == "datetime";
+            Settings.Default.PrintDateTime = Settings.Default.PrintDateTimeElapsedTime = Settings.Default.PrintFrameNumber = overlay == "datetime";
             Bitmap marked;
+            using (new frmRecord()) // the elapsed time and frame number are read from it
             using (var m = new frmMain())
             {
                 if (overlay == "wave") Capture(m, true).Dispose(); // the press starts the wave
@@ -116,12 +117,19 @@ namespace ScreenRecorder4dots.Tests
             Assert.Equal(plain.Size, marked.Size);
             if (overlay == "datetime")
             {
-                // The outlined text lands at the chosen location, offset by PrintDateTimeX/YOffset.
-                int changed = 0;
+                // The three lines (16 px font) lie inside the frame, the block's right and bottom
+                // edges PrintDateTimeX/YOffset (10) from the frame's, give or take the glyphs'
+                // margins.
+                int right = 0, top = plain.Height, bottom = 0;
                 for (int x = 0; x < plain.Width; x++)
                     for (int y = 0; y < plain.Height; y++)
-                        if (Diff(plain.GetPixel(x, y), marked.GetPixel(x, y)) > 120) changed++;
-                Assert.True(changed > 20, "text pixels: " + changed);
+                        if (Diff(plain.GetPixel(x, y), marked.GetPixel(x, y)) > 120)
+                        {
+                            right = Math.Max(right, x); top = Math.Min(top, y); bottom = Math.Max(bottom, y);
+                        }
+                Assert.InRange(plain.Width - 1 - right, 8, 16);
+                Assert.InRange(plain.Height - 1 - bottom, 8, 16);
+                Assert.True(bottom - top > 40, "text from " + top + " to " + bottom);
             }
             else
             {
@@ -132,6 +140,36 @@ namespace ScreenRecorder4dots.Tests
             }
             plain.Dispose();
             marked.Dispose();
+        }
+
+        // No zoom box before a press; held for ZoomMouseDownFrames (5) frames it grows to the full
+        // scale, and after the release it shrinks to nothing. Read as the box's half-width on the
+        // pointer's row.
+        [Fact]
+        public void ZoomBoxFollowsThePressAndShrinksToNothing()
+        {
+            Area(50, 50, 200, 200);
+            Settings.Default.ZoomMouseDownWidth = 100;
+            Settings.Default.ZoomMouseDownScale = 2;
+            Settings.Default.ZoomMouseDownFrames = 5;
+            Cursor.Position = new Point(150, 150);
+            Application.DoEvents();
+            Bitmap plain;
+            using (var m = new frmMain()) plain = Capture(m);
+
+            Settings.Default.ZoomMouseDown = true;
+            var widths = new List<int>();
+            using (var m = new frmMain())
+                foreach (char c in "-#####-----")
+                    using (Bitmap b = Capture(m, c == '#'))
+                    {
+                        int x = 0;
+                        while (x < 100 && Diff(plain.GetPixel(x, 100), b.GetPixel(x, 100)) < 60) x++;
+                        widths.Add(100 - x);
+                    }
+            plain.Dispose();
+            int[] expected = { 0, 60, 70, 80, 90, 100, 90, 80, 70, 60, 0 };
+            Assert.True(expected.Zip(widths, (e, w) => Math.Abs(e - w) <= 3).All(ok => ok), string.Join(", ", widths));
         }
 
         [Theory]
@@ -240,10 +278,16 @@ namespace ScreenRecorder4dots.Tests
             }
         }
 
-        [Fact]
-        public void RecordPauseResumeThenStopLeavesFramesInTheEditor()
+        // "resume": Record, Pause, Record, Stop, with the countdowns and the stop indicator;
+        // "paused": Stop while paused; "stopfirst": Stop before any Record, then Record and Stop.
+        [Theory]
+        [InlineData("resume", true)]
+        [InlineData("paused", false)]
+        [InlineData("stopfirst", false)]
+        public void RecordThenStopLeavesTheRecordingInTheEditor(string steps, bool indicator)
         {
             Area(20, 20, 160, 120);
+            Settings.Default.ShowIndicator = indicator;
             ImageLoader.StayMinimized = true;
             try
             {
@@ -252,27 +296,40 @@ namespace ScreenRecorder4dots.Tests
                     var f = new frmRecord();
                     Call(f, "LoadSettingsToControls");
                     m.timScreenshotTag = "Stop"; // as ShowRecordWindow leaves it
+                    if (steps == "stopfirst") f.tsbStopRecording_Click(null, null); // nothing recorded
 
                     f.tsbRecord_Click(null, null);
                     Assert.Equal("Start", m.timScreenshotTag);
+                    Assert.NotEqual(IntPtr.Zero, typeof(InterceptMouse).GetField("_hookID", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
                     Pump(1200, () => m.SliderScreenshotImages.Count > 0);
-                    f.tsbRecord_Click(null, null); // pause
-                    Assert.Equal("Pause", m.timScreenshotTag);
-                    int paused = m.SliderScreenshotImages.Count;
-                    Assert.True(paused > 0);
-                    Pump(600);
-                    Assert.Equal(paused, m.SliderScreenshotImages.Count);
-                    f.tsbRecord_Click(null, null); // resume
-                    Assert.Equal("Start", m.timScreenshotTag);
-                    Pump(800, () => m.SliderScreenshotImages.Count > paused);
-                    Assert.True(m.SliderScreenshotImages.Count > paused);
+                    if (steps != "stopfirst")
+                    {
+                        f.tsbRecord_Click(null, null); // pause
+                        Assert.Equal("Pause", m.timScreenshotTag);
+                        int paused = m.SliderScreenshotImages.Count;
+                        Assert.True(paused > 0);
+                        Pump(600);
+                        Assert.Equal(paused, m.SliderScreenshotImages.Count);
+                        if (steps == "resume")
+                        {
+                            f.tsbRecord_Click(null, null);
+                            Assert.Equal("Start", m.timScreenshotTag);
+                            Pump(800, () => m.SliderScreenshotImages.Count > paused);
+                            Assert.True(m.SliderScreenshotImages.Count > paused);
+                        }
+                    }
 
                     f.tsbStopRecording_Click(null, null);
 
+                    Assert.True(f.IsDisposed);
                     Assert.Equal("Frame", m.timScreenshotTag);
-                    Assert.False(m.timScreenshot.Enabled);
+                    Assert.False(m.timScreenshot.Enabled || m.timFix.Enabled);
                     Assert.Equal(m.SliderScreenshotImages.Count, m.SliderScreenshotImages.Distinct().Count());
                     Assert.True(m.SliderScreenshotImages.All(File.Exists));
+                    // The fixed frames keep their capture's name: the last capture is listed once,
+                    // or twice when a listing tick came before the next capture.
+                    string last = Path.GetFileName(m.SliderScreenshotImages.Last()).Substring(0, 24);
+                    Assert.InRange(m.SliderScreenshotImages.Count(s => Path.GetFileName(s).StartsWith(last)), 1, 2);
                     Assert.NotNull(m.picMain.Image);
                     Assert.Equal(new Size(160, 120), m.picMain.Image.Size);
                 }

@@ -17,7 +17,8 @@ namespace ScreenRecorder4dots
         public int ScrCount = 0;
         bool mouseWasDown = false;
         int zoomInFrame = 0;
-        int zoomOutFrame = 0;
+        // Starts past any zoom-out, so no zoom box is drawn before the first press.
+        int zoomOutFrame = int.MaxValue / 2;
         int mouseDownWaveFrame = -1;
         public List<RecordMouseClick> RecordMouseClicks;
         public string ActiveScreenshotImage = null;
@@ -332,7 +333,7 @@ namespace ScreenRecorder4dots
                         }
                         mouseWasDown = false;
 
-                        if (Properties.Settings.Default.ZoomMouseDown && zoomOutFrame <= Properties.Settings.Default.ZoomMouseDownFrames)
+                        if (Properties.Settings.Default.ZoomMouseDown && zoomOutFrame < Properties.Settings.Default.ZoomMouseDownFrames)
                         {
                             Drawn = true;
                             if (cursorImage != null) g.DrawImage(cursorImage, MousePos);
@@ -384,7 +385,7 @@ namespace ScreenRecorder4dots
                         g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                         // Converts the point size to pixels. For example, 12 at 96 DPI gives 16.
                         float FontSizeInPixels = (g.DpiY * Properties.Settings.Default.PrintDateTimeFontSize) / 72;
-                        using (Font printFont = new Font(this.Font.FontFamily, FontSizeInPixels, FontStyle.Bold))
+                        using (Font printFont = new Font(this.Font.FontFamily, FontSizeInPixels, FontStyle.Bold, GraphicsUnit.Pixel))
                         {
                             var startX = 0; // top left corner
                             var startY = 0; // top left corner
@@ -438,9 +439,11 @@ namespace ScreenRecorder4dots
                                 topRight = captureBitmap.Width; // right edge
                                 int centerX = 0; // top edge
                                 // The block takes the widest line and the tallest single line.
-                                // Each printed line below then moves down by that height.
+                                // Each printed line below then moves down by that height, so the
+                                // block is that height times the printed lines.
                                 imageWidth = Math.Max(imageWidth, Math.Max(image2Width, image3Width));
                                 imageHeight = Math.Max(imageHeight, Math.Max(image2Height, image3Height));
+                                int blockHeight = imageHeight * ((Properties.Settings.Default.PrintDateTime ? 1 : 0) + (Properties.Settings.Default.PrintDateTimeElapsedTime ? 1 : 0) + (Properties.Settings.Default.PrintFrameNumber ? 1 : 0));
 
                                 // Codes run from 0 to 8. Any other value leaves the text at (0, 0)
                                 // with no offsets. Offsets move the text inward from the right and
@@ -448,32 +451,32 @@ namespace ScreenRecorder4dots
                                 if (Properties.Settings.Default.PrintDateTimeLocation == 7) //BottomMiddle
                                 {
                                     startX = Width / 2 - imageWidth / 2 + xOffset;
-                                    startY = endY - imageHeight - yOffset;
+                                    startY = endY - blockHeight - yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 6) //BottomLeft
                                 {
                                     startX = startX + xOffset;
-                                    startY = endY - imageHeight - yOffset;
+                                    startY = endY - blockHeight - yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 8) //BottomRight
                                 {
                                     startX = topRight - imageWidth - xOffset;
-                                    startY = endY - imageHeight - yOffset;
+                                    startY = endY - blockHeight - yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 4) //MiddleCenter
                                 {
                                     startX = Width / 2 - imageWidth / 2 + xOffset;
-                                    startY = Height / 2 - imageHeight / 2 + yOffset;
+                                    startY = Height / 2 - blockHeight / 2 + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 3) //MiddleLeft
                                 {
                                     startX = startX + xOffset;
-                                    startY = Height / 2 - imageHeight / 2 + yOffset;
+                                    startY = Height / 2 - blockHeight / 2 + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 5) //MiddleRight
                                 {
                                     startX = topRight - imageWidth - xOffset;
-                                    startY = Height / 2 - imageHeight / 2 + yOffset;
+                                    startY = Height / 2 - blockHeight / 2 + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 1) //TopMiddle
                                 {

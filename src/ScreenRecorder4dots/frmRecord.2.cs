@@ -23,11 +23,13 @@ namespace ScreenRecorder4dots
                 Cursor = Cursors.WaitCursor;
                 timStopRecording.Enabled = true;
                 
-                // If capture has already stopped, only the image and timers are reset. No totals
-                // are stored and no frame fix runs, but timStopRecording is still enabled above.
-                if (frmMain.Instance.timScreenshot.Enabled == false)
+                // If nothing is being recorded (capture off and not paused), only the image and
+                // timers are reset, and the tag goes back to "Stop" so that Record starts a new
+                // recording. No totals are stored and no frame fix runs, but timStopRecording is
+                // still enabled above.
+                if (frmMain.Instance.timScreenshot.Enabled == false && frmMain.Instance.timScreenshotTag != "Pause")
                 {
-                    frmMain.Instance.timScreenshotTag = "Frame";
+                    frmMain.Instance.timScreenshotTag = "Stop";
                     pbRecord.Image = ImageResources.nav_plain_blue;
                     timTimerStop.Enabled = false;
                     timTimerRecord.Enabled = false;
@@ -39,9 +41,11 @@ namespace ScreenRecorder4dots
                     WaveProcessor.Stop();
                 }
                 frmMain.Instance.timScreenshotTag = "Frame";
-                // Capture stops before the clock and frame number are read, so the stored totals
-                // describe the finished recording.
+                // Capture and listing stop before the clock and frame number are read, so the
+                // stored totals describe the finished recording and the stop indicator adds no
+                // entry.
                 frmMain.Instance.timScreenshot.Enabled = false;
+                frmMain.Instance.timFix.Enabled = false;
 
                 TimeSpan ts = (DateTime.Now - RecordingStartDateTime);
                 // Milliseconds fit in an int only up to about 24.8 days of recording.
