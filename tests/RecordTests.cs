@@ -296,6 +296,7 @@ namespace ScreenRecorder4dots.Tests
                     var f = new frmRecord();
                     Call(f, "LoadSettingsToControls");
                     m.timScreenshotTag = "Stop"; // as ShowRecordWindow leaves it
+                    m.CutStartTime.Add(500); // a cut of the last recording, which the export would leave out
                     if (steps == "stopfirst") f.tsbStopRecording_Click(null, null); // nothing recorded
 
                     f.tsbRecord_Click(null, null);
@@ -322,6 +323,7 @@ namespace ScreenRecorder4dots.Tests
                     f.tsbStopRecording_Click(null, null);
 
                     Assert.True(f.IsDisposed);
+                    Assert.Empty(m.CutStartTime);
                     Assert.Equal("Frame", m.timScreenshotTag);
                     Assert.False(m.timScreenshot.Enabled || m.timFix.Enabled);
                     Assert.Equal(m.SliderScreenshotImages.Count, m.SliderScreenshotImages.Distinct().Count());
