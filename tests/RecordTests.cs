@@ -81,6 +81,7 @@ namespace ScreenRecorder4dots.Tests
         [InlineData("wave", -3, -3)]
         [InlineData("zoom", -60, 0)]
         [InlineData("datetime", 0, 0)]
+        [InlineData("elapsed", 0, 0)]
         public void EachOverlayChangesTheFrameAsItsSettingSays(string overlay, int dx, int dy)
         {
             Area(50, 50, 200, 200);
@@ -105,7 +106,8 @@ namespace ScreenRecorder4dots.Tests
             Settings.Default.HighlightMouseCircle = overlay == "highlight";
             Settings.Default.MouseDownWave = overlay == "wave";
             Settings.Default.ZoomMouseDown = overlay == "zoom";
-            Settings.Default.PrintDateTime = Settings.Default.PrintDateTimeElapsedTime = Settings.Default.PrintFrameNumber = overlay == "datetime";
+            Settings.Default.PrintDateTime = overlay == "datetime";
+            Settings.Default.PrintDateTimeElapsedTime = Settings.Default.PrintFrameNumber = overlay == "datetime" || overlay == "elapsed";
             Bitmap marked;
             using (new frmRecord()) // the elapsed time and frame number are read from it
             using (var m = new frmMain())
@@ -115,11 +117,11 @@ namespace ScreenRecorder4dots.Tests
             }
 
             Assert.Equal(plain.Size, marked.Size);
-            if (overlay == "datetime")
+            if (overlay == "datetime" || overlay == "elapsed")
             {
-                // The three lines (16 px font) lie inside the frame, the block's right and bottom
-                // edges PrintDateTimeX/YOffset (10) from the frame's, give or take the glyphs'
-                // margins.
+                // The three lines (two without the date; 16 px font) lie inside the frame, the
+                // block's right and bottom edges PrintDateTimeX/YOffset (10) from the frame's, give
+                // or take the glyphs' margins.
                 int right = 0, top = plain.Height, bottom = 0;
                 for (int x = 0; x < plain.Width; x++)
                     for (int y = 0; y < plain.Height; y++)
@@ -129,7 +131,7 @@ namespace ScreenRecorder4dots.Tests
                         }
                 Assert.InRange(plain.Width - 1 - right, 8, 16);
                 Assert.InRange(plain.Height - 1 - bottom, 8, 16);
-                Assert.True(bottom - top > 40, "text from " + top + " to " + bottom);
+                Assert.True(bottom - top > (overlay == "datetime" ? 40 : 20), "text from " + top + " to " + bottom);
             }
             else
             {

@@ -397,7 +397,7 @@ namespace ScreenRecorder4dots
                                 // get the measurements needed to draw in the various positions
                                 var dmNow = DateTime.Now;
                                 var text = dmNow.ToString(Properties.Settings.Default.PrintDateTimeFormat);
-                                var sizeImage = g.MeasureString(text, printFont);
+                                var sizeImage = Properties.Settings.Default.PrintDateTime ? g.MeasureString(text, printFont) : SizeF.Empty;
                                 var imageWidth = (int)sizeImage.Width;
                                 var imageHeight = (int)sizeImage.Height;
 
