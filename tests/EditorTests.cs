@@ -222,6 +222,38 @@ namespace ScreenRecorder4dots.Tests
             Assert.DoesNotContain(ImageLoader.Folders, Directory.Exists);
         }
 
+        // Real drags on the timeline (xdotool): between frames 3 and 13, forwards and backwards,
+        // then the start marker on to frame 8.
+        [Theory]
+        [InlineData(3, 13)]
+        [InlineData(13, 3)]
+        public void DragOnTheTimelineShowsTheSelectionInTheLabels(int from, int to)
+        {
+            WriteFrames(20, i => Filled(20, 10, Color.Gray));
+            form.Show();
+            NativeTests.Pump(300);
+            SliderPictureBox s = form.picSelector;
+            Func<int, string> at = f => { Point p = s.PointToScreen(new Point((2 * f + 1) * s.Width / 40, s.Height / 2)); return p.X + " " + p.Y; };
+            Action<int, int> drag = (a, b) =>
+            {
+                NativeTests.Xdo("mousemove " + at(a) + " mousedown 1");
+                for (int f = a; f != b; f += Math.Sign(b - a)) { NativeTests.Pump(30); NativeTests.Xdo("mousemove " + at(f)); }
+                NativeTests.Xdo("mousemove " + at(b) + " mouseup 1");
+                NativeTests.Pump(300);
+            };
+            Action<int, int> shows = (a, b) =>
+            {
+                Assert.Equal(s.MsToTimeString(a * 100), form.lblStartSelection.Text);
+                Assert.Equal(s.MsToTimeString(b * 100), form.lblEndSelection.Text);
+                Assert.Equal(s.MsToTimeString((b - a + 1) * 100), form.lblSelectionTime.Text);
+            };
+
+            drag(from, to);
+            shows(3, 13);
+            drag(3, 8);
+            shows(8, 13);
+        }
+
         // Frame i is 20 + i pixels wide, so the width tells which frame the editor shows.
         [Theory]
         [InlineData("left edge", 0)]

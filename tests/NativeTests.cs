@@ -41,6 +41,7 @@ public class NativeTests
                 Xdo("mousedown 1");
                 Assert.False(WaitFor(() => main.ControlMouseDownLeft, 300));
                 Xdo("mouseup 1");
+                Pump(100);
             }
         }
         finally
@@ -120,7 +121,7 @@ public class NativeTests
         Assert.True(WaitFor(() => area.Contains(Win32Api.GetCursorPosition())));
     }
 
-    private static void Xdo(string arguments)
+    internal static void Xdo(string arguments)
     {
         using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }))
         {
@@ -129,7 +130,7 @@ public class NativeTests
         }
     }
 
-    private static void Pump(int milliseconds)
+    internal static void Pump(int milliseconds)
     {
         DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
         while (DateTime.Now < end)

@@ -220,25 +220,20 @@ namespace ScreenRecorder4dots
                         EndTime = frmMain.Instance.SliderScreenshotTime[EndFrame];
                         sEndTime = MsToTimeString(EndTime);
                         lblEndSelection.Text = sEndTime;
-
-                        // The span length comes from the frame count times the capture timer
-                        // interval, not from stored timestamps. For example, frames 10 to 19 at
-                        // 100 ms give 10 * 100 = 1000 ms.
-                        SelectionTime = (EndFrame - StartFrame + 1) * frmMain.Instance.timFix.Interval;
-                        SelectionFrames = Math.Abs(EndFrame - StartFrame) + 1;
-
-                        sSelectionTime = MsToTimeString(SelectionTime);
-                        lblSelectionLength.Text = sSelectionTime;
-                        // Dragging the end left of the start swaps the label texts, so the left
-                        // label always shows the earlier time.
-                        if (StartTime > EndTime)
-                        {
-                            lblStartSelection.Text = sEndTime;
-                            lblEndSelection.Text = sStartTime;
-
-                        }
-
                     }
+
+                    // The span length comes from the frame count times the capture timer
+                    // interval, not from stored timestamps. For example, frames 10 to 19 at
+                    // 100 ms give 10 * 100 = 1000 ms, in either direction.
+                    SelectionTime = (Math.Abs(EndFrame - StartFrame) + 1) * frmMain.Instance.timFix.Interval;
+                    SelectionFrames = Math.Abs(EndFrame - StartFrame) + 1;
+
+                    sSelectionTime = MsToTimeString(SelectionTime);
+                    lblSelectionLength.Text = sSelectionTime;
+                    // Dragging either marker past the other swaps the label texts, so the left
+                    // label always shows the earlier time.
+                    lblStartSelection.Text = StartTime > EndTime ? sEndTime : sStartTime;
+                    lblEndSelection.Text = StartTime > EndTime ? sStartTime : sEndTime;
 
                     this.Invalidate();
                 }

@@ -371,8 +371,6 @@ namespace ScreenRecorder4dots
             t = null;
 
             this.picMain.Image = t2;
-
-            lblStartSelection.Text = this.MsToTimeString(selectedTimeMs);
         }
         #endregion
 
