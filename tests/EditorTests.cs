@@ -68,7 +68,7 @@ namespace ScreenRecorder4dots.Tests
         void Select(int start, int end)
         {
             form.picSelector.StartFrame = start; form.picSelector.EndFrame = end;
-            form.picSelector.StartTime = start * 100; form.picSelector.EndTime = end * 100;
+            form.picSelector.StartTime = form.SliderScreenshotTime[start]; form.picSelector.EndTime = form.SliderScreenshotTime[end];
         }
 
         static Bitmap Filled(int w, int h, Color c)
@@ -90,8 +90,8 @@ namespace ScreenRecorder4dots.Tests
             Assert.Equal(files.Take(2).Concat(files.Skip(5)), form.SliderScreenshotImages);
             Assert.Equal(new[] { 0, 100, 500, 600, 700, 800, 900 }, form.SliderScreenshotTime);
             Assert.Equal(7, form.LastCutRecordingFrameCount);
-            Assert.Equal(1000 - 201, form.LastCutRecordingTime);
-            Assert.Equal(form.MsToTimeString(799), form.lblTotalTime.Text);
+            Assert.Equal(1000 - 300, form.LastCutRecordingTime); // 3 frames of 100 ms
+            Assert.Equal(form.MsToTimeString(700), form.lblTotalTime.Text);
             Assert.Equal(form.MsToTimeString(500), form.lblStartSelection.Text);
             Assert.Equal(2, form.SelectedFrame);
             Assert.Equal(new[] { 2 }, form.CutStartFrame);
@@ -109,8 +109,15 @@ namespace ScreenRecorder4dots.Tests
 
             Call("OnRedoClick");
             Assert.Equal(files.Take(2).Concat(files.Skip(5)), form.SliderScreenshotImages);
-            Assert.Equal(799, form.LastCutRecordingTime);
+            Assert.Equal(700, form.LastCutRecordingTime);
             Assert.Equal(new[] { 2 }, form.CutStartFrame);
+
+            // A second cut across the first one's gap (100, 500, 600 ms) takes 3 frames off too.
+            Select(1, 3);
+            Call("OnCutClick");
+            Assert.Equal(400, form.LastCutRecordingTime);
+            Call("OnUndoClick");
+            Assert.Equal(700, form.LastCutRecordingTime);
             // Every file is still on disk: a cut changes the lists only.
             Assert.All(files, f => Assert.True(File.Exists(f)));
         }

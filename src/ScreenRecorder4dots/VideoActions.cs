@@ -94,10 +94,9 @@ namespace ScreenRecorder4dots
             slider.EndFrame = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, slider.StartFrame);
 
             int cutLength = LastCutEndFrame - LastCutStartFrame + 1;
-            // This must stay above SelectInSlider, because the slider times still hold the cut
-            // range here and SelectInSlider overwrites them. For example, Start 2000 and End 2999
-            // give 1000 ms.
-            int cutLengthMs = slider.EndTime - slider.StartTime + 1;
+            // Each cut frame takes one capture interval off, as SelectionTime counts. For example,
+            // 7 frames at 100 ms give 700 ms.
+            int cutLengthMs = cutLength * frmMain.Instance.timFix.Interval;
 
             frmMain.Instance.LastCutRecordingFrameCount -= cutLength;
             frmMain.Instance.LastCutRecordingTime = frmMain.Instance.LastCutRecordingTime - cutLengthMs;
@@ -324,7 +323,7 @@ namespace ScreenRecorder4dots
             frmMain.Instance.redoToolStripMenuItem.Enabled = true;
 
             int cutLength = slider.EndFrame - slider.StartFrame + 1;
-            int cutLengthMs = slider.EndTime - slider.StartTime + 1;
+            int cutLengthMs = cutLength * frmMain.Instance.timFix.Interval;
 
             // This mirrors the subtraction in CutSelected.
             frmMain.Instance.LastCutRecordingFrameCount += cutLength;
@@ -371,9 +370,7 @@ namespace ScreenRecorder4dots
             slider.EndFrame = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, LastCutStartFrame);
 
             int cutLength = LastCutEndFrame - LastCutStartFrame + 1;
-            // This reads the slider times before SelectInSlider refreshes them below, so it must
-            // stay above that call.
-            int cutLengthMs = slider.EndTime - slider.StartTime + 1;
+            int cutLengthMs = cutLength * frmMain.Instance.timFix.Interval;
 
             frmMain.Instance.LastCutRecordingFrameCount -= cutLength;
             frmMain.Instance.LastCutRecordingTime = frmMain.Instance.LastCutRecordingTime - cutLengthMs;
