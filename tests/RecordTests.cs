@@ -280,6 +280,32 @@ namespace ScreenRecorder4dots.Tests
             }
         }
 
+        // Stop shows the editor again (the record window had taken it off the taskbar and
+        // minimized it): cut stays on, and the text panel shown afterwards has its windows.
+        [Fact]
+        public void AfterStopTheTextPanelCanBeUsedAndCutStaysOn()
+        {
+            Area(20, 20, 160, 120);
+            using (var m = new frmMain())
+            {
+                m.Show();
+                m.EnableImageEditingMenu(); // a recording before this one
+                m.ShowInTaskbar = false; // as ShowRecordWindow leaves it
+                Pump(300); // while the record window is open
+                Assert.True(m.btnCut.Enabled);
+                var f = new frmRecord();
+                Call(f, "LoadSettingsToControls");
+                m.timScreenshotTag = "Stop";
+                f.tsbRecord_Click(null, null);
+                Pump(600, () => m.SliderScreenshotImages.Count > 0);
+                f.tsbStopRecording_Click(null, null);
+
+                Call(m, "BeginRegionSelection", null, EventArgs.Empty);
+                Pump(100);
+                Assert.All(m.CropPanel.Controls.Cast<Control>(), c => Assert.True(c.IsHandleCreated, c.Name));
+            }
+        }
+
         // "resume": Record, Pause, Record, Stop, with the countdowns and the stop indicator;
         // "paused": Stop while paused; "stopfirst": Stop before any Record, then Record and Stop.
         [Theory]

@@ -173,6 +173,9 @@ namespace ScreenRecorder4dots
 
         private void OnCaptureButtonClick(object sender, EventArgs e)
         {
+            // Mono raises Load again whenever ShowInTaskbar rebuilds the window; as on Windows,
+            // the options are set once.
+            Load -= OnCaptureButtonClick;
             InitializeFormOptions();
         }
 

@@ -94,8 +94,10 @@ namespace ScreenRecorder4dots
                 Dispose();
                 if (!ImageLoader.StayMinimized)
                 {
-                    frmMain.Instance.ShowInTaskbar = true;
+                    // The state is restored first: under Mono, ShowInTaskbar rebuilds the window,
+                    // and one rebuilt while minimized leaves controls shown later without one.
                     frmMain.Instance.WindowState = _FormWindowState;
+                    frmMain.Instance.ShowInTaskbar = true;
                     frmMain.Instance.Show();
                     frmMain.Instance.BringToFront();
                 }
