@@ -163,8 +163,10 @@ namespace ScreenRecorder4dots.Tests
             using (Bitmap b = (Bitmap)ImageLoader.ImageFromFile(files[1])) Assert.True(IsRed(b.GetPixel(redX, redY)));
         }
 
-        [Fact]
-        public void AppliedTextChangesThePixelsUnderTheSelectionOnly()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AppliedTextChangesThePixelsUnderTheSelectionOnly(bool vertical)
         {
             Color oldColor = Settings.Default.TextFontColor;
             int oldSize = Settings.Default.TextFontSize;
@@ -172,8 +174,9 @@ namespace ScreenRecorder4dots.Tests
             {
                 Settings.Default.TextFontColor = Color.White;
                 Settings.Default.TextFontSize = 24;
+                Settings.Default.TextVertical = vertical;
                 form.FontSizeBox.Text = "24";
-                List<string> files = WriteFrames(3, i => Filled(300, 120, Color.Black));
+                List<string> files = WriteFrames(3, i => Filled(300, 200, Color.Black));
                 Select(0, 1);
 
                 Call("BeginRegionSelection");
@@ -183,6 +186,7 @@ namespace ScreenRecorder4dots.Tests
                 using (Bitmap preview = form.AddNewText(form.CurrentImage))
                 {
                     Assert.True(form.SelectionEnd.X > 60 && form.SelectionEnd.Y > 45);
+                    Assert.Equal(vertical, form.SelectionEnd.Y - 30 > form.SelectionEnd.X - 40);
                 }
                 RectangleF text = RectangleF.FromLTRB(40, 30, form.SelectionEnd.X, form.SelectionEnd.Y);
 
@@ -208,6 +212,7 @@ namespace ScreenRecorder4dots.Tests
             {
                 Settings.Default.TextFontColor = oldColor;
                 Settings.Default.TextFontSize = oldSize;
+                Settings.Default.TextVertical = false;
             }
         }
 

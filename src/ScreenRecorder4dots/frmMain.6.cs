@@ -277,15 +277,20 @@ namespace ScreenRecorder4dots
             using (StringFormat format = new StringFormat())
             using (SolidBrush brush = new SolidBrush(Settings.Default.TextFontColor))
             {
-                if (Settings.Default.TextVertical)
-                {
-                    format.FormatFlags |= StringFormatFlags.DirectionVertical;
-                }
                 g.TextRenderingHint = TextRenderingHint.AntiAlias;
 
                 string text = HiddenFocusBox.Text;
                 SizeF size = g.MeasureString(text, font, PointF.Empty, format);
-                g.DrawString(text, font, brush, SelectionStart, format);
+                g.TranslateTransform(SelectionStart.X, SelectionStart.Y);
+                if (Settings.Default.TextVertical)
+                {
+                    // Mono's GDI+ ignores StringFormatFlags.DirectionVertical, so the text is drawn
+                    // across graphics turned by 90°: it runs down from SelectionStart, tops right.
+                    g.TranslateTransform(size.Height, 0);
+                    g.RotateTransform(90);
+                    size = new SizeF(size.Height, size.Width);
+                }
+                g.DrawString(text, font, brush, PointF.Empty, format);
 
                 SelectionEnd = new PointF(SelectionStart.X + size.Width, SelectionStart.Y + size.Height);
             }
