@@ -164,6 +164,7 @@ namespace ScreenRecorder4dots.Tests
         [InlineData("canvasAllToolStripMenuItem")]
         [InlineData("swapColors1080x1920ToolStripMenuItem")]  // kind 4: RGB to BRG
         [InlineData("grayscale2160x3840ToolStripMenuItem")]   // kind 1: luminosity
+        [InlineData("watermarkAllToolStripMenuItem")]         // frame 3 at 100 %, opacity 50
         public void MenuItemChangesEveryFrameOnItsOwnAndUndoRestoresThem(string item)
         {
             // The batches run bwProgress; its completion is posted to this thread's message queue
@@ -192,8 +193,10 @@ namespace ScreenRecorder4dots.Tests
                 {
                     frmCanvas canvas = f as frmCanvas;
                     frmBorder border = f as frmBorder;
+                    frmWatermark mark = f as frmWatermark;
                     if (canvas != null) { canvas.nudWidth.Value = 60; canvas.nudHeight.Value = 40; canvas.btnOK.PerformClick(); }
                     if (border != null) { border.nudWidthA.Value = 8; border.btnOK.PerformClick(); }
+                    if (mark != null) { mark.LoadWatermark(files[3]); mark.btnOK.PerformClick(); }
                 }
             };
             answer.Start();
@@ -221,12 +224,21 @@ namespace ScreenRecorder4dots.Tests
                     case 's':
                         Near(Color.FromArgb(c.B, c.R, c.G), centre);
                         break;
+                    case 'w':
+                        Near(Color.FromArgb((c.R + 255) / 2, (c.G + 255) / 2, c.B / 2), centre);
+                        break;
                     default:
                         int v = (int)(0.299 * c.R + 0.587 * c.G + 0.114 * c.B);
                         Near(Color.FromArgb(v, v, v), centre);
                         break;
                 }
             }
+
+            // The editor shows the selected frame's new file.
+            using (Bitmap now = new Bitmap(files[0]))
+                for (int x = 0; x < now.Width; x += 3)
+                    for (int y = 0; y < now.Height; y += 3)
+                        Assert.Equal(now.GetPixel(x, y), form.CurrentImage.GetPixel(x, y));
 
             form.undoToolStripMenuItem.PerformClick();
             for (int i = 0; i < colors.Length; i++)

@@ -92,6 +92,8 @@ namespace ScreenRecorder4dots
                 Enabled = true;
                 bwProgress.CancelAsync();
             }
+
+            UpdateSelectedFrame();
         }
 
         private void ApplyWatermarkToAllFrames(object sender, EventArgs e)
@@ -138,6 +140,8 @@ namespace ScreenRecorder4dots
                     Enabled = true;
                     bwProgress.CancelAsync();
                 }
+
+                UpdateSelectedFrame();
             }
         }
 
@@ -179,6 +183,8 @@ namespace ScreenRecorder4dots
                 Enabled = true;
                 bwProgress.CancelAsync();
             }
+
+            UpdateSelectedFrame();
         }
 
         private void ApplyBorderToAllFrames(object sender, EventArgs e)
@@ -235,6 +241,8 @@ namespace ScreenRecorder4dots
                     Enabled = true;
                     bwProgress.CancelAsync();
                 }
+
+                UpdateSelectedFrame();
             }
         }
 
@@ -289,6 +297,8 @@ namespace ScreenRecorder4dots
                 Enabled = true;
                 bwProgress.CancelAsync();
             }
+
+            UpdateSelectedFrame();
         }
 
         private void BeginRegionSelection(object sender, EventArgs e)
