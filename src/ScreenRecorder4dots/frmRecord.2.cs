@@ -101,7 +101,6 @@ namespace ScreenRecorder4dots
                     frmMain.Instance.Show();
                     frmMain.Instance.BringToFront();
                 }
-                frmMain.Instance.timFix.Enabled = false;
                 RecordingController.FixingAborted = false;
                 frmMarquee fmp = new frmMarquee(1);
 
