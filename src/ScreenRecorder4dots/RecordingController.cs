@@ -192,7 +192,7 @@ namespace ScreenRecorder4dots
 
         /// <summary>
         /// The filter that takes the spans of kept (ms of the recording) out of audio input n and
-        /// joins them, as [an].
+        /// joins them, labelled a and n ([a1] for input 1).
         /// </summary>
         static string KeptAudio(int n, List<int[]> kept)
         {
