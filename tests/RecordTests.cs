@@ -325,6 +325,7 @@ namespace ScreenRecorder4dots.Tests
                     Call(f, "LoadSettingsToControls");
                     m.timScreenshotTag = "Stop"; // as ShowRecordWindow leaves it
                     m.CutStartTime.Add(500); // a cut of the last recording, which the export would leave out
+                    m.undoToolStripMenuItem.Enabled = m.redoToolStripMenuItem.Enabled = true; // as its cut and undo left them
                     if (steps == "stopfirst") f.tsbStopRecording_Click(null, null); // nothing recorded
 
                     f.tsbRecord_Click(null, null);
@@ -352,6 +353,7 @@ namespace ScreenRecorder4dots.Tests
 
                     Assert.True(f.IsDisposed);
                     Assert.Empty(m.CutStartTime);
+                    Assert.False(m.undoToolStripMenuItem.Enabled || m.redoToolStripMenuItem.Enabled);
                     Assert.Equal("Frame", m.timScreenshotTag);
                     Assert.False(m.timScreenshot.Enabled || m.timFix.Enabled);
                     Assert.Equal(m.SliderScreenshotImages.Count, m.SliderScreenshotImages.Distinct().Count());

@@ -636,11 +636,13 @@ namespace ScreenRecorder4dots
                     frmMain.Instance.ActiveScreenshotTime.Clear();
                     frmMain.Instance.SliderScreenshotTime.Clear();
                     frmMain.Instance.UndoSliderScreenshotTime.Clear();
-                    // The last recording's cuts, which the export leaves out, go with its frames.
+                    // The last recording's cuts, which the export leaves out, go with its frames, and so do undo and redo.
                     frmMain.Instance.CutStartFrame.Clear();
                     frmMain.Instance.CutEndFrame.Clear();
                     frmMain.Instance.CutStartTime.Clear();
                     frmMain.Instance.CutEndTime.Clear();
+                    frmMain.Instance.undoToolStripMenuItem.Enabled = false;
+                    frmMain.Instance.redoToolStripMenuItem.Enabled = false;
                     frmMain.Instance.TickCount = 0;
 
                     frmMain.Instance.timScreenshotTag = "Start";
