@@ -120,6 +120,26 @@ namespace ScreenRecorder4dots.Tests
             Assert.Equal(700, form.LastCutRecordingTime);
             // Every file is still on disk: a cut changes the lists only.
             Assert.All(files, f => Assert.True(File.Exists(f)));
+
+            // A cut of every frame left would leave nothing to show: it is refused.
+            Select(0, 6);
+            Call("OnCutClick");
+            Assert.Equal(files.Take(2).Concat(files.Skip(5)), form.SliderScreenshotImages);
+            Assert.Equal(700, form.LastCutRecordingTime);
+        }
+
+        // Crop mode: a click without a drag (the pointer moves onto the same point) crops nothing.
+        [Fact]
+        public void CropClickWithoutADragLeavesTheFrame()
+        {
+            List<string> files = WriteFrames(2, i => Filled(40, 20, Color.Gray));
+            byte[] before = File.ReadAllBytes(files[0]);
+            form.IsCropMode = true;
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 60, 40, 0);
+            Call("HandleSelectionMouseDown", form.picMain, click);
+            Call("OnPictureMouseMove", form.picMain, click);
+            Call("HandleSelectionMouseUp", form.picMain, click);
+            Assert.Equal(before, File.ReadAllBytes(files[0]));
         }
 
         // 40x20 frames, blue with a red 10x10 square at the top left; where the square goes.

@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Licensing;
@@ -162,6 +163,32 @@ public class ExportTests : IDisposable
         VideoActions.RedoCutSelected(main.picSelector);
         Assert.True(RecordingController.BuildVideoFile(video), ImageLoader.FFMpegError);
         Assert.Equal(new[] { 0, 1, 2, 3, 8, 9, 10, 11, 12 }, FrameIndices(video));
+    }
+
+    // The cut in a video file (VideoActions.Cut's ffmpeg step) joins what lies before and after
+    // the cut; a cut of the whole video keeps the file as it is.
+    [Fact]
+    public void CutOfAVideoFileKeepsWhatLiesBeforeAndAfterTheCut()
+    {
+        WriteFrames(20, 64, 48);
+        string input = Path.Combine(dir, "in.avi");
+        Run("ffmpeg", "-y -v error -framerate 10 -i \"" + Path.Combine(dir, "img%07d.jpg") + "\" -qscale:v 2 \"" + input + "\"");
+        string oldPath = frmMain.ApplicationPath;
+        frmMain.ApplicationPath = dir;
+        try
+        {
+            MethodInfo cut = typeof(VideoActions).GetMethod("ffMakeChangesToMovie", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.True((bool)cut.Invoke(null, new object[] { input, 500, 1500, 2000 }));
+            Assert.Equal(Enumerable.Range(0, 5).Concat(Enumerable.Range(15, 5)), FrameIndices(input));
+
+            byte[] whole = File.ReadAllBytes(input);
+            Assert.False((bool)cut.Invoke(null, new object[] { input, 0, 900, 1000 }));
+            Assert.Equal(whole, File.ReadAllBytes(input));
+        }
+        finally
+        {
+            frmMain.ApplicationPath = oldPath;
+        }
     }
 
     [Fact]

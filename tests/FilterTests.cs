@@ -86,6 +86,14 @@ namespace ScreenRecorder4dots.Tests
             }
         }
 
+        [Fact]
+        public void ConvolutionMatrixSetAllFillsEveryCellOfItsSize()
+        {
+            ConvolutionMatrix m = new ConvolutionMatrix(5);
+            m.SetAll(2);
+            Assert.All(m.Matrix.Cast<double>(), v => Assert.Equal(2, v));
+        }
+
         // A white dot at (4, 4) spreads along the kernel: (onX, onY) lights up, (offX, offY) stays black.
         [Theory]
         [InlineData("blur3", 5, 4, 5, 5)] [InlineData("blur5", 6, 4, 6, 6)] [InlineData("gauss3", 5, 5, 6, 6)]

@@ -19,7 +19,7 @@ namespace ScreenRecorder4dots
         public double Offset = 1;
         public ConvolutionMatrix(int size)
         {
-            MatrixSize = 3;
+            MatrixSize = size;
             Matrix = new double[size, size];
         }
         public void SetAll(double value)

@@ -301,7 +301,7 @@ namespace ScreenRecorder4dots
                 allfrs = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
                 Sx = (decimal)EndSelectionX;
                 decimal endfr = (Sx * allfrs) / (recw);
-                int endframe = (int)endfr;
+                int endframe = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)endfr);
 
                 EndFrame = endframe;
                 

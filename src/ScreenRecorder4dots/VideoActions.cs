@@ -49,6 +49,12 @@ namespace ScreenRecorder4dots
                 slider.sEndTime = tempString;
             }
 
+            // A cut of every frame would leave nothing to show, so it is refused.
+            if (slider.EndFrame - slider.StartFrame + 1 >= frmMain.Instance.SliderScreenshotImages.Count)
+            {
+                return false;
+            }
+
             // These lists work as a stack, and UndoCutSelected removes the last entry of each.
             frmMain.Instance.CutStartFrame.Add(slider.StartFrame);
             frmMain.Instance.CutEndFrame.Add(slider.EndFrame);
@@ -527,6 +533,7 @@ namespace ScreenRecorder4dots
                 }
 
             }
+            p.Dispose();
             p = new Process();
             if (Properties.Settings.Default.FFMPEG64Bit == 1)
             {
@@ -542,7 +549,7 @@ namespace ScreenRecorder4dots
             p.StartInfo.RedirectStandardOutput = true;
             p.StartInfo.RedirectStandardError = true;
 
-            p.StartInfo.Arguments = " -i \"" + InputFile + "\"" + " -vf trim=duration=" + s2 + " \"" + Part2 + "\"";
+            p.StartInfo.Arguments = " -i \"" + InputFile + "\"" + " -vf trim=start=" + s2 + ",setpts=PTS-STARTPTS \"" + Part2 + "\"";
 
             // No second part is made when End is within 200 of Total.
             if (End < Total - 200)
@@ -560,6 +567,7 @@ namespace ScreenRecorder4dots
                 }
             }
 
+            p.Dispose();
             p = new Process();
             if (Properties.Settings.Default.FFMPEG64Bit == 1)
             {
@@ -577,13 +585,12 @@ namespace ScreenRecorder4dots
 
             p.StartInfo.Arguments = " -i \"" + Part1 + "\"" + " -i \"" + Part2 + "\"" + "  -filter_complex \"[0:v] [1:v]concat=n=2\" -qscale:v 2 \"" + NewFile + "\"";
 
-            bool p6 = p.Start();
-
-
-            // With both parts present, this waits for the concat. Otherwise the single part that
+            // With both parts present, the concat joins them. Otherwise the single part that
             // exists is renamed to the output.
             if (File.Exists(Part1) && File.Exists(Part2))
             {
+                bool p6 = p.Start();
+
                 stdErr = p.StandardError.ReadToEnd();
                 stdOut = p.StandardOutput.ReadToEnd();
 
@@ -593,6 +600,9 @@ namespace ScreenRecorder4dots
                 {
                     p.Kill();
                 }
+
+                File.Delete(Part1);
+                File.Delete(Part2);
             }
             else
             {
@@ -606,7 +616,13 @@ namespace ScreenRecorder4dots
                     File.Move(Part2, NewFile);
                 }
             }
+            p.Dispose();
 
+            // Without a new file (no part was made, or the concat failed) the input stays.
+            if (!File.Exists(NewFile))
+            {
+                return false;
+            }
 
             // File.Move does not overwrite, so the input is deleted before the new file takes its
             // name.

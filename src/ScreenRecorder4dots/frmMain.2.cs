@@ -40,51 +40,61 @@ namespace ScreenRecorder4dots
             }
 
             WaveFileWriter waveAudio = new WaveFileWriter(clickAudio, waveFormat);
-            // The click bytes are copied raw with no resampling, so they line up only if this file
-            // has the same sample rate, channels and bit depth as the writer.
-            WaveFileReader mp3ClickSound = new WaveFileReader(Settings.Default.MouseClickSoundFile);
-
-            int lastMs = 0;
-
-            for (int i = 0; i < RecordMouseClicks.Count; i++)
+            WaveFileReader mp3ClickSound = null;
+            try
             {
-                int currentMs = RecordMouseClicks[i].Time;
+                // The click bytes are copied raw with no resampling, so they line up only if this file
+                // has the same sample rate, channels and bit depth as the writer.
+                mp3ClickSound = new WaveFileReader(Settings.Default.MouseClickSoundFile);
 
-                // Clicks at or before the end of the audio already written are skipped, so
-                // overlapping clicks never stack.
-                if (currentMs > lastMs)
+                int lastMs = 0;
+
+                for (int i = 0; i < RecordMouseClicks.Count; i++)
                 {
-                    int d = currentMs - lastMs;
-                    lastMs = currentMs;
+                    int currentMs = RecordMouseClicks[i].Time;
 
-                    double secondsSilence = (double)d / 1000;
-                    // Zero bytes are silence in PCM. A 500 ms gap gives 192000 * 0.5 = 96000
-                    // bytes.
-                    double byteSilence = (double)waveFormat.AverageBytesPerSecond * secondsSilence;
+                    // Clicks at or before the end of the audio already written are skipped, so
+                    // overlapping clicks never stack.
+                    if (currentMs > lastMs)
+                    {
+                        int d = currentMs - lastMs;
+                        lastMs = currentMs;
 
-                    for (int j = 1; j <= (int)byteSilence; j++)
-                        waveAudio.WriteByte(0);
+                        double secondsSilence = (double)d / 1000;
+                        // Zero bytes are silence in PCM. A 500 ms gap gives 192000 * 0.5 = 96000
+                        // bytes.
+                        double byteSilence = (double)waveFormat.AverageBytesPerSecond * secondsSilence;
 
-                    byte[] stream = new byte[mp3ClickSound.Length];
+                        for (int j = 1; j <= (int)byteSilence; j++)
+                            waveAudio.WriteByte(0);
 
-                    // Rewind so every click copies the whole sound from its start.
-                    mp3ClickSound.Position = 0;
-                    mp3ClickSound.Read(stream, 0, stream.Length);
+                        byte[] stream = new byte[mp3ClickSound.Length];
 
-                    for (int j = 0; j < stream.Length; j++)
-                        waveAudio.WriteByte(stream[j]);
+                        // Rewind so every click copies the whole sound from its start.
+                        mp3ClickSound.Position = 0;
+                        mp3ClickSound.Read(stream, 0, stream.Length);
 
-                    // The next gap is measured from where the written audio ends, not from the
-                    // click time. For example, 288000 bytes written gives 1500 ms.
-                    lastMs = (int)(waveAudio.Length * 1000 / waveFormat.AverageBytesPerSecond);
+                        for (int j = 0; j < stream.Length; j++)
+                            waveAudio.WriteByte(stream[j]);
+
+                        // The next gap is measured from where the written audio ends, not from the
+                        // click time. For example, 288000 bytes written gives 1500 ms.
+                        lastMs = (int)(waveAudio.Length * 1000 / waveFormat.AverageBytesPerSecond);
+                    }
                 }
             }
+            finally
+            {
+                // Both files are closed even when the click sound cannot be read.
+                if (mp3ClickSound != null)
+                {
+                    mp3ClickSound.Close();
+                    mp3ClickSound.Dispose();
+                }
 
-            mp3ClickSound.Close();
-            mp3ClickSound.Dispose();
-
-            waveAudio.Close();
-            waveAudio.Dispose();
+                waveAudio.Close();
+                waveAudio.Dispose();
+            }
 
             return clickAudio;
         }
@@ -117,6 +127,7 @@ namespace ScreenRecorder4dots
 
                     BackgroundWorker loadRecording = new BackgroundWorker();
                     loadRecording.DoWork += OnExportDoWork;
+                    loadRecording.RunWorkerCompleted += OnExportCompleted;
 
                     loadRecording.RunWorkerAsync(saveFileDialog1.FileName);
 
@@ -155,6 +166,13 @@ namespace ScreenRecorder4dots
         private void OnExportDoWork(object sender, DoWorkEventArgs e)
         {
             RecordingController.BuildVideoFile(e.Argument.ToString());
+        }
+
+        private void OnExportCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // An export that threw is told, not passed over as done.
+            if (e.Error != null)
+                ImageLoader.ShowError(e.Error.Message);
         }
 
         private void ShowOptions(object sender, EventArgs e)
@@ -338,7 +356,9 @@ namespace ScreenRecorder4dots
             t.Dispose();
             t = null;
 
+            System.Drawing.Image shown = picMain.Image;
             picMain.Image = t2;
+            if (shown != null) shown.Dispose();
 
             picSelector.Invalidate();
         }
@@ -373,7 +393,9 @@ namespace ScreenRecorder4dots
             t.Dispose();
             t = null;
 
+            System.Drawing.Image shown = this.picMain.Image;
             this.picMain.Image = t2;
+            if (shown != null) shown.Dispose();
         }
         #endregion
 
@@ -487,7 +509,9 @@ namespace ScreenRecorder4dots
                             if (graphics != null) graphics.Dispose();
                         }
 
+                        System.Drawing.Image shownPick = frmReplaceColor.Instance.picPickColor.Image;
                         frmReplaceColor.Instance.picPickColor.Image = image;
+                        if (shownPick != null) shownPick.Dispose();
                     }
                 }
                 else if (IsSelectionActive && SelectionStart != Point.Empty)

@@ -48,6 +48,7 @@ namespace ScreenRecorder4dots {
                     string fileName = SliderScreenshotImages[i];
 
                     Bitmap image = (Bitmap)ImageLoader.ImageFromFile(fileName);
+                    Bitmap loaded = image;
 
                     // The BitmapFilter calls change the loaded bitmap in place and return a bool
                     // that nothing here checks. Their branches leave image pointing at the same
@@ -262,6 +263,7 @@ namespace ScreenRecorder4dots {
                         // Solarize only shows its own dialog. The return leaves the whole method
                         // on the first frame before anything is saved, so no frame is changed
                         // here. The finally block still restores the form.
+                        image.Dispose();
                         frmSolarize frmSolarize = new frmSolarize();
                         frmSolarize.ShowDialog();
                         return;
@@ -277,6 +279,8 @@ namespace ScreenRecorder4dots {
                     image.Save(fileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     image.Dispose();
                     image = null;
+                    // A filter that returns a new bitmap leaves the loaded one to be disposed too.
+                    loaded.Dispose();
                     // Forces finalization and a collection after every frame, so that full-size
                     // bitmaps are not left waiting for the collector across a long frame range.
                     GC.WaitForPendingFinalizers();

@@ -143,6 +143,7 @@ namespace ScreenRecorder4dots
 
                 UpdateSelectedFrame();
             }
+            f.Dispose();
         }
 
         private void ApplySwapColorsToAllFrames(object sender, EventArgs e)
@@ -587,21 +588,23 @@ namespace ScreenRecorder4dots
                     y6 = y1;
                 }
 
-                // A click with no drag gives zero width or height, and the Bitmap constructor
-                // throws ArgumentException on that.
-                Bitmap newbmp = new Bitmap(x6 - x5, y6 - y5);
-                using (Graphics g = Graphics.FromImage(newbmp))
+                // A click with no drag gives zero width or height: nothing is cropped.
+                if (x6 > x5 && y6 > y5)
                 {
-                    // The source rectangle is in image pixels and the destination is the same size
-                    // at the origin, so the crop is copied 1:1.
-                    g.DrawImage(
-                      CurrentImage,
-                      new Rectangle(0, 0, x6 - x5, y6 - y5),
-                      new Rectangle(x5, y5, x6 - x5, y6 - y5),
-                      GraphicsUnit.Pixel);
-                }
+                    Bitmap newbmp = new Bitmap(x6 - x5, y6 - y5);
+                    using (Graphics g = Graphics.FromImage(newbmp))
+                    {
+                        // The source rectangle is in image pixels and the destination is the same size
+                        // at the origin, so the crop is copied 1:1.
+                        g.DrawImage(
+                          CurrentImage,
+                          new Rectangle(0, 0, x6 - x5, y6 - y5),
+                          new Rectangle(x5, y5, x6 - x5, y6 - y5),
+                          GraphicsUnit.Pixel);
+                    }
 
-                Instance.LoadNewImage(newbmp);
+                    Instance.LoadNewImage(newbmp);
+                }
                 SelectionStart = Point.Empty;
                 SelectionEnd = Point.Empty;
             }
