@@ -103,6 +103,22 @@ public class NativeTests
         }
     }
 
+    [Fact]
+    public void CursorBitmapWithOffsetIsTheCursorAtItsTopLeft()
+    {
+        Cursor.Position = new Point(120, 90);
+        Assert.True(WaitFor(() => Win32Api.GetCursorPosition() == new Point(120, 90)));
+        int x = 0, y = 0;
+        using (Bitmap cursor = Licensing.CursorCapture.GetCursorBitmapWithOffset(ref x, ref y))
+        {
+            // The stand-in's cursor is a 32x32 arrow whose hotspot is its black tip at (0, 0).
+            Assert.NotNull(cursor);
+            Assert.Equal(new Size(32, 32), cursor.Size);
+            Assert.Equal(Color.Black.ToArgb(), cursor.GetPixel(0, 0).ToArgb());
+            Assert.Equal(new Point(120, 90), new Point(x, y));
+        }
+    }
+
     private static Form ShowForm(Rectangle bounds)
     {
         Form form = new Form();

@@ -91,7 +91,11 @@ namespace Licensing {
                 GC.Collect();
 
                 return bmp;
-            } else return null;
+            } else {
+                IntPtr deletedDC = GdiApi.DeleteDC(memoryDC);
+                Win32Api2.ReleaseDC(Win32Api2.GetDesktopWindow(), desktop);
+                return null;
+            }
         }
 
         /// <summary>
@@ -187,18 +191,18 @@ namespace Licensing {
 					        Win32Api2.ReleaseDC(desktopHwnd, desktopDC);
 				        }
 				        IntPtr deletedMask = GdiApi.DeleteObject(iconInfo.MaskBitmap);
-                        IntPtr deletedDC = GdiApi.DeleteDC(desktopDC);
+                        IntPtr deletedIcon = Win32Api2.DestroyIcon(iconHandle);
                         return bmp;
                     }
 
                     IntPtr handle = GdiApi.DeleteObject(iconInfo.ColorBitmap);
                     IntPtr deletedMaskBitmap = GdiApi.DeleteObject(iconInfo.MaskBitmap);
-                    IntPtr deletedIcon = GdiApi.DeleteObject(iconHandle);
 
 				}
 
 				Icon icon = Icon.FromHandle(iconHandle);
 				Bitmap iconBitmap = icon.ToBitmap();
+				IntPtr destroyedIcon = Win32Api2.DestroyIcon(iconHandle);
 
 				return iconBitmap;
             } catch (Exception) { }
@@ -257,14 +261,14 @@ namespace Licensing {
 	                        int sourceY = (int)((position.Y + 3) * scale);
 	                        bool blitted = GdiApi.BitBlt(hdc, 0, 0, bmp.Width, bmp.Height, desktopDC, sourceX, sourceY, 0x00CC0020);
 	                        bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, 3);
-	                                        IntPtr deletedHdc = GdiApi.DeleteObject(hdc);
+	                        g.ReleaseHdc(hdc);
 	                    }
 
 	                    IntPtr deletedMask = GdiApi.DeleteObject(iconInfo.MaskBitmap);
 	                    IntPtr handle = GdiApi.DeleteObject(iconInfo.ColorBitmap);
-	                    IntPtr deletedDC = GdiApi.DeleteObject(desktopDC);
+	                    int releasedDC = Win32Api2.ReleaseDC(desktopHwnd, desktopDC);
 	                    IntPtr deletedHwnd = GdiApi.DeleteObject(desktopHwnd);
-	                    IntPtr deletedIcon = GdiApi.DeleteObject(iconHandle);
+	                    IntPtr deletedIcon = Win32Api2.DestroyIcon(iconHandle);
 	                    return bmp;
 
 					}
@@ -277,9 +281,8 @@ namespace Licensing {
 				try {
 					IntPtr handle = GdiApi.DeleteObject(iconInfo.ColorBitmap);
 					IntPtr deletedMaskBitmap = GdiApi.DeleteObject(iconInfo.MaskBitmap);
-					IntPtr deletedIconHandle = GdiApi.DeleteObject(iconHandle);
 					return icon.ToBitmap();
-				} finally { if (icon != null) icon.Dispose();}
+				} finally { if (icon != null) icon.Dispose(); Win32Api2.DestroyIcon(iconHandle); }
 
             } catch(Exception) { }
 
@@ -316,6 +319,7 @@ namespace Licensing {
 
             if (!Win32Api2.GetIconInfo(iconHandle, out iconinfo))
             {
+                Win32Api2.DestroyIcon(iconHandle);
                 return null;
             }
             
@@ -323,18 +327,20 @@ namespace Licensing {
             position.Y = cursorInfo.ScreenPosition.Y - iconinfo.HotspotY;
 
             using (Bitmap maskBitmap = Image.FromHbitmap(iconinfo.MaskBitmap)) {
+                GdiApi.DeleteObject(iconinfo.MaskBitmap);
+                GdiApi.DeleteObject(iconinfo.ColorBitmap);
 
                 if (maskBitmap.Height == maskBitmap.Width * 2) {
 
-                    Bitmap result = new Bitmap(32, 32, PixelFormat.Format32bppArgb);
+                    Bitmap result = new Bitmap(maskBitmap.Width, maskBitmap.Width, PixelFormat.Format32bppArgb);
 
                     Color black = Color.FromArgb(255, 0, 0, 0);
                     Color white = Color.FromArgb(255, 255, 255, 255);
 
-                    for (int y = 0; y < 32; y++) {
-                        for (int x = 0; x < 32; x++) {
+                    for (int y = 0; y < maskBitmap.Width; y++) {
+                        for (int x = 0; x < maskBitmap.Width; x++) {
                             Color maskBits = maskBitmap.GetPixel(x, y);
-                            Color imageBits = maskBitmap.GetPixel(x, y + 32);
+                            Color imageBits = maskBitmap.GetPixel(x, y + maskBitmap.Width);
 
                             // AND bit set and XOR bit clear leaves the screen unchanged, so the
                             // pixel is transparent.
@@ -364,6 +370,7 @@ namespace Licensing {
                             }
                         }
                     }
+                    Win32Api2.DestroyIcon(iconHandle);
                     return result;
                 }
             }
@@ -373,6 +380,7 @@ namespace Licensing {
             Icon icon = Icon.FromHandle(iconHandle);
             Bitmap iconBitmap = icon.ToBitmap();
             icon.Dispose();
+            Win32Api2.DestroyIcon(iconHandle);
 
             icon = null;
 
@@ -434,15 +442,20 @@ namespace Licensing {
                             IntPtr hdc = g.GetHdc();
                             bool blitted = GdiApi.BitBlt(hdc, 0, 0, cursorBitmap.Width, cursorBitmap.Height, desktopDC, position.X + 3, position.Y + 3, 0x00CC0020);
                             bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, 3);
+                            g.ReleaseHdc(hdc);
                         }
+                        Win32Api2.ReleaseDC(desktopHwnd, desktopDC);
 
                     } 
 
                 }
+                IntPtr deletedMask = GdiApi.DeleteObject(iconInfo.MaskBitmap);
+                IntPtr deletedColor = GdiApi.DeleteObject(iconInfo.ColorBitmap);
 
                 Icon icon = Icon.FromHandle(iconHandle);
-                Bitmap iconBitmap = icon.ToBitmap();
+                Bitmap iconBitmap = cursorBitmap ?? icon.ToBitmap();
                 IntPtr destroyedIcon = Win32Api2.DestroyIcon(iconHandle);
+                return iconBitmap;
             } catch (Exception) { }
 
             return null;
@@ -477,7 +490,13 @@ namespace Licensing {
 
                         icon = Icon.FromHandle(iconHandle);
                         bitmap = icon.ToBitmap();
-                        bitmap = Bitmap.FromHicon(bitmap.GetHicon());
+                        IntPtr hicon = bitmap.GetHicon();
+                        bitmap.Dispose();
+                        bitmap = Bitmap.FromHicon(hicon);
+                        Win32Api2.DestroyIcon(hicon);
+                        GdiApi.DeleteObject(iconInfo.MaskBitmap);
+                        GdiApi.DeleteObject(iconInfo.ColorBitmap);
+                        Win32Api2.DestroyIcon(iconHandle);
 
                         return bitmap;
 
@@ -512,6 +531,8 @@ namespace Licensing {
 
                     g.DrawImage(cursor, cursorRect);
                     g.Flush();
+                    g.Dispose();
+                    cursor.Dispose();
 
                     return screenshot;
 
@@ -519,6 +540,7 @@ namespace Licensing {
                 return screenshot;
             }
 
+            if (cursor != null) cursor.Dispose();
             return null;
         }
 
