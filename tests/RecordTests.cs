@@ -306,6 +306,24 @@ namespace ScreenRecorder4dots.Tests
             }
         }
 
+        // A surround capture is written under its own six-channel format, so its bytes go in as
+        // they came.
+        [Fact]
+        public void AudioOfSixChannelsIsWrittenAsCaptured()
+        {
+            string file = Path.Combine(dir, "audio.wav");
+            var format = NAudio.Wave.WaveFormat.CreateIeeeFloatWaveFormat(48000, 6);
+            byte[] buffer = Enumerable.Range(1, 48).Select(i => (byte)i).ToArray();
+            var mic = new MicrophoneHelper { recordingFormat = format, writer = new NAudio.Wave.WaveFileWriter(file, format) };
+            Call(mic, "waveIn_DataAvailable", null, new NAudio.Wave.WaveInEventArgs(buffer, buffer.Length));
+            mic.writer.Dispose();
+            using (var reader = new NAudio.Wave.WaveFileReader(file))
+            {
+                byte[] read = new byte[96];
+                Assert.Equal(buffer, read.Take(reader.Read(read, 0, read.Length)));
+            }
+        }
+
         // "resume": Record, Pause, Record, Stop, with the countdowns and the stop indicator;
         // "paused": Stop while paused; "stopfirst": Stop before any Record, then Record and Stop.
         [Theory]

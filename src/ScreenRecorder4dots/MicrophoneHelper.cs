@@ -88,8 +88,10 @@ namespace ScreenRecorder4dots
             {
                 try
                 {
-                    // Any earlier capture is stopped and disposed first. Errors are swallowed so
-                    // that a new recording can still start.
+                    // Any earlier capture is stopped and disposed first and its writer closed; its
+                    // stop handler is unhooked so that it cannot close the new writer. Errors are
+                    // swallowed so that a new recording can still start.
+                    waveIn.RecordingStopped -= new EventHandler<StoppedEventArgs>(waveIn_RecordingStopped);
                     if (recordingState == RecordingState.Recording)
                     {
                         StopRecording();
@@ -99,6 +101,10 @@ namespace ScreenRecorder4dots
                     waveIn.StopRecording();
                     waveIn.Dispose();
                     waveIn = null;
+                    if (writer != null)
+                    {
+                        writer.Dispose();
+                    }
                 }
                 catch
                 {
@@ -130,12 +136,11 @@ namespace ScreenRecorder4dots
             }
             else
             {
-                SoundCardIn = new WasapiLoopbackCapture(deviceCol[SoundCardIdx]);
+                waveIn = SoundCardIn = new WasapiLoopbackCapture(deviceCol[SoundCardIdx]);
 
                 writer = new WaveFileWriter(RecordTempFile, SoundCardIn.WaveFormat);
-                // The loopback capture dictates its own format, so recordingFormat is replaced.
-                // The channel check in waveIn_DataAvailable then reads the format actually
-                // written.
+                // The loopback capture dictates its own format, so recordingFormat is replaced and
+                // names the format actually written.
                 recordingFormat = SoundCardIn.WaveFormat;
                 SoundCardIn.DataAvailable += new EventHandler<WaveInEventArgs>(waveIn_DataAvailable);
                 SoundCardIn.RecordingStopped += new EventHandler<StoppedEventArgs>(waveIn_RecordingStopped);
@@ -193,6 +198,13 @@ namespace ScreenRecorder4dots
                 }
             }
 
+            if (SoundCardIn != null)
+            {
+                // Its capture thread has ended before this event is raised, so Dispose waits for
+                // nothing.
+                SoundCardIn.Dispose();
+            }
+
             waveIn = null;
             SoundCardIn = null;
 
@@ -224,7 +236,9 @@ namespace ScreenRecorder4dots
             }
 
 
-            bool StereoRecord = recordingFormat.Channels == 2;
+            // The writer was made with the capture's own format, so a buffer of any channel count
+            // is written as it came.
+            bool StereoRecord = true;
 
             byte[] buffer = e.Buffer;
             byte[] newBuffer = null;
