@@ -121,8 +121,9 @@ namespace ScreenRecorder4dots
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL(hue, i / 360.0f, 0.5f);
-                gs.DrawLine(new Pen(hsl.RGB), i, 0, i, nNewSize.Height);
+                using (Pen pen = new Pen(hsl.RGB)) gs.DrawLine(pen, i, 0, i, nNewSize.Height);
             }
+            gs.Dispose();
             if (sliderG.DrawArea != null)
             {
                 // A new bitmap is created on every change, so the previous one is disposed before
@@ -136,8 +137,9 @@ namespace ScreenRecorder4dots
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL(hue, hs, i / 360.0f);
-                gl.DrawLine(new Pen(hsl.RGB), i, 0, i, nNewSize.Height);
+                using (Pen pen = new Pen(hsl.RGB)) gl.DrawLine(pen, i, 0, i, nNewSize.Height);
             }
+            gl.Dispose();
             if (sliderR.DrawArea != null)
             {
                 sliderR.DrawArea.Dispose(); sliderR.DrawArea = null;
@@ -155,8 +157,9 @@ namespace ScreenRecorder4dots
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL((float)i, .5f, .5f);
-                g.DrawLine(new Pen(hsl.RGB), i, 0, i, panelHue.Height);
+                using (Pen pen = new Pen(hsl.RGB)) g.DrawLine(pen, i, 0, i, panelHue.Height);
             }
+            g.Dispose();
 
             panelHue.Image = imgHue;
 
@@ -276,7 +279,7 @@ namespace ScreenRecorder4dots
             // 
             // btnOK
             // 
-            this.btnOK.Image = global::Licensing.ImageResources.exit;
+            this.btnOK.Image = global::Licensing.ImageResources.check;
             resources.ApplyResources(this.btnOK, "btnOK");
             this.btnOK.Name = "btnOK";
             this.btnOK.UseVisualStyleBackColor = true;
@@ -284,7 +287,7 @@ namespace ScreenRecorder4dots
             // 
             // btnCancel
             // 
-            this.btnCancel.Image = global::Licensing.ImageResources.check;
+            this.btnCancel.Image = global::Licensing.ImageResources.exit;
             resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.UseVisualStyleBackColor = true;

@@ -336,7 +336,7 @@ namespace ScreenRecorder4dots
                     {
 
                     }
-
+                    process.Dispose();
 
                 }
                 rdbRecLptPnp.Checked = true;

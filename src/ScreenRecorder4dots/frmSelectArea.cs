@@ -227,6 +227,7 @@ namespace ScreenRecorder4dots
             // fWidth 301 gives 150, and a 100-pixel label starts 100 pixels in.
             e.Graphics.DrawString(txt, f, Brushes.Black, fLeft + (float)((fWidth / 2 - r.Width / 2)), fTop + (float)((fHeight / 2 - r.Height / 2)));
             e.Graphics.DrawRectangle(Pens.Black, fLeft + (float)((fWidth / 2 - r.Width / 2)), fTop + (float)((fHeight / 2 - r.Height / 2)), r.Width, r.Height);
+            f.Dispose();
         }
         /// <summary>
         /// A press outside all eight handles, even outside the frame, selects 9 and moves the whole
