@@ -237,8 +237,8 @@ namespace ScreenRecorder4dots
 
 
             // The writer was made with the capture's own format, so a buffer of any channel count
-            // is written as it came.
-            bool StereoRecord = true;
+            // is written as it came, unless Record was asked for no stereo.
+            bool StereoRecord = StereoRecording;
 
             byte[] buffer = e.Buffer;
             byte[] newBuffer = null;
