@@ -203,14 +203,14 @@ namespace ScreenRecorder4dots.Tests
                 F<TrackBar>(f, "trkOpacity").Value = 200;
                 F<NumericUpDown>(f, "nudWidth").Value = 300;
                 F<RadioButton>(f, "optCaptureEntireScreen").Checked = true;
-                F<CheckBox>(f, "permanent").Checked = true;    // Sunday, schedule A
-                F<CheckBox>(f, "czasOstatnie2H").Checked = true; // Friday
+                F<CheckBox>(f, "chkSundayA").Checked = true;    // Sunday, schedule A
+                F<CheckBox>(f, "chkFridayA").Checked = true; // Friday
                 F<ComboBox>(f, "cboPrintDateTimeLocation").SelectedIndex = 7;
                 F<TextBox>(f, "txtPrintDateTimeFormat").Text = "HH-mm";
                 var sound = F<ComboBox>(f, "cboMouseClickSound");
                 sound.SelectedIndex = sound.Items.Count - 1;
                 F<CheckBox>(f, "chkMouseClickSound").Checked = true;
-                Call(f, "saveLogAndNonUISettings");
+                Call(f, "SaveControlsToSettings");
 
                 Assert.Equal(55, Settings.Default.MouseCircleOpacity);
                 Assert.Equal(320, Settings.Default.fWidth);
@@ -227,8 +227,8 @@ namespace ScreenRecorder4dots.Tests
                 Assert.Equal(200, F<TrackBar>(g, "trkOpacity").Value);
                 Assert.Equal(300, F<NumericUpDown>(g, "nudWidth").Value);
                 Assert.True(F<RadioButton>(g, "optCaptureEntireScreen").Checked);
-                Assert.True(F<CheckBox>(g, "permanent").Checked && F<CheckBox>(g, "czasOstatnie2H").Checked);
-                Assert.False(F<CheckBox>(g, "czasOstatnie5Min").Checked);
+                Assert.True(F<CheckBox>(g, "chkSundayA").Checked && F<CheckBox>(g, "chkFridayA").Checked);
+                Assert.False(F<CheckBox>(g, "chkMondayA").Checked);
                 Assert.Equal(7, F<ComboBox>(g, "cboPrintDateTimeLocation").SelectedIndex);
                 Assert.Equal("HH-mm", F<TextBox>(g, "txtPrintDateTimeFormat").Text);
                 Assert.Equal(Settings.Default.MouseClickWavFile, F<ComboBox>(g, "cboMouseClickSound").Text);

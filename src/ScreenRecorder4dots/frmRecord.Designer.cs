@@ -17,13 +17,13 @@ namespace ScreenRecorder4dots
             this.tsMain = new System.Windows.Forms.ToolStrip();
             this.cmdRecord = new System.Windows.Forms.ToolStripButton();
             this.cmdStop = new System.Windows.Forms.ToolStripButton();
-            this.tsbPause = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.tabMain = new System.Windows.Forms.TabControl();
             this.tabCapture = new System.Windows.Forms.TabPage();
             this.cboMouseClickSound = new System.Windows.Forms.ComboBox();
             this.chkPlayMouseClickSound = new System.Windows.Forms.CheckBox();
             this.chkCaptureWindowResize = new System.Windows.Forms.CheckBox();
-            this.panelArea = new System.Windows.Forms.Panel();
+            this.panelTarget = new System.Windows.Forms.Panel();
             this.nudTop = new System.Windows.Forms.NumericUpDown();
             this.label4 = new System.Windows.Forms.Label();
             this.nudLeft = new System.Windows.Forms.NumericUpDown();
@@ -32,25 +32,25 @@ namespace ScreenRecorder4dots
             this.label1 = new System.Windows.Forms.Label();
             this.nudWidth = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
-            this.btnDefaultSettings = new System.Windows.Forms.Button();
+            this.cmdSelectArea = new System.Windows.Forms.Button();
             this.tabDisplay = new System.Windows.Forms.TabPage();
             this.chkDrawMouseCircle = new System.Windows.Forms.CheckBox();
             this.chkGrayscaleMouseCircle = new System.Windows.Forms.CheckBox();
             this.label5 = new System.Windows.Forms.Label();
             this.trkOpacity = new System.Windows.Forms.TrackBar();
-            this.labelSoundVolume = new System.Windows.Forms.Label();
+            this.lblOpacity = new System.Windows.Forms.Label();
             this.cmdMouseCircleColor = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
             this.nudCircleSize = new System.Windows.Forms.NumericUpDown();
             this.label8 = new System.Windows.Forms.Label();
             this.chkHighlightMouseCircle = new System.Windows.Forms.CheckBox();
-            this.tabConvert = new System.Windows.Forms.TabPage();
+            this.tabClickWave = new System.Windows.Forms.TabPage();
             this.nudWaveFrames = new System.Windows.Forms.NumericUpDown();
             this.label9 = new System.Windows.Forms.Label();
             this.cmdWaveColor = new System.Windows.Forms.Button();
             this.label10 = new System.Windows.Forms.Label();
             this.chkMouseDownWave = new System.Windows.Forms.CheckBox();
-            this.tabMain1 = new System.Windows.Forms.TabPage();
+            this.tabZoom = new System.Windows.Forms.TabPage();
             this.nudZoomFrames = new System.Windows.Forms.NumericUpDown();
             this.label12 = new System.Windows.Forms.Label();
             this.nudZoomScale = new System.Windows.Forms.NumericUpDown();
@@ -61,14 +61,14 @@ namespace ScreenRecorder4dots
             this.label15 = new System.Windows.Forms.Label();
             this.chkMouseDownZoomInOut = new System.Windows.Forms.CheckBox();
             this.tabAudio = new System.Windows.Forms.TabPage();
-            this.btnCheckForUpdates = new System.Windows.Forms.Button();
+            this.cmdBrowseBatchFile = new System.Windows.Forms.Button();
             this.tbBatchFile = new System.Windows.Forms.TextBox();
             this.cboAudioDevices = new System.Windows.Forms.ComboBox();
             this.chkKeyStrokeSound = new System.Windows.Forms.CheckBox();
             this.chkAudioCaptureComputerAudio = new System.Windows.Forms.CheckBox();
-            this.tabPageCheckWhenToRecord = new System.Windows.Forms.TabPage();
+            this.tabStartup = new System.Windows.Forms.TabPage();
             this.chkStartup = new System.Windows.Forms.CheckBox();
-            this.tabFilters = new System.Windows.Forms.TabPage();
+            this.tabSchedule = new System.Windows.Forms.TabPage();
             this.chkCaptureScheduleStealthMode = new System.Windows.Forms.CheckBox();
             this.chkShowIndicator = new System.Windows.Forms.CheckBox();
             this.txtCaptureScheduleFilenameDate = new System.Windows.Forms.TextBox();
@@ -76,42 +76,42 @@ namespace ScreenRecorder4dots
             this.txtCaptureScheduleFilenamePrefix = new System.Windows.Forms.TextBox();
             this.label17 = new System.Windows.Forms.Label();
             this.txtScheduleFolder = new System.Windows.Forms.TextBox();
-            this.btnJoinScreenshots = new System.Windows.Forms.Button();
+            this.cmdBrowseScheduleFolder = new System.Windows.Forms.Button();
             this.label16 = new System.Windows.Forms.Label();
             this.grpCaptureScheduleWeekA = new System.Windows.Forms.GroupBox();
             this.chkCaptureScheduleA = new System.Windows.Forms.CheckBox();
             this.chkCaptureScheduleDateOnlyA = new System.Windows.Forms.CheckBox();
-            this.chkSpecificDayFrom = new System.Windows.Forms.Label();
-            this.permanent = new System.Windows.Forms.CheckBox();
-            this.czasOstatnie5Min = new System.Windows.Forms.CheckBox();
-            this.czasOstatnie15Min = new System.Windows.Forms.CheckBox();
-            this.czasOstatnie30Min = new System.Windows.Forms.CheckBox();
-            this.czasOstatnie1H = new System.Windows.Forms.CheckBox();
-            this.czasOstatnie2H = new System.Windows.Forms.CheckBox();
-            this.czasOstatniDzien = new System.Windows.Forms.CheckBox();
+            this.lblCaptureScheduleStartA = new System.Windows.Forms.Label();
+            this.chkSundayA = new System.Windows.Forms.CheckBox();
+            this.chkMondayA = new System.Windows.Forms.CheckBox();
+            this.chkTuesdayA = new System.Windows.Forms.CheckBox();
+            this.chkWednesdayA = new System.Windows.Forms.CheckBox();
+            this.chkThursdayA = new System.Windows.Forms.CheckBox();
+            this.chkFridayA = new System.Windows.Forms.CheckBox();
+            this.chkSaturdayA = new System.Windows.Forms.CheckBox();
             this.dtpCaptureScheduleStartA = new System.Windows.Forms.DateTimePicker();
-            this.cbM = new System.Windows.Forms.Label();
+            this.lblCaptureScheduleEndA = new System.Windows.Forms.Label();
             this.dtpCaptureScheduleEndA = new System.Windows.Forms.DateTimePicker();
             this.grpCaptureScheduleWeekB = new System.Windows.Forms.GroupBox();
             this.chkCaptureScheduleB = new System.Windows.Forms.CheckBox();
             this.chkCaptureScheduleDateOnlyB = new System.Windows.Forms.CheckBox();
             this.label25 = new System.Windows.Forms.Label();
-            this.cbJoinLast5Minutes = new System.Windows.Forms.CheckBox();
-            this.cbJoinLast15Minutes = new System.Windows.Forms.CheckBox();
-            this.cbJoinLast30Minutes = new System.Windows.Forms.CheckBox();
-            this.cbJoinLast1Hour = new System.Windows.Forms.CheckBox();
-            this.cbJoinLast2Hours = new System.Windows.Forms.CheckBox();
-            this.cbJoinLastDay = new System.Windows.Forms.CheckBox();
-            this.cbJoinPreviewByMonth = new System.Windows.Forms.CheckBox();
+            this.chkSundayB = new System.Windows.Forms.CheckBox();
+            this.chkMondayB = new System.Windows.Forms.CheckBox();
+            this.chkTuesdayB = new System.Windows.Forms.CheckBox();
+            this.chkWednesdayB = new System.Windows.Forms.CheckBox();
+            this.chkThursdayB = new System.Windows.Forms.CheckBox();
+            this.chkFridayB = new System.Windows.Forms.CheckBox();
+            this.chkSaturdayB = new System.Windows.Forms.CheckBox();
             this.dtpCaptureScheduleStartB = new System.Windows.Forms.DateTimePicker();
             this.label26 = new System.Windows.Forms.Label();
             this.dtpCaptureScheduleEndB = new System.Windows.Forms.DateTimePicker();
-            this.tabPageHelp = new System.Windows.Forms.TabPage();
+            this.tabNavigator = new System.Windows.Forms.TabPage();
             this.panelInternalTabControl = new System.Windows.Forms.Panel();
             this.cboGoToTab = new System.Windows.Forms.ListBox();
             this.tabPageFollowHistory = new System.Windows.Forms.TabPage();
             this.followHistory = new System.Windows.Forms.CheckBox();
-            this.tabKeyboardShortcuts = new System.Windows.Forms.TabPage();
+            this.tabPrintText = new System.Windows.Forms.TabPage();
             this.chkPrintDateTime = new System.Windows.Forms.CheckBox();
             this.txtPrintDateTimeFormat = new System.Windows.Forms.TextBox();
             this.label28 = new System.Windows.Forms.Label();
@@ -132,8 +132,8 @@ namespace ScreenRecorder4dots
             this.lblRecordingTime = new System.Windows.Forms.Label();
             this.menuStrip2 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsbRecord1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsbStop = new System.Windows.Forms.ToolStripMenuItem();
+            this.recordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optCaptureArea = new System.Windows.Forms.RadioButton();
             this.optCaptureWindow = new System.Windows.Forms.RadioButton();
             this.optCaptureEntireScreen = new System.Windows.Forms.RadioButton();
@@ -152,21 +152,21 @@ namespace ScreenRecorder4dots
             this.tabDisplay.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trkOpacity)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudCircleSize)).BeginInit();
-            this.tabConvert.SuspendLayout();
+            this.tabClickWave.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudWaveFrames)).BeginInit();
-            this.tabMain1.SuspendLayout();
+            this.tabZoom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomFrames)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomScale)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomWidth)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomHeight)).BeginInit();
             this.tabAudio.SuspendLayout();
-            this.tabPageCheckWhenToRecord.SuspendLayout();
-            this.tabFilters.SuspendLayout();
+            this.tabStartup.SuspendLayout();
+            this.tabSchedule.SuspendLayout();
             this.grpCaptureScheduleWeekA.SuspendLayout();
             this.grpCaptureScheduleWeekB.SuspendLayout();
-            this.tabPageHelp.SuspendLayout();
+            this.tabNavigator.SuspendLayout();
             this.tabPageFollowHistory.SuspendLayout();
-            this.tabKeyboardShortcuts.SuspendLayout();
+            this.tabPrintText.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudPrintDateTimeFontSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudX)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudY)).BeginInit();
@@ -179,7 +179,7 @@ namespace ScreenRecorder4dots
             this.tsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.cmdRecord,
             this.cmdStop,
-            this.tsbPause});
+            this.toolStripSeparator1});
             this.tsMain.Name = "tsMain";
             // 
             // tsbRecord
@@ -196,23 +196,23 @@ namespace ScreenRecorder4dots
             this.cmdStop.Name = "tsbStopRecording";
             this.cmdStop.Click += new System.EventHandler(this.tsbStopRecording_Click);
             // 
-            // tsbPause
+            // toolStripSeparator1
             // 
-            this.tsbPause.Name = "tsbPause";
-            resources.ApplyResources(this.tsbPause, "tsbPause");
+            this.toolStripSeparator1.Name = "tsbPause";
+            resources.ApplyResources(this.toolStripSeparator1, "tsbPause");
             // 
             // tabControlMain
             // 
             this.tabMain.Controls.Add(this.tabCapture);
             this.tabMain.Controls.Add(this.tabDisplay);
-            this.tabMain.Controls.Add(this.tabConvert);
-            this.tabMain.Controls.Add(this.tabMain1);
+            this.tabMain.Controls.Add(this.tabClickWave);
+            this.tabMain.Controls.Add(this.tabZoom);
             this.tabMain.Controls.Add(this.tabAudio);
-            this.tabMain.Controls.Add(this.tabPageCheckWhenToRecord);
-            this.tabMain.Controls.Add(this.tabFilters);
-            this.tabMain.Controls.Add(this.tabPageHelp);
+            this.tabMain.Controls.Add(this.tabStartup);
+            this.tabMain.Controls.Add(this.tabSchedule);
+            this.tabMain.Controls.Add(this.tabNavigator);
             this.tabMain.Controls.Add(this.tabPageFollowHistory);
-            this.tabMain.Controls.Add(this.tabKeyboardShortcuts);
+            this.tabMain.Controls.Add(this.tabPrintText);
             resources.ApplyResources(this.tabMain, "tabControlMain");
             this.tabMain.Name = "tabControlMain";
             this.tabMain.SelectedIndex = 0;
@@ -226,7 +226,7 @@ namespace ScreenRecorder4dots
             this.tabCapture.Controls.Add(this.chkMouseClickSound);
             this.tabCapture.Controls.Add(this.chkPlayMouseClickSound);
             this.tabCapture.Controls.Add(this.chkCaptureWindowResize);
-            this.tabCapture.Controls.Add(this.panelArea);
+            this.tabCapture.Controls.Add(this.panelTarget);
             this.tabCapture.Controls.Add(this.nudTop);
             this.tabCapture.Controls.Add(this.label4);
             this.tabCapture.Controls.Add(this.nudLeft);
@@ -235,7 +235,7 @@ namespace ScreenRecorder4dots
             this.tabCapture.Controls.Add(this.label1);
             this.tabCapture.Controls.Add(this.nudWidth);
             this.tabCapture.Controls.Add(this.label3);
-            this.tabCapture.Controls.Add(this.btnDefaultSettings);
+            this.tabCapture.Controls.Add(this.cmdSelectArea);
             resources.ApplyResources(this.tabCapture, "tabPageRecord");
             this.tabCapture.Name = "tabPageRecord";
             this.tabCapture.UseVisualStyleBackColor = true;
@@ -261,15 +261,15 @@ namespace ScreenRecorder4dots
             this.chkCaptureWindowResize.Name = "cbShowRecordingIconOnTray";
             this.chkCaptureWindowResize.UseVisualStyleBackColor = true;
             // 
-            // panelArea
+            // panelTarget
             // 
-            this.panelArea.AllowDrop = true;
-            this.panelArea.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.panelArea.BackgroundImage = global::Licensing.ImageResources.target_red_32;
-            resources.ApplyResources(this.panelArea, "panelArea");
-            this.panelArea.Name = "panelArea";
-            this.panelArea.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPreviewPanelPaint);
-            this.panelArea.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTargetMouseDown);
+            this.panelTarget.AllowDrop = true;
+            this.panelTarget.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.panelTarget.BackgroundImage = global::Licensing.ImageResources.target_red_32;
+            resources.ApplyResources(this.panelTarget, "panelArea");
+            this.panelTarget.Name = "panelArea";
+            this.panelTarget.Paint += new System.Windows.Forms.PaintEventHandler(this.OnTargetPanelPaint);
+            this.panelTarget.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTargetMouseDown);
             // 
             // nudTop
             // 
@@ -335,12 +335,12 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.label3, "label3");
             this.label3.Name = "label3";
             // 
-            // btnDefaultSettings
+            // cmdSelectArea
             // 
-            resources.ApplyResources(this.btnDefaultSettings, "btnDefaultSettings");
-            this.btnDefaultSettings.Name = "btnDefaultSettings";
-            this.btnDefaultSettings.UseVisualStyleBackColor = true;
-            this.btnDefaultSettings.Click += new System.EventHandler(this.OnSelectAreaClick);
+            resources.ApplyResources(this.cmdSelectArea, "btnDefaultSettings");
+            this.cmdSelectArea.Name = "btnDefaultSettings";
+            this.cmdSelectArea.UseVisualStyleBackColor = true;
+            this.cmdSelectArea.Click += new System.EventHandler(this.OnSelectAreaClick);
             // 
             // tabPageScreenshot
             // 
@@ -348,7 +348,7 @@ namespace ScreenRecorder4dots
             this.tabDisplay.Controls.Add(this.chkGrayscaleMouseCircle);
             this.tabDisplay.Controls.Add(this.label5);
             this.tabDisplay.Controls.Add(this.trkOpacity);
-            this.tabDisplay.Controls.Add(this.labelSoundVolume);
+            this.tabDisplay.Controls.Add(this.lblOpacity);
             this.tabDisplay.Controls.Add(this.cmdMouseCircleColor);
             this.tabDisplay.Controls.Add(this.label7);
             this.tabDisplay.Controls.Add(this.nudCircleSize);
@@ -385,18 +385,18 @@ namespace ScreenRecorder4dots
             this.trkOpacity.Name = "tbSoundVolume";
             this.trkOpacity.Scroll += new System.EventHandler(this.trkOpacity_ValueChanged);
             // 
-            // labelSoundVolume
+            // lblOpacity
             // 
-            resources.ApplyResources(this.labelSoundVolume, "labelSoundVolume");
-            this.labelSoundVolume.ForeColor = System.Drawing.Color.DarkBlue;
-            this.labelSoundVolume.Name = "labelSoundVolume";
+            resources.ApplyResources(this.lblOpacity, "labelSoundVolume");
+            this.lblOpacity.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblOpacity.Name = "labelSoundVolume";
             // 
             // btnScreenshotDefaultSettings
             // 
             resources.ApplyResources(this.cmdMouseCircleColor, "btnScreenshotDefaultSettings");
             this.cmdMouseCircleColor.Name = "btnScreenshotDefaultSettings";
             this.cmdMouseCircleColor.UseVisualStyleBackColor = true;
-            this.cmdMouseCircleColor.Click += new System.EventHandler(this.OnScreenshotDefaultSettingsClick);
+            this.cmdMouseCircleColor.Click += new System.EventHandler(this.OnMouseCircleColorClick);
             // 
             // label7
             // 
@@ -439,14 +439,14 @@ namespace ScreenRecorder4dots
             // 
             // tabPageOutput
             // 
-            this.tabConvert.Controls.Add(this.nudWaveFrames);
-            this.tabConvert.Controls.Add(this.label9);
-            this.tabConvert.Controls.Add(this.cmdWaveColor);
-            this.tabConvert.Controls.Add(this.label10);
-            this.tabConvert.Controls.Add(this.chkMouseDownWave);
-            resources.ApplyResources(this.tabConvert, "tabPageOutput");
-            this.tabConvert.Name = "tabPageOutput";
-            this.tabConvert.UseVisualStyleBackColor = true;
+            this.tabClickWave.Controls.Add(this.nudWaveFrames);
+            this.tabClickWave.Controls.Add(this.label9);
+            this.tabClickWave.Controls.Add(this.cmdWaveColor);
+            this.tabClickWave.Controls.Add(this.label10);
+            this.tabClickWave.Controls.Add(this.chkMouseDownWave);
+            resources.ApplyResources(this.tabClickWave, "tabPageOutput");
+            this.tabClickWave.Name = "tabPageOutput";
+            this.tabClickWave.UseVisualStyleBackColor = true;
             // 
             // nudFPS
             // 
@@ -496,18 +496,18 @@ namespace ScreenRecorder4dots
             // 
             // tabPageWatermark
             // 
-            this.tabMain1.Controls.Add(this.nudZoomFrames);
-            this.tabMain1.Controls.Add(this.label12);
-            this.tabMain1.Controls.Add(this.nudZoomScale);
-            this.tabMain1.Controls.Add(this.label13);
-            this.tabMain1.Controls.Add(this.nudZoomWidth);
-            this.tabMain1.Controls.Add(this.label14);
-            this.tabMain1.Controls.Add(this.nudZoomHeight);
-            this.tabMain1.Controls.Add(this.label15);
-            this.tabMain1.Controls.Add(this.chkMouseDownZoomInOut);
-            resources.ApplyResources(this.tabMain1, "tabPageWatermark");
-            this.tabMain1.Name = "tabPageWatermark";
-            this.tabMain1.UseVisualStyleBackColor = true;
+            this.tabZoom.Controls.Add(this.nudZoomFrames);
+            this.tabZoom.Controls.Add(this.label12);
+            this.tabZoom.Controls.Add(this.nudZoomScale);
+            this.tabZoom.Controls.Add(this.label13);
+            this.tabZoom.Controls.Add(this.nudZoomWidth);
+            this.tabZoom.Controls.Add(this.label14);
+            this.tabZoom.Controls.Add(this.nudZoomHeight);
+            this.tabZoom.Controls.Add(this.label15);
+            this.tabZoom.Controls.Add(this.chkMouseDownZoomInOut);
+            resources.ApplyResources(this.tabZoom, "tabPageWatermark");
+            this.tabZoom.Name = "tabPageWatermark";
+            this.tabZoom.UseVisualStyleBackColor = true;
             // 
             // wmMiddleMarginVertical
             // 
@@ -623,7 +623,7 @@ namespace ScreenRecorder4dots
             // 
             // tabPageUpdate
             // 
-            this.tabAudio.Controls.Add(this.btnCheckForUpdates);
+            this.tabAudio.Controls.Add(this.cmdBrowseBatchFile);
             this.tabAudio.Controls.Add(this.tbBatchFile);
             this.tabAudio.Controls.Add(this.cboAudioDevices);
             this.tabAudio.Controls.Add(this.chkKeyStrokeSound);
@@ -632,12 +632,12 @@ namespace ScreenRecorder4dots
             this.tabAudio.Name = "tabPageUpdate";
             this.tabAudio.UseVisualStyleBackColor = true;
             // 
-            // btnCheckForUpdates
+            // cmdBrowseBatchFile
             // 
-            resources.ApplyResources(this.btnCheckForUpdates, "btnCheckForUpdates");
-            this.btnCheckForUpdates.Name = "btnCheckForUpdates";
-            this.btnCheckForUpdates.UseVisualStyleBackColor = true;
-            this.btnCheckForUpdates.Click += new System.EventHandler(this.OnBrowseFileClick);
+            resources.ApplyResources(this.cmdBrowseBatchFile, "btnCheckForUpdates");
+            this.cmdBrowseBatchFile.Name = "btnCheckForUpdates";
+            this.cmdBrowseBatchFile.UseVisualStyleBackColor = true;
+            this.cmdBrowseBatchFile.Click += new System.EventHandler(this.OnBrowseFileClick);
             // 
             // tbBatchFile
             // 
@@ -665,12 +665,12 @@ namespace ScreenRecorder4dots
             this.chkAudioCaptureComputerAudio.Name = "cdiUpdateToDevVersions";
             this.chkAudioCaptureComputerAudio.UseVisualStyleBackColor = true;
             // 
-            // tabPageCheckWhenToRecord
+            // tabStartup
             // 
-            this.tabPageCheckWhenToRecord.Controls.Add(this.chkStartup);
-            resources.ApplyResources(this.tabPageCheckWhenToRecord, "tabPageCheckWhenToRecord");
-            this.tabPageCheckWhenToRecord.Name = "tabPageCheckWhenToRecord";
-            this.tabPageCheckWhenToRecord.UseVisualStyleBackColor = true;
+            this.tabStartup.Controls.Add(this.chkStartup);
+            resources.ApplyResources(this.tabStartup, "tabPageCheckWhenToRecord");
+            this.tabStartup.Name = "tabPageCheckWhenToRecord";
+            this.tabStartup.UseVisualStyleBackColor = true;
             // 
             // chkRecordDurationSpecificTime
             // 
@@ -681,20 +681,20 @@ namespace ScreenRecorder4dots
             // 
             // tabPageJoinScreenshots
             // 
-            this.tabFilters.Controls.Add(this.chkCaptureScheduleStealthMode);
-            this.tabFilters.Controls.Add(this.chkShowIndicator);
-            this.tabFilters.Controls.Add(this.txtCaptureScheduleFilenameDate);
-            this.tabFilters.Controls.Add(this.label18);
-            this.tabFilters.Controls.Add(this.txtCaptureScheduleFilenamePrefix);
-            this.tabFilters.Controls.Add(this.label17);
-            this.tabFilters.Controls.Add(this.txtScheduleFolder);
-            this.tabFilters.Controls.Add(this.btnJoinScreenshots);
-            this.tabFilters.Controls.Add(this.label16);
-            this.tabFilters.Controls.Add(this.grpCaptureScheduleWeekA);
-            this.tabFilters.Controls.Add(this.grpCaptureScheduleWeekB);
-            resources.ApplyResources(this.tabFilters, "tabPageJoinScreenshots");
-            this.tabFilters.Name = "tabPageJoinScreenshots";
-            this.tabFilters.UseVisualStyleBackColor = true;
+            this.tabSchedule.Controls.Add(this.chkCaptureScheduleStealthMode);
+            this.tabSchedule.Controls.Add(this.chkShowIndicator);
+            this.tabSchedule.Controls.Add(this.txtCaptureScheduleFilenameDate);
+            this.tabSchedule.Controls.Add(this.label18);
+            this.tabSchedule.Controls.Add(this.txtCaptureScheduleFilenamePrefix);
+            this.tabSchedule.Controls.Add(this.label17);
+            this.tabSchedule.Controls.Add(this.txtScheduleFolder);
+            this.tabSchedule.Controls.Add(this.cmdBrowseScheduleFolder);
+            this.tabSchedule.Controls.Add(this.label16);
+            this.tabSchedule.Controls.Add(this.grpCaptureScheduleWeekA);
+            this.tabSchedule.Controls.Add(this.grpCaptureScheduleWeekB);
+            resources.ApplyResources(this.tabSchedule, "tabPageJoinScreenshots");
+            this.tabSchedule.Name = "tabPageJoinScreenshots";
+            this.tabSchedule.UseVisualStyleBackColor = true;
             // 
             // cbJoinScreenshotsEnabled
             // 
@@ -738,12 +738,12 @@ namespace ScreenRecorder4dots
             this.txtScheduleFolder.Name = "joinScreenshotsStatus";
             this.txtScheduleFolder.ReadOnly = true;
             // 
-            // btnJoinScreenshots
+            // cmdBrowseScheduleFolder
             // 
-            resources.ApplyResources(this.btnJoinScreenshots, "btnJoinScreenshots");
-            this.btnJoinScreenshots.Name = "btnJoinScreenshots";
-            this.btnJoinScreenshots.UseVisualStyleBackColor = true;
-            this.btnJoinScreenshots.Click += new System.EventHandler(this.OnBrowseFolderClick);
+            resources.ApplyResources(this.cmdBrowseScheduleFolder, "btnJoinScreenshots");
+            this.cmdBrowseScheduleFolder.Name = "btnJoinScreenshots";
+            this.cmdBrowseScheduleFolder.UseVisualStyleBackColor = true;
+            this.cmdBrowseScheduleFolder.Click += new System.EventHandler(this.OnBrowseFolderClick);
             // 
             // label16
             // 
@@ -755,16 +755,16 @@ namespace ScreenRecorder4dots
             // 
             this.grpCaptureScheduleWeekA.Controls.Add(this.chkCaptureScheduleA);
             this.grpCaptureScheduleWeekA.Controls.Add(this.chkCaptureScheduleDateOnlyA);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.chkSpecificDayFrom);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.permanent);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie5Min);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie15Min);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie30Min);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie1H);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatnie2H);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.czasOstatniDzien);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.lblCaptureScheduleStartA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkSundayA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkMondayA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkTuesdayA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkWednesdayA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkThursdayA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkFridayA);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.chkSaturdayA);
             this.grpCaptureScheduleWeekA.Controls.Add(this.dtpCaptureScheduleStartA);
-            this.grpCaptureScheduleWeekA.Controls.Add(this.cbM);
+            this.grpCaptureScheduleWeekA.Controls.Add(this.lblCaptureScheduleEndA);
             this.grpCaptureScheduleWeekA.Controls.Add(this.dtpCaptureScheduleEndA);
             resources.ApplyResources(this.grpCaptureScheduleWeekA, "c5cd863ca816ac0240b6708edb5899327");
             this.grpCaptureScheduleWeekA.Name = "c5cd863ca816ac0240b6708edb5899327";
@@ -784,67 +784,67 @@ namespace ScreenRecorder4dots
             this.chkCaptureScheduleDateOnlyA.Name = "chkSpecificMonth";
             this.chkCaptureScheduleDateOnlyA.UseVisualStyleBackColor = true;
             // 
-            // chkSpecificDayFrom
+            // lblCaptureScheduleStartA
             // 
-            resources.ApplyResources(this.chkSpecificDayFrom, "chkSpecificDayFrom");
-            this.chkSpecificDayFrom.ForeColor = System.Drawing.Color.DarkBlue;
-            this.chkSpecificDayFrom.Name = "chkSpecificDayFrom";
+            resources.ApplyResources(this.lblCaptureScheduleStartA, "chkSpecificDayFrom");
+            this.lblCaptureScheduleStartA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblCaptureScheduleStartA.Name = "chkSpecificDayFrom";
             // 
-            // permanent
+            // chkSundayA
             // 
-            resources.ApplyResources(this.permanent, "permanent");
-            this.permanent.ForeColor = System.Drawing.Color.DarkBlue;
-            this.permanent.Name = "permanent";
-            this.permanent.Tag = "0";
-            this.permanent.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkSundayA, "permanent");
+            this.chkSundayA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkSundayA.Name = "permanent";
+            this.chkSundayA.Tag = "0";
+            this.chkSundayA.UseVisualStyleBackColor = true;
             // 
-            // czasOstatnie5Min
+            // chkMondayA
             // 
-            resources.ApplyResources(this.czasOstatnie5Min, "czasOstatnie5Min");
-            this.czasOstatnie5Min.ForeColor = System.Drawing.Color.DarkBlue;
-            this.czasOstatnie5Min.Name = "czasOstatnie5Min";
-            this.czasOstatnie5Min.Tag = "1";
-            this.czasOstatnie5Min.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkMondayA, "czasOstatnie5Min");
+            this.chkMondayA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkMondayA.Name = "czasOstatnie5Min";
+            this.chkMondayA.Tag = "1";
+            this.chkMondayA.UseVisualStyleBackColor = true;
             // 
-            // czasOstatnie15Min
+            // chkTuesdayA
             // 
-            resources.ApplyResources(this.czasOstatnie15Min, "czasOstatnie15Min");
-            this.czasOstatnie15Min.ForeColor = System.Drawing.Color.DarkBlue;
-            this.czasOstatnie15Min.Name = "czasOstatnie15Min";
-            this.czasOstatnie15Min.Tag = "2";
-            this.czasOstatnie15Min.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkTuesdayA, "czasOstatnie15Min");
+            this.chkTuesdayA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkTuesdayA.Name = "czasOstatnie15Min";
+            this.chkTuesdayA.Tag = "2";
+            this.chkTuesdayA.UseVisualStyleBackColor = true;
             // 
-            // czasOstatnie30Min
+            // chkWednesdayA
             // 
-            resources.ApplyResources(this.czasOstatnie30Min, "czasOstatnie30Min");
-            this.czasOstatnie30Min.ForeColor = System.Drawing.Color.DarkBlue;
-            this.czasOstatnie30Min.Name = "czasOstatnie30Min";
-            this.czasOstatnie30Min.Tag = "3";
-            this.czasOstatnie30Min.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkWednesdayA, "czasOstatnie30Min");
+            this.chkWednesdayA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkWednesdayA.Name = "czasOstatnie30Min";
+            this.chkWednesdayA.Tag = "3";
+            this.chkWednesdayA.UseVisualStyleBackColor = true;
             // 
-            // czasOstatnie1H
+            // chkThursdayA
             // 
-            resources.ApplyResources(this.czasOstatnie1H, "czasOstatnie1H");
-            this.czasOstatnie1H.ForeColor = System.Drawing.Color.DarkBlue;
-            this.czasOstatnie1H.Name = "czasOstatnie1H";
-            this.czasOstatnie1H.Tag = "4";
-            this.czasOstatnie1H.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkThursdayA, "czasOstatnie1H");
+            this.chkThursdayA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkThursdayA.Name = "czasOstatnie1H";
+            this.chkThursdayA.Tag = "4";
+            this.chkThursdayA.UseVisualStyleBackColor = true;
             // 
-            // czasOstatnie2H
+            // chkFridayA
             // 
-            resources.ApplyResources(this.czasOstatnie2H, "czasOstatnie2H");
-            this.czasOstatnie2H.ForeColor = System.Drawing.Color.DarkBlue;
-            this.czasOstatnie2H.Name = "czasOstatnie2H";
-            this.czasOstatnie2H.Tag = "5";
-            this.czasOstatnie2H.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkFridayA, "czasOstatnie2H");
+            this.chkFridayA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkFridayA.Name = "czasOstatnie2H";
+            this.chkFridayA.Tag = "5";
+            this.chkFridayA.UseVisualStyleBackColor = true;
             // 
-            // czasOstatniDzien
+            // chkSaturdayA
             // 
-            resources.ApplyResources(this.czasOstatniDzien, "czasOstatniDzień");
-            this.czasOstatniDzien.ForeColor = System.Drawing.Color.DarkBlue;
-            this.czasOstatniDzien.Name = "czasOstatniDzień";
-            this.czasOstatniDzien.Tag = "6";
-            this.czasOstatniDzien.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkSaturdayA, "czasOstatniDzień");
+            this.chkSaturdayA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkSaturdayA.Name = "czasOstatniDzień";
+            this.chkSaturdayA.Tag = "6";
+            this.chkSaturdayA.UseVisualStyleBackColor = true;
             // 
             // dtpDayFrom
             // 
@@ -852,11 +852,11 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.dtpCaptureScheduleStartA, "dtpDayFrom");
             this.dtpCaptureScheduleStartA.Name = "dtpDayFrom";
             // 
-            // cbM
+            // lblCaptureScheduleEndA
             // 
-            resources.ApplyResources(this.cbM, "cbM");
-            this.cbM.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbM.Name = "cbM";
+            resources.ApplyResources(this.lblCaptureScheduleEndA, "cbM");
+            this.lblCaptureScheduleEndA.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblCaptureScheduleEndA.Name = "cbM";
             // 
             // dtpMonthFrom
             // 
@@ -869,13 +869,13 @@ namespace ScreenRecorder4dots
             this.grpCaptureScheduleWeekB.Controls.Add(this.chkCaptureScheduleB);
             this.grpCaptureScheduleWeekB.Controls.Add(this.chkCaptureScheduleDateOnlyB);
             this.grpCaptureScheduleWeekB.Controls.Add(this.label25);
-            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast5Minutes);
-            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast15Minutes);
-            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast30Minutes);
-            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast1Hour);
-            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLast2Hours);
-            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinLastDay);
-            this.grpCaptureScheduleWeekB.Controls.Add(this.cbJoinPreviewByMonth);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkSundayB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkMondayB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkTuesdayB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkWednesdayB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkThursdayB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkFridayB);
+            this.grpCaptureScheduleWeekB.Controls.Add(this.chkSaturdayB);
             this.grpCaptureScheduleWeekB.Controls.Add(this.dtpCaptureScheduleStartB);
             this.grpCaptureScheduleWeekB.Controls.Add(this.label26);
             this.grpCaptureScheduleWeekB.Controls.Add(this.dtpCaptureScheduleEndB);
@@ -903,61 +903,61 @@ namespace ScreenRecorder4dots
             this.label25.ForeColor = System.Drawing.Color.DarkBlue;
             this.label25.Name = "label25";
             // 
-            // cbJoinLast5Minutes
+            // chkSundayB
             // 
-            resources.ApplyResources(this.cbJoinLast5Minutes, "cbJoinLast5Minutes");
-            this.cbJoinLast5Minutes.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinLast5Minutes.Name = "cbJoinLast5Minutes";
-            this.cbJoinLast5Minutes.Tag = "0";
-            this.cbJoinLast5Minutes.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkSundayB, "cbJoinLast5Minutes");
+            this.chkSundayB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkSundayB.Name = "cbJoinLast5Minutes";
+            this.chkSundayB.Tag = "0";
+            this.chkSundayB.UseVisualStyleBackColor = true;
             // 
-            // cbJoinLast15Minutes
+            // chkMondayB
             // 
-            resources.ApplyResources(this.cbJoinLast15Minutes, "cbJoinLast15Minutes");
-            this.cbJoinLast15Minutes.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinLast15Minutes.Name = "cbJoinLast15Minutes";
-            this.cbJoinLast15Minutes.Tag = "1";
-            this.cbJoinLast15Minutes.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkMondayB, "cbJoinLast15Minutes");
+            this.chkMondayB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkMondayB.Name = "cbJoinLast15Minutes";
+            this.chkMondayB.Tag = "1";
+            this.chkMondayB.UseVisualStyleBackColor = true;
             // 
-            // cbJoinLast30Minutes
+            // chkTuesdayB
             // 
-            resources.ApplyResources(this.cbJoinLast30Minutes, "cbJoinLast30Minutes");
-            this.cbJoinLast30Minutes.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinLast30Minutes.Name = "cbJoinLast30Minutes";
-            this.cbJoinLast30Minutes.Tag = "2";
-            this.cbJoinLast30Minutes.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkTuesdayB, "cbJoinLast30Minutes");
+            this.chkTuesdayB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkTuesdayB.Name = "cbJoinLast30Minutes";
+            this.chkTuesdayB.Tag = "2";
+            this.chkTuesdayB.UseVisualStyleBackColor = true;
             // 
-            // cbJoinLast1Hour
+            // chkWednesdayB
             // 
-            resources.ApplyResources(this.cbJoinLast1Hour, "cbJoinLast1Hour");
-            this.cbJoinLast1Hour.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinLast1Hour.Name = "cbJoinLast1Hour";
-            this.cbJoinLast1Hour.Tag = "3";
-            this.cbJoinLast1Hour.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkWednesdayB, "cbJoinLast1Hour");
+            this.chkWednesdayB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkWednesdayB.Name = "cbJoinLast1Hour";
+            this.chkWednesdayB.Tag = "3";
+            this.chkWednesdayB.UseVisualStyleBackColor = true;
             // 
-            // cbJoinLast2Hours
+            // chkThursdayB
             // 
-            resources.ApplyResources(this.cbJoinLast2Hours, "cbJoinLast2Hours");
-            this.cbJoinLast2Hours.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinLast2Hours.Name = "cbJoinLast2Hours";
-            this.cbJoinLast2Hours.Tag = "4";
-            this.cbJoinLast2Hours.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkThursdayB, "cbJoinLast2Hours");
+            this.chkThursdayB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkThursdayB.Name = "cbJoinLast2Hours";
+            this.chkThursdayB.Tag = "4";
+            this.chkThursdayB.UseVisualStyleBackColor = true;
             // 
-            // cbJoinLastDay
+            // chkFridayB
             // 
-            resources.ApplyResources(this.cbJoinLastDay, "cbJoinLastDay");
-            this.cbJoinLastDay.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinLastDay.Name = "cbJoinLastDay";
-            this.cbJoinLastDay.Tag = "5";
-            this.cbJoinLastDay.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkFridayB, "cbJoinLastDay");
+            this.chkFridayB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkFridayB.Name = "cbJoinLastDay";
+            this.chkFridayB.Tag = "5";
+            this.chkFridayB.UseVisualStyleBackColor = true;
             // 
-            // cbJoinPreviewByMonth
+            // chkSaturdayB
             // 
-            resources.ApplyResources(this.cbJoinPreviewByMonth, "cbJoinPreviewByMonth");
-            this.cbJoinPreviewByMonth.ForeColor = System.Drawing.Color.DarkBlue;
-            this.cbJoinPreviewByMonth.Name = "cbJoinPreviewByMonth";
-            this.cbJoinPreviewByMonth.Tag = "6";
-            this.cbJoinPreviewByMonth.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.chkSaturdayB, "cbJoinPreviewByMonth");
+            this.chkSaturdayB.ForeColor = System.Drawing.Color.DarkBlue;
+            this.chkSaturdayB.Name = "cbJoinPreviewByMonth";
+            this.chkSaturdayB.Tag = "6";
+            this.chkSaturdayB.UseVisualStyleBackColor = true;
             // 
             // dtpYearFrom
             // 
@@ -977,13 +977,13 @@ namespace ScreenRecorder4dots
             resources.ApplyResources(this.dtpCaptureScheduleEndB, "dtpTimeFrom");
             this.dtpCaptureScheduleEndB.Name = "dtpTimeFrom";
             // 
-            // tabPageHelp
+            // tabNavigator
             // 
-            this.tabPageHelp.Controls.Add(this.panelInternalTabControl);
-            this.tabPageHelp.Controls.Add(this.cboGoToTab);
-            resources.ApplyResources(this.tabPageHelp, "control69Help");
-            this.tabPageHelp.Name = "control69Help";
-            this.tabPageHelp.UseVisualStyleBackColor = true;
+            this.tabNavigator.Controls.Add(this.panelInternalTabControl);
+            this.tabNavigator.Controls.Add(this.cboGoToTab);
+            resources.ApplyResources(this.tabNavigator, "control69Help");
+            this.tabNavigator.Name = "control69Help";
+            this.tabNavigator.UseVisualStyleBackColor = true;
             // 
             // panelHelp
             // 
@@ -1014,26 +1014,26 @@ namespace ScreenRecorder4dots
             // 
             // tabPageForbear
             // 
-            this.tabKeyboardShortcuts.Controls.Add(this.chkPrintDateTime);
-            this.tabKeyboardShortcuts.Controls.Add(this.txtPrintDateTimeFormat);
-            this.tabKeyboardShortcuts.Controls.Add(this.label28);
-            this.tabKeyboardShortcuts.Controls.Add(this.chkPrintDateTimeElapsedTime);
-            this.tabKeyboardShortcuts.Controls.Add(this.cmdPrintDateTimeFontColor);
-            this.tabKeyboardShortcuts.Controls.Add(this.label27);
-            this.tabKeyboardShortcuts.Controls.Add(this.nudPrintDateTimeFontSize);
-            this.tabKeyboardShortcuts.Controls.Add(this.label20);
-            this.tabKeyboardShortcuts.Controls.Add(this.nudX);
-            this.tabKeyboardShortcuts.Controls.Add(this.label21);
-            this.tabKeyboardShortcuts.Controls.Add(this.nudY);
-            this.tabKeyboardShortcuts.Controls.Add(this.label22);
-            this.tabKeyboardShortcuts.Controls.Add(this.txtPrintDateTimeElapsedTimeFormat);
-            this.tabKeyboardShortcuts.Controls.Add(this.label23);
-            this.tabKeyboardShortcuts.Controls.Add(this.label24);
-            this.tabKeyboardShortcuts.Controls.Add(this.cboPrintDateTimeLocation);
-            this.tabKeyboardShortcuts.Controls.Add(this.chkPrintFrameNumber);
-            resources.ApplyResources(this.tabKeyboardShortcuts, "tabPageForbear");
-            this.tabKeyboardShortcuts.Name = "tabPageForbear";
-            this.tabKeyboardShortcuts.UseVisualStyleBackColor = true;
+            this.tabPrintText.Controls.Add(this.chkPrintDateTime);
+            this.tabPrintText.Controls.Add(this.txtPrintDateTimeFormat);
+            this.tabPrintText.Controls.Add(this.label28);
+            this.tabPrintText.Controls.Add(this.chkPrintDateTimeElapsedTime);
+            this.tabPrintText.Controls.Add(this.cmdPrintDateTimeFontColor);
+            this.tabPrintText.Controls.Add(this.label27);
+            this.tabPrintText.Controls.Add(this.nudPrintDateTimeFontSize);
+            this.tabPrintText.Controls.Add(this.label20);
+            this.tabPrintText.Controls.Add(this.nudX);
+            this.tabPrintText.Controls.Add(this.label21);
+            this.tabPrintText.Controls.Add(this.nudY);
+            this.tabPrintText.Controls.Add(this.label22);
+            this.tabPrintText.Controls.Add(this.txtPrintDateTimeElapsedTimeFormat);
+            this.tabPrintText.Controls.Add(this.label23);
+            this.tabPrintText.Controls.Add(this.label24);
+            this.tabPrintText.Controls.Add(this.cboPrintDateTimeLocation);
+            this.tabPrintText.Controls.Add(this.chkPrintFrameNumber);
+            resources.ApplyResources(this.tabPrintText, "tabPageForbear");
+            this.tabPrintText.Name = "tabPageForbear";
+            this.tabPrintText.UseVisualStyleBackColor = true;
             // 
             // CBcheckForExistingNewerVersion
             // 
@@ -1199,22 +1199,22 @@ namespace ScreenRecorder4dots
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsbRecord1,
-            this.tsbStop});
+            this.recordToolStripMenuItem,
+            this.stopToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             resources.ApplyResources(this.fileToolStripMenuItem, "fileToolStripMenuItem");
             // 
-            // tsbRecord1
+            // recordToolStripMenuItem
             // 
-            this.tsbRecord1.Name = "tsbRecord1";
-            resources.ApplyResources(this.tsbRecord1, "tsbRecord1");
-            this.tsbRecord1.Click += new System.EventHandler(this.tsbRecord_Click);
+            this.recordToolStripMenuItem.Name = "tsbRecord1";
+            resources.ApplyResources(this.recordToolStripMenuItem, "tsbRecord1");
+            this.recordToolStripMenuItem.Click += new System.EventHandler(this.tsbRecord_Click);
             // 
-            // tsbStop
+            // stopToolStripMenuItem
             // 
-            this.tsbStop.Name = "tsbStop";
-            resources.ApplyResources(this.tsbStop, "tsbStop");
-            this.tsbStop.Click += new System.EventHandler(this.tsbStopRecording_Click);
+            this.stopToolStripMenuItem.Name = "tsbStop";
+            resources.ApplyResources(this.stopToolStripMenuItem, "tsbStop");
+            this.stopToolStripMenuItem.Click += new System.EventHandler(this.tsbStopRecording_Click);
             // 
             // rMouse
             // 
@@ -1223,7 +1223,7 @@ namespace ScreenRecorder4dots
             this.optCaptureArea.Name = "rMouse";
             this.optCaptureArea.TabStop = true;
             this.optCaptureArea.UseVisualStyleBackColor = true;
-            this.optCaptureArea.CheckedChanged += new System.EventHandler(this.OnSecondOptionCheckedChanged);
+            this.optCaptureArea.CheckedChanged += new System.EventHandler(this.OnAreaCheckedChanged);
             // 
             // rMouseDragging
             // 
@@ -1232,7 +1232,7 @@ namespace ScreenRecorder4dots
             this.optCaptureWindow.Name = "rMouseDragging";
             this.optCaptureWindow.TabStop = true;
             this.optCaptureWindow.UseVisualStyleBackColor = true;
-            this.optCaptureWindow.CheckedChanged += new System.EventHandler(this.OnThirdOptionCheckedChanged);
+            this.optCaptureWindow.CheckedChanged += new System.EventHandler(this.OnWindowCheckedChanged);
             // 
             // rHowToRecord_FullScreen
             // 
@@ -1241,7 +1241,7 @@ namespace ScreenRecorder4dots
             this.optCaptureEntireScreen.Name = "rHowToRecord_FullScreen";
             this.optCaptureEntireScreen.TabStop = true;
             this.optCaptureEntireScreen.UseVisualStyleBackColor = true;
-            this.optCaptureEntireScreen.CheckedChanged += new System.EventHandler(this.OnFirstOptionCheckedChanged);
+            this.optCaptureEntireScreen.CheckedChanged += new System.EventHandler(this.OnEntireScreenCheckedChanged);
             // 
             // cbDisableDragging
             // 
@@ -1294,30 +1294,30 @@ namespace ScreenRecorder4dots
             this.tabDisplay.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trkOpacity)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudCircleSize)).EndInit();
-            this.tabConvert.ResumeLayout(false);
-            this.tabConvert.PerformLayout();
+            this.tabClickWave.ResumeLayout(false);
+            this.tabClickWave.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudWaveFrames)).EndInit();
-            this.tabMain1.ResumeLayout(false);
-            this.tabMain1.PerformLayout();
+            this.tabZoom.ResumeLayout(false);
+            this.tabZoom.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomFrames)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomScale)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomWidth)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudZoomHeight)).EndInit();
             this.tabAudio.ResumeLayout(false);
             this.tabAudio.PerformLayout();
-            this.tabPageCheckWhenToRecord.ResumeLayout(false);
-            this.tabPageCheckWhenToRecord.PerformLayout();
-            this.tabFilters.ResumeLayout(false);
-            this.tabFilters.PerformLayout();
+            this.tabStartup.ResumeLayout(false);
+            this.tabStartup.PerformLayout();
+            this.tabSchedule.ResumeLayout(false);
+            this.tabSchedule.PerformLayout();
             this.grpCaptureScheduleWeekA.ResumeLayout(false);
             this.grpCaptureScheduleWeekA.PerformLayout();
             this.grpCaptureScheduleWeekB.ResumeLayout(false);
             this.grpCaptureScheduleWeekB.PerformLayout();
-            this.tabPageHelp.ResumeLayout(false);
+            this.tabNavigator.ResumeLayout(false);
             this.tabPageFollowHistory.ResumeLayout(false);
             this.tabPageFollowHistory.PerformLayout();
-            this.tabKeyboardShortcuts.ResumeLayout(false);
-            this.tabKeyboardShortcuts.PerformLayout();
+            this.tabPrintText.ResumeLayout(false);
+            this.tabPrintText.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudPrintDateTimeFontSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudX)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudY)).EndInit();
@@ -1332,13 +1332,13 @@ namespace ScreenRecorder4dots
         private System.Windows.Forms.ToolStrip tsMain;
         private System.Windows.Forms.ToolStripButton cmdRecord;
         private System.Windows.Forms.ToolStripButton cmdStop;
-        private System.Windows.Forms.ToolStripSeparator tsbPause;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.TabPage tabCapture;
         private System.Windows.Forms.ComboBox cboMouseClickSound;
         private System.Windows.Forms.CheckBox chkPlayMouseClickSound;
         private System.Windows.Forms.CheckBox chkCaptureWindowResize;
-        private System.Windows.Forms.Panel panelArea;
+        private System.Windows.Forms.Panel panelTarget;
         private System.Windows.Forms.NumericUpDown nudTop;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.NumericUpDown nudLeft;
@@ -1347,25 +1347,25 @@ namespace ScreenRecorder4dots
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.NumericUpDown nudWidth;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Button btnDefaultSettings;
+        private System.Windows.Forms.Button cmdSelectArea;
         private System.Windows.Forms.TabPage tabDisplay;
         private System.Windows.Forms.CheckBox chkDrawMouseCircle;
         private System.Windows.Forms.CheckBox chkGrayscaleMouseCircle;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TrackBar trkOpacity;
-        private System.Windows.Forms.Label labelSoundVolume;
+        private System.Windows.Forms.Label lblOpacity;
         private System.Windows.Forms.Button cmdMouseCircleColor;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.NumericUpDown nudCircleSize;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.CheckBox chkHighlightMouseCircle;
-        private System.Windows.Forms.TabPage tabConvert;
+        private System.Windows.Forms.TabPage tabClickWave;
         private System.Windows.Forms.NumericUpDown nudWaveFrames;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Button cmdWaveColor;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.CheckBox chkMouseDownWave;
-        private System.Windows.Forms.TabPage tabMain1;
+        private System.Windows.Forms.TabPage tabZoom;
         private System.Windows.Forms.NumericUpDown nudZoomFrames;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.NumericUpDown nudZoomScale;
@@ -1376,14 +1376,14 @@ namespace ScreenRecorder4dots
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.CheckBox chkMouseDownZoomInOut;
         private System.Windows.Forms.TabPage tabAudio;
-        private System.Windows.Forms.Button btnCheckForUpdates;
+        private System.Windows.Forms.Button cmdBrowseBatchFile;
         private System.Windows.Forms.TextBox tbBatchFile;
         private System.Windows.Forms.ComboBox cboAudioDevices;
         private System.Windows.Forms.CheckBox chkKeyStrokeSound;
         private System.Windows.Forms.CheckBox chkAudioCaptureComputerAudio;
-        private System.Windows.Forms.TabPage tabPageCheckWhenToRecord;
+        private System.Windows.Forms.TabPage tabStartup;
         private System.Windows.Forms.CheckBox chkStartup;
-        private System.Windows.Forms.TabPage tabFilters;
+        private System.Windows.Forms.TabPage tabSchedule;
         private System.Windows.Forms.CheckBox chkCaptureScheduleStealthMode;
         private System.Windows.Forms.CheckBox chkShowIndicator;
         private System.Windows.Forms.TextBox txtCaptureScheduleFilenameDate;
@@ -1391,42 +1391,42 @@ namespace ScreenRecorder4dots
         private System.Windows.Forms.TextBox txtCaptureScheduleFilenamePrefix;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.TextBox txtScheduleFolder;
-        private System.Windows.Forms.Button btnJoinScreenshots;
+        private System.Windows.Forms.Button cmdBrowseScheduleFolder;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.GroupBox grpCaptureScheduleWeekA;
         private System.Windows.Forms.CheckBox chkCaptureScheduleA;
         private System.Windows.Forms.CheckBox chkCaptureScheduleDateOnlyA;
-        private System.Windows.Forms.Label chkSpecificDayFrom;
-        private System.Windows.Forms.CheckBox permanent;
-        private System.Windows.Forms.CheckBox czasOstatnie5Min;
-        private System.Windows.Forms.CheckBox czasOstatnie15Min;
-        private System.Windows.Forms.CheckBox czasOstatnie30Min;
-        private System.Windows.Forms.CheckBox czasOstatnie1H;
-        private System.Windows.Forms.CheckBox czasOstatnie2H;
-        private System.Windows.Forms.CheckBox czasOstatniDzien;
+        private System.Windows.Forms.Label lblCaptureScheduleStartA;
+        private System.Windows.Forms.CheckBox chkSundayA;
+        private System.Windows.Forms.CheckBox chkMondayA;
+        private System.Windows.Forms.CheckBox chkTuesdayA;
+        private System.Windows.Forms.CheckBox chkWednesdayA;
+        private System.Windows.Forms.CheckBox chkThursdayA;
+        private System.Windows.Forms.CheckBox chkFridayA;
+        private System.Windows.Forms.CheckBox chkSaturdayA;
         private System.Windows.Forms.DateTimePicker dtpCaptureScheduleStartA;
-        private System.Windows.Forms.Label cbM;
+        private System.Windows.Forms.Label lblCaptureScheduleEndA;
         private System.Windows.Forms.DateTimePicker dtpCaptureScheduleEndA;
         private System.Windows.Forms.GroupBox grpCaptureScheduleWeekB;
         private System.Windows.Forms.CheckBox chkCaptureScheduleB;
         private System.Windows.Forms.CheckBox chkCaptureScheduleDateOnlyB;
         private System.Windows.Forms.Label label25;
-        private System.Windows.Forms.CheckBox cbJoinLast5Minutes;
-        private System.Windows.Forms.CheckBox cbJoinLast15Minutes;
-        private System.Windows.Forms.CheckBox cbJoinLast30Minutes;
-        private System.Windows.Forms.CheckBox cbJoinLast1Hour;
-        private System.Windows.Forms.CheckBox cbJoinLast2Hours;
-        private System.Windows.Forms.CheckBox cbJoinLastDay;
-        private System.Windows.Forms.CheckBox cbJoinPreviewByMonth;
+        private System.Windows.Forms.CheckBox chkSundayB;
+        private System.Windows.Forms.CheckBox chkMondayB;
+        private System.Windows.Forms.CheckBox chkTuesdayB;
+        private System.Windows.Forms.CheckBox chkWednesdayB;
+        private System.Windows.Forms.CheckBox chkThursdayB;
+        private System.Windows.Forms.CheckBox chkFridayB;
+        private System.Windows.Forms.CheckBox chkSaturdayB;
         private System.Windows.Forms.DateTimePicker dtpCaptureScheduleStartB;
         private System.Windows.Forms.Label label26;
         private System.Windows.Forms.DateTimePicker dtpCaptureScheduleEndB;
-        private System.Windows.Forms.TabPage tabPageHelp;
+        private System.Windows.Forms.TabPage tabNavigator;
         private System.Windows.Forms.Panel panelInternalTabControl;
         private System.Windows.Forms.ListBox cboGoToTab;
         private System.Windows.Forms.TabPage tabPageFollowHistory;
         private System.Windows.Forms.CheckBox followHistory;
-        private System.Windows.Forms.TabPage tabKeyboardShortcuts;
+        private System.Windows.Forms.TabPage tabPrintText;
         private System.Windows.Forms.CheckBox chkPrintDateTime;
         private System.Windows.Forms.TextBox txtPrintDateTimeFormat;
         private System.Windows.Forms.Label label28;
@@ -1447,8 +1447,8 @@ namespace ScreenRecorder4dots
         private System.Windows.Forms.Label lblRecordingTime;
         private System.Windows.Forms.MenuStrip menuStrip2;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem tsbRecord1;
-        private System.Windows.Forms.ToolStripMenuItem tsbStop;
+        private System.Windows.Forms.ToolStripMenuItem recordToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stopToolStripMenuItem;
         private System.Windows.Forms.RadioButton optCaptureArea;
         private System.Windows.Forms.RadioButton optCaptureWindow;
         private System.Windows.Forms.RadioButton optCaptureEntireScreen;

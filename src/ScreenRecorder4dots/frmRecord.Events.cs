@@ -30,7 +30,7 @@ namespace ScreenRecorder4dots
                 if (frmMain.Instance.timScreenshot.Enabled == false && frmMain.Instance.timScreenshotTag != "Pause")
                 {
                     frmMain.Instance.timScreenshotTag = "Stop";
-                    pbRecord.Image = ImageResources.nav_plain_blue;
+                    cmdRecord.Image = ImageResources.nav_plain_blue;
                     timTimerStop.Enabled = false;
                     timTimerRecord.Enabled = false;
                     return;
@@ -58,7 +58,7 @@ namespace ScreenRecorder4dots
                 frmMain.Instance.picSelector.TotalTime = (int)(ts.TotalMilliseconds);
                 frmMain.Instance.picSelector.TotalFrames = RecordingFrameNumber - 1;
 
-                pbRecord.Image = ImageResources.nav_plain_blue;
+                cmdRecord.Image = ImageResources.nav_plain_blue;
                 timTimerStop.Enabled = false;
                 timTimerRecord.Enabled = false;
 
@@ -69,12 +69,12 @@ namespace ScreenRecorder4dots
 
                 if (Properties.Settings.Default.ShowIndicator)
                 { 
-                    frmCountdown fc = new frmCountdown(frmCountdown.CountDownMode.StopRecording);
-                    fc.TopMost = true;
-                    fc.Show();
+                    frmCountdown indicator = new frmCountdown(frmCountdown.CountDownMode.StopRecording);
+                    indicator.TopMost = true;
+                    indicator.Show();
                     // Messages are pumped until the countdown reaches zero, so the rest of the
                     // stop sequence waits for it.
-                    while (fc.Count != 0)
+                    while (indicator.Count != 0)
                     {
                         Application.DoEvents();
                     }
@@ -96,15 +96,15 @@ namespace ScreenRecorder4dots
                 {
                     // The state is restored first: under Mono, ShowInTaskbar rebuilds the window,
                     // and one rebuilt while minimized leaves controls shown later without one.
-                    frmMain.Instance.WindowState = _FormWindowState;
+                    frmMain.Instance.WindowState = _editorWindowState;
                     frmMain.Instance.ShowInTaskbar = true;
                     frmMain.Instance.Show();
                     frmMain.Instance.BringToFront();
                 }
                 RecordingController.FixingAborted = false;
-                frmMarquee fmp = new frmMarquee(1);
+                frmMarquee marquee = new frmMarquee(1);
 
-                fmp.Show(frmMain.Instance);
+                marquee.Show(frmMain.Instance);
                 
               bwFixFrames.RunWorkerAsync();
             
@@ -114,7 +114,7 @@ namespace ScreenRecorder4dots
             {
                 Application.DoEvents();
             }
-            fmp.Close();
+            marquee.Close();
             
             // The first frame and the editing menu are shown only when the fix was not aborted.
             if (RecordingController.FixingAborted == false)
@@ -134,15 +134,15 @@ namespace ScreenRecorder4dots
             // Calls from another thread are queued to the UI thread and return at once.
             if (InvokeRequired)
             {
-                IAsyncResult ar = BeginInvoke(new TickDelegate(UpdateRecordingTimer));
+                BeginInvoke(new TickDelegate(UpdateRecordingTimer));
             }
             else if (frmMain.Instance.timScreenshot.Enabled)
             {
-                // Each tick adds one second. For example, _ctr 3725 shows "1:2:5"; the fields are
+                // Each tick adds one second. For example, _recordingSeconds 3725 shows "1:2:5"; the fields are
                 // not zero-padded.
-                _ctr++;
+                _recordingSeconds++;
                 // Set the time difference and store in seconds variable
-                TimeSpan ts = new TimeSpan(0, 0, _ctr);
+                TimeSpan ts = new TimeSpan(0, 0, _recordingSeconds);
                 if (!ImageLoader.StayMinimized)
                 {
                     if (ts.Days > 0)
@@ -162,13 +162,13 @@ namespace ScreenRecorder4dots
                 // to finish, so BuildVideoFile below gets the repaired frames.
                 if (CaptureScheduleRecordingA){
                     if(IsCurrentEndTime(Properties.Settings.Default.CaptureScheduleEndA,Properties.Settings.Default.CaptureScheduleDateOnlyA)) {
-                        this.CaptureFilenameDateA = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
+                        this.CaptureEndFilenameDateA = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
                         // The name joins prefix, start stamp, "_" and end stamp. For example,
                         // prefix "rec" with stamps "0900" and "1000" gives rec0900_1000.avi in the
                         // schedule folder.
-                        string f = Path.Combine(Properties.Settings.Default.CaptureScheduleFolder,
+                        string videoPath = Path.Combine(Properties.Settings.Default.CaptureScheduleFolder,
                                                 Properties.Settings.Default.CaptureScheduleFilenamePrefix +
-                                                CaptureStartFilenameDateA + "_" + CaptureFilenameDateA +
+                                                CaptureStartFilenameDateA + "_" + CaptureEndFilenameDateA +
                                                 ".avi");
                         this.tsbStopRecording_Click(null, null);
 
@@ -180,24 +180,24 @@ namespace ScreenRecorder4dots
                             Directory.CreateDirectory(Properties.Settings.Default.CaptureScheduleFolder);
                         }
 
-                        bool o = RecordingController.BuildVideoFile(f);
+                        RecordingController.BuildVideoFile(videoPath);
                     }
                 }
                 if (CaptureScheduleRecordingB){
                     if(IsCurrentEndTime(Properties.Settings.Default.CaptureScheduleEndB,Properties.Settings.Default.CaptureScheduleDateOnlyB)) {
-                        this.CaptureFilenameDateB = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
-                        string f = Path.Combine(Properties.Settings.Default.CaptureScheduleFolder,
+                        this.CaptureEndFilenameDateB = DateTime.Now.ToString(Properties.Settings.Default.CaptureScheduleFilenameDate);
+                        string videoPath = Path.Combine(Properties.Settings.Default.CaptureScheduleFolder,
                                                 Properties.Settings.Default.CaptureScheduleFilenamePrefix +
-                                                CaptureStartFilenameDateB + "_" + CaptureFilenameDateB +
+                                                CaptureStartFilenameDateB + "_" + CaptureEndFilenameDateB +
                                                 ".avi");
                         this.tsbStopRecording_Click(null, null);
 
                         CaptureScheduleRecordingB = false;
                         if (Directory.Exists(Properties.Settings.Default.CaptureScheduleFolder) == false)
                         {
-                            DirectoryInfo i = Directory.CreateDirectory(Properties.Settings.Default.CaptureScheduleFolder);
+                            Directory.CreateDirectory(Properties.Settings.Default.CaptureScheduleFolder);
                         }
-                        bool o = RecordingController.BuildVideoFile(f);
+                        RecordingController.BuildVideoFile(videoPath);
                     }                
                 }
             }
@@ -262,7 +262,7 @@ namespace ScreenRecorder4dots
             {
             }
             // Pending values are written into the settings before Save persists them.
-            saveLogAndNonUISettings();
+            SaveControlsToSettings();
             Properties.Settings.Default.Save();
             
         }
@@ -270,11 +270,11 @@ namespace ScreenRecorder4dots
         {
             Instance.Hide();
             frmMain.Instance.Hide();
-            frmSelectArea fsa = new frmSelectArea();
-            fsa.TopMost = true;
-            fsa.Show();
+            frmSelectArea selector = new frmSelectArea();
+            selector.TopMost = true;
+            selector.Show();
             // Both windows stay hidden until the selector closes, with messages pumped meanwhile.
-            while (fsa.Visible)
+            while (selector.Visible)
             {
                 Application.DoEvents();
             }
@@ -284,18 +284,18 @@ namespace ScreenRecorder4dots
             Instance.Show();
             Instance.BringToFront();
 
-            if (fsa.DialogResult == DialogResult.OK)
+            if (selector.DialogResult == DialogResult.OK)
             {
                 // The stored frame includes a handle border on each side. For example, fWidth 820
                 // and HandleSize 10 give a width of 800 and a left of fLeft + 10.
-                numHeight.Value = Properties.Settings.Default.fHeight - 2*Properties.Settings.Default.HandleSize;
-                numWidth.Value = Properties.Settings.Default.fWidth - 2*Properties.Settings.Default.HandleSize;
-                numTop.Value = Properties.Settings.Default.fTop + Properties.Settings.Default.HandleSize;
-                numLeft.Value = Properties.Settings.Default.fLeft + Properties.Settings.Default.HandleSize;
+                nudHeight.Value = Properties.Settings.Default.fHeight - 2*Properties.Settings.Default.HandleSize;
+                nudWidth.Value = Properties.Settings.Default.fWidth - 2*Properties.Settings.Default.HandleSize;
+                nudTop.Value = Properties.Settings.Default.fTop + Properties.Settings.Default.HandleSize;
+                nudLeft.Value = Properties.Settings.Default.fLeft + Properties.Settings.Default.HandleSize;
             }
         }
 
-        private void OnPreviewPanelPaint(object sender, PaintEventArgs e)
+        private void OnTargetPanelPaint(object sender, PaintEventArgs e)
         {
         }
 
@@ -304,7 +304,7 @@ namespace ScreenRecorder4dots
             CursorManager.ChangeSystemCursor(ImageResources.target_red_321);
             // DoDragDrop blocks until the drag ends; the target is picked in
             // OnTargetQueryContinueDrag.
-            DragDropEffects dde = DoDragDrop(this, DragDropEffects.Link);
+            DoDragDrop(this, DragDropEffects.Link);
         }
 
         private void OnTargetQueryContinueDrag(object sender, QueryContinueDragEventArgs e)
@@ -314,7 +314,7 @@ namespace ScreenRecorder4dots
                 CursorManager.ClearCursor();
 
                 // The window under the cursor at drop or cancel becomes the recording target, and
-                // the option is switched to rdbRecLptPnp.
+                // the option is switched to optCaptureWindow.
                 IntPtr hWnd = Win32Api.WindowFromPoint(Win32Api.GetCursorPosition());
                 
                 RecordWindowHandle = hWnd;
@@ -339,7 +339,7 @@ namespace ScreenRecorder4dots
                     process.Dispose();
 
                 }
-                rdbRecLptPnp.Checked = true;
+                optCaptureWindow.Checked = true;
             }
             else if (e.Action == DragAction.Continue)
             {
@@ -361,44 +361,44 @@ namespace ScreenRecorder4dots
             e.UseDefaultCursors = false;
         }
 
-        private void OnFirstOptionCheckedChanged(object sender, EventArgs e)
+        private void OnEntireScreenCheckedChanged(object sender, EventArgs e)
         {
             // The three handlers keep exactly one option checked. Checking one clears the others,
             // and unchecking the only checked one checks it again.
-            if (rdbRecAem.Checked)
+            if (optCaptureEntireScreen.Checked)
             {
-                rdbRecLpt.Checked = false;
-                rdbRecLptPnp.Checked = false;
+                optCaptureArea.Checked = false;
+                optCaptureWindow.Checked = false;
             }
-            else if (!rdbRecLpt.Checked && !rdbRecLptPnp.Checked)
+            else if (!optCaptureArea.Checked && !optCaptureWindow.Checked)
             {
-                rdbRecAem.Checked = true;
-            }
-        }
-
-        private void OnSecondOptionCheckedChanged(object sender, EventArgs e)
-        {
-            if (rdbRecLpt.Checked)
-            {
-                rdbRecAem.Checked = false;
-                rdbRecLptPnp.Checked = false;
-            }
-            else if (!rdbRecAem.Checked && !rdbRecLptPnp.Checked)
-            {
-                rdbRecLpt.Checked = true;
+                optCaptureEntireScreen.Checked = true;
             }
         }
 
-        private void OnThirdOptionCheckedChanged(object sender, EventArgs e)
+        private void OnAreaCheckedChanged(object sender, EventArgs e)
         {
-            if (rdbRecLptPnp.Checked)
+            if (optCaptureArea.Checked)
             {
-                rdbRecAem.Checked = false;
-                rdbRecLpt.Checked = false;
+                optCaptureEntireScreen.Checked = false;
+                optCaptureWindow.Checked = false;
             }
-            else if (!rdbRecAem.Checked && !rdbRecLpt.Checked)
+            else if (!optCaptureEntireScreen.Checked && !optCaptureWindow.Checked)
             {
-                rdbRecLptPnp.Checked = true;
+                optCaptureArea.Checked = true;
+            }
+        }
+
+        private void OnWindowCheckedChanged(object sender, EventArgs e)
+        {
+            if (optCaptureWindow.Checked)
+            {
+                optCaptureEntireScreen.Checked = false;
+                optCaptureArea.Checked = false;
+            }
+            else if (!optCaptureEntireScreen.Checked && !optCaptureArea.Checked)
+            {
+                optCaptureWindow.Checked = true;
             }
         }
 
@@ -406,29 +406,29 @@ namespace ScreenRecorder4dots
         {
             FolderBrowserDialog dlg = new FolderBrowserDialog();
             // The dialog starts in the current folder only when that folder exists.
-            if (Directory.Exists(tbOutputDir.Text))
+            if (Directory.Exists(txtScheduleFolder.Text))
             {
-                dlg.SelectedPath = tbOutputDir.Text;
+                dlg.SelectedPath = txtScheduleFolder.Text;
             }
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                tbOutputDir.Text = dlg.SelectedPath;
+                txtScheduleFolder.Text = dlg.SelectedPath;
             }
         }
-        #region bool IsCurrentStartTime(DateTime dpval)
-        public bool IsCurrentStartTime(DateTime dpval,List<int> week,bool dateonly)
+        #region Schedule times
+        public bool IsCurrentStartTime(DateTime scheduled,List<int> weekDays,bool dateOnly)
         {
             DateTime now = DateTime.Now;
-            // With dateonly the full date must match; otherwise the time of day repeats on the
+            // With dateOnly the full date must match; otherwise the time of day repeats on the
             // listed weekdays. Milliseconds are ignored.
-            if (dateonly)
+            if (dateOnly)
             {
-                if (dpval.Year == now.Year &&
-                    dpval.Month == now.Month &&
-                    dpval.Day == now.Day &&
-                    dpval.Hour == now.Hour &&
-                    dpval.Minute == now.Minute &&
-                    dpval.Second == now.Second)
+                if (scheduled.Year == now.Year &&
+                    scheduled.Month == now.Month &&
+                    scheduled.Day == now.Day &&
+                    scheduled.Hour == now.Hour &&
+                    scheduled.Minute == now.Minute &&
+                    scheduled.Second == now.Second)
                 {
                     return true;
                 }
@@ -440,16 +440,16 @@ namespace ScreenRecorder4dots
             }
             else
             {
-                int nowdayOfWeek = (int) now.DayOfWeek;
-                if (dpval.Hour == now.Hour &&
-                    dpval.Minute == now.Minute &&
-                    dpval.Second == now.Second)
+                int today = (int) now.DayOfWeek;
+                if (scheduled.Hour == now.Hour &&
+                    scheduled.Minute == now.Minute &&
+                    scheduled.Second == now.Second)
                 {
-                    // week holds DayOfWeek values, 0 for Sunday to 6 for Saturday. An empty list
+                    // weekDays holds DayOfWeek values, 0 for Sunday to 6 for Saturday. An empty list
                     // never matches.
-                    for (int i = 0; i < week.Count; i++)
+                    for (int i = 0; i < weekDays.Count; i++)
                     {
-                        if(nowdayOfWeek == week[i])
+                        if(today == weekDays[i])
                         {
                             return true;
                         }
@@ -458,17 +458,17 @@ namespace ScreenRecorder4dots
                 return false;
             }
         }
-        public bool IsCurrentEndTime(DateTime dpval, bool dateonly)
+        public bool IsCurrentEndTime(DateTime scheduled, bool dateOnly)
         {
             DateTime now = DateTime.Now;
-            if (dateonly)
+            if (dateOnly)
             {
-                if (dpval.Year == now.Year &&
-                    dpval.Month == now.Month &&
-                    dpval.Day == now.Day &&
-                    dpval.Hour == now.Hour &&
-                    dpval.Minute == now.Minute &&
-                    dpval.Second == now.Second)
+                if (scheduled.Year == now.Year &&
+                    scheduled.Month == now.Month &&
+                    scheduled.Day == now.Day &&
+                    scheduled.Hour == now.Hour &&
+                    scheduled.Minute == now.Minute &&
+                    scheduled.Second == now.Second)
                 {
                     return true;
                 }
@@ -479,9 +479,9 @@ namespace ScreenRecorder4dots
             }
             else{
             // Without a date, the end time matches every day, with no weekday check.
-            if (dpval.Hour == now.Hour &&
-                dpval.Minute == now.Minute &&
-                dpval.Second == now.Second)
+            if (scheduled.Hour == now.Hour &&
+                scheduled.Minute == now.Minute &&
+                scheduled.Second == now.Second)
                 {
                     return true;
                 }
@@ -495,63 +495,63 @@ namespace ScreenRecorder4dots
             // -1 means no page has been shown yet, so there is nothing to save or move back.
             if (ActiveTabIndexOptions != -1)
             {
-                saveLogAndNonUISettings();
-                TabPage tp = null;
+                SaveControlsToSettings();
+                TabPage leavingPage = null;
                 if (ActiveTabIndexOptions == 0)
-                    tp = tabPage1;
+                    leavingPage = tabCapture;
                 if (ActiveTabIndexOptions == 1)
-                    tp = tabPage2;
+                    leavingPage = tabDisplay;
                 if (ActiveTabIndexOptions == 2)
-                    tp = tabPage3;
+                    leavingPage = tabClickWave;
                 if (ActiveTabIndexOptions == 3)
-                    tp = tabPage4;
+                    leavingPage = tabZoom;
                 if (ActiveTabIndexOptions == 4)
-                    tp = tabPage5;
+                    leavingPage = tabAudio;
                 if (ActiveTabIndexOptions == 5)
-                    tp = tabPage6;
+                    leavingPage = tabSchedule;
                 if (ActiveTabIndexOptions == 6)
-                    tp = tabPage7;
+                    leavingPage = tabPrintText;
 
                 // Controls are copied to a list first because setting Parent removes each one from
                 // the collection being indexed.
-                List<Control> cl = new List<Control>();
+                List<Control> leavingControls = new List<Control>();
                 for (int i = 0; i < panelInternalTabControl.Controls.Count; i++)
                 {
-                    cl.Add(panelInternalTabControl.Controls[i]);
+                    leavingControls.Add(panelInternalTabControl.Controls[i]);
                 }
-                for (int i = 0; i < cl.Count; i++)
+                for (int i = 0; i < leavingControls.Count; i++)
                 {
-                    cl[i].Parent = tp;
+                    leavingControls[i].Parent = leavingPage;
                 }
             }
 
-            // SelectedIndex must be 0 to 6; any other value leaves tp1 null.
-            TabPage tp1 = null;
-            if (comboBoxSettings.SelectedIndex == 0)
-                tp1 = tabPage1;
-            if (comboBoxSettings.SelectedIndex == 1)
-                tp1 = tabPage2;
-            if (comboBoxSettings.SelectedIndex == 2)
-                tp1 = tabPage3;
-            if (comboBoxSettings.SelectedIndex == 3)
-                tp1 = tabPage4;
-            if (comboBoxSettings.SelectedIndex == 4)
-                tp1 = tabPage5;
-            if (comboBoxSettings.SelectedIndex == 5)
-                tp1 = tabPage6;
-            if (comboBoxSettings.SelectedIndex == 6)
-                tp1 = tabPage7;
-            List<Control> cl2 = new List<Control>();
-            for (int i = 0; i < tp1.Controls.Count; i++)
+            // SelectedIndex must be 0 to 6; any other value leaves shownPage null.
+            TabPage shownPage = null;
+            if (cboGoToTab.SelectedIndex == 0)
+                shownPage = tabCapture;
+            if (cboGoToTab.SelectedIndex == 1)
+                shownPage = tabDisplay;
+            if (cboGoToTab.SelectedIndex == 2)
+                shownPage = tabClickWave;
+            if (cboGoToTab.SelectedIndex == 3)
+                shownPage = tabZoom;
+            if (cboGoToTab.SelectedIndex == 4)
+                shownPage = tabAudio;
+            if (cboGoToTab.SelectedIndex == 5)
+                shownPage = tabSchedule;
+            if (cboGoToTab.SelectedIndex == 6)
+                shownPage = tabPrintText;
+            List<Control> shownControls = new List<Control>();
+            for (int i = 0; i < shownPage.Controls.Count; i++)
             {
-                cl2.Add(tp1.Controls[i]);
+                shownControls.Add(shownPage.Controls[i]);
             }
-            for (int i = 0; i < cl2.Count; i++)
+            for (int i = 0; i < shownControls.Count; i++)
             {
-                cl2[i].Parent = panelInternalTabControl;
+                shownControls[i].Parent = panelInternalTabControl;
             }
 
-            ActiveTabIndexOptions = comboBoxSettings.SelectedIndex;
+            ActiveTabIndexOptions = cboGoToTab.SelectedIndex;
             LoadSettingsToControls();
             ResizeControls();
         }
@@ -608,11 +608,11 @@ namespace ScreenRecorder4dots
         {
             ColorDialog dlg = new ColorDialog();
             dlg.FullOpen = true;
-            dlg.Color = panelPrintDateTimeColor.BackColor;
+            dlg.Color = cmdPrintDateTimeFontColor.BackColor;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                panelPrintDateTimeColor.BackColor = dlg.Color;
-                // The colour goes to both the preview panel and the saved setting.
+                cmdPrintDateTimeFontColor.BackColor = dlg.Color;
+                // The colour goes to both the button and the saved setting.
                 ScreenRecorder4dots.Properties.Settings.Default.PrintDateTimeFontColor = dlg.Color;
             }
         }

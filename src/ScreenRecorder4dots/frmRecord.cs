@@ -23,20 +23,19 @@ namespace ScreenRecorder4dots
 
         private int CountdownCount = 0;
         // Seconds shown by lblRecordingTime.
-        private int _ctr = 0;
+        private int _recordingSeconds = 0;
         // -1 until a page is shown.
         private int ActiveTabIndexOptions = -1;
 
         // The editor's window state before recording, given back after Stop.
-        private FormWindowState _FormWindowState = FormWindowState.Normal;
-        private FormWindowState WindowState1 { get { return _FormWindowState; } set { _FormWindowState = value; } }
+        private FormWindowState _editorWindowState = FormWindowState.Normal;
 
         // Schedules A and B: the file-name stamps, whether a scheduled recording runs, and the
         // days (DayOfWeek values) on which each starts.
         public string CaptureStartFilenameDateA = string.Empty;
         public string CaptureStartFilenameDateB = string.Empty;
-        public string CaptureFilenameDateA = string.Empty;
-        public string CaptureFilenameDateB = string.Empty;
+        public string CaptureEndFilenameDateA = string.Empty;
+        public string CaptureEndFilenameDateB = string.Empty;
         private bool CaptureScheduleRecordingA = false;
         private bool CaptureScheduleRecordingB = false;
         private bool CaptureScheduleStartNowA = false;
@@ -46,26 +45,6 @@ namespace ScreenRecorder4dots
         // The countdown sound that loops while a recording with audio starts; WaveProcessor holds
         // it, and its Stop ends it.
         private System.Media.SoundPlayer SoundPlayerRecording { get { return WaveProcessor.Player; } }
-
-        // Other names the code-behind uses for the same controls.
-        private ListBox comboBoxSettings { get { return cboGoToTab; } }
-        private TabPage tabPage1 { get { return tabCapture; } }
-        private TabPage tabPage2 { get { return tabDisplay; } }
-        private TabPage tabPage3 { get { return tabConvert; } }
-        private TabPage tabPage4 { get { return tabMain1; } }
-        private TabPage tabPage5 { get { return tabAudio; } }
-        private TabPage tabPage6 { get { return tabFilters; } }
-        private TabPage tabPage7 { get { return tabKeyboardShortcuts; } }
-        private NumericUpDown numHeight { get { return nudHeight; } }
-        private NumericUpDown numWidth { get { return nudWidth; } }
-        private NumericUpDown numTop { get { return nudTop; } }
-        private NumericUpDown numLeft { get { return nudLeft; } }
-        private ToolStripButton pbRecord { get { return cmdRecord; } }
-        private RadioButton rdbRecAem { get { return optCaptureEntireScreen; } }
-        private RadioButton rdbRecLpt { get { return optCaptureArea; } }
-        private RadioButton rdbRecLptPnp { get { return optCaptureWindow; } }
-        private Button panelPrintDateTimeColor { get { return cmdPrintDateTimeFontColor; } }
-        private TextBox tbOutputDir { get { return txtScheduleFolder; } }
 
         public frmRecord()
         {
@@ -81,26 +60,26 @@ namespace ScreenRecorder4dots
 
             // Each page's title goes into the combo, and the page is then taken off tabMain. The
             // order of these Adds fixes which combo index stands for which page, 0 through 6.
-            int index1 = this.cboGoToTab.Items.Add(this.tabCapture.Text);
+            this.cboGoToTab.Items.Add(this.tabCapture.Text);
             this.tabMain.TabPages.Remove(tabCapture);
 
-            int index2 = this.cboGoToTab.Items.Add(this.tabDisplay.Text);
+            this.cboGoToTab.Items.Add(this.tabDisplay.Text);
             this.tabMain.TabPages.Remove(tabDisplay);
 
-            int index3 = this.cboGoToTab.Items.Add(this.tabConvert.Text);
-            this.tabMain.TabPages.Remove(tabConvert);
+            this.cboGoToTab.Items.Add(this.tabClickWave.Text);
+            this.tabMain.TabPages.Remove(tabClickWave);
 
-            int index4 = this.cboGoToTab.Items.Add(this.tabMain1.Text);
-            this.tabMain.TabPages.Remove(tabMain1);
+            this.cboGoToTab.Items.Add(this.tabZoom.Text);
+            this.tabMain.TabPages.Remove(tabZoom);
 
-            int index5 = this.cboGoToTab.Items.Add(this.tabAudio.Text);
+            this.cboGoToTab.Items.Add(this.tabAudio.Text);
             this.tabMain.TabPages.Remove(tabAudio);
 
-            int index6 = this.cboGoToTab.Items.Add(this.tabFilters.Text);
-            this.tabMain.TabPages.Remove(tabFilters);
+            this.cboGoToTab.Items.Add(this.tabSchedule.Text);
+            this.tabMain.TabPages.Remove(tabSchedule);
 
-            int index7 = this.cboGoToTab.Items.Add(this.tabKeyboardShortcuts.Text);
-            this.tabMain.TabPages.Remove(tabKeyboardShortcuts);
+            this.cboGoToTab.Items.Add(this.tabPrintText.Text);
+            this.tabMain.TabPages.Remove(tabPrintText);
 
             this.cboGoToTab.SelectedIndex = 0; // capture
 
@@ -141,7 +120,7 @@ namespace ScreenRecorder4dots
             // The trackbar runs opposite to the stored opacity. A saved opacity of 55 shows as
             // 200.
             this.trkOpacity.Value = 255 - Properties.Settings.Default.MouseCircleOpacity;
-            this.nudCircleSize.Value = (decimal)Properties.Settings.Default.MouseCircleRadius;
+            this.nudCircleSize.Value = Properties.Settings.Default.MouseCircleRadius;
             this.cmdWaveColor.BackColor = Properties.Settings.Default.MouseDownWaveColor;
             this.nudWaveFrames.Value = Properties.Settings.Default.MouseDownWaveFrames;
             this.nudZoomFrames.Value = Properties.Settings.Default.ZoomMouseDownFrames;
@@ -346,7 +325,7 @@ namespace ScreenRecorder4dots
         /// Writes back into the settings every value that LoadSettingsToControls puts into a
         /// control, and the start-up Run value for chkStartup. Save is left to the caller.
         /// </summary>
-        private void saveLogAndNonUISettings()
+        private void SaveControlsToSettings()
         {
             #region Mouse settings
 
@@ -487,9 +466,9 @@ namespace ScreenRecorder4dots
         /// Stores the form's values into the settings that the recording reads, and builds the
         /// weekday lists of schedules A and B from their ticked day boxes.
         /// </summary>
-        private void cmdRecord_ImageButton1_Click()
+        private void ApplyRecordingSettings()
         {
-            saveLogAndNonUISettings();
+            SaveControlsToSettings();
             if (this.cboAudioDevices.SelectedIndex >= 0)
             {
                 Properties.Settings.Default.AudioSourceIndex = this.cboAudioDevices.SelectedIndex;
@@ -530,7 +509,7 @@ namespace ScreenRecorder4dots
             }
         }
 
-        private void OnScreenshotDefaultSettingsClick(object sender, EventArgs e)
+        private void OnMouseCircleColorClick(object sender, EventArgs e)
         {
             ColorDialog dlg = new ColorDialog();
             dlg.FullOpen = true;
@@ -567,9 +546,9 @@ namespace ScreenRecorder4dots
 
                     // With a schedule on and capture idle, the click only arms the timers and
                     // marks the tag "Start". There is no countdown, audio or list reset.
-                    if (frmMain.Instance.timScreenshotTag.ToString() == "Stop")
+                    if (frmMain.Instance.timScreenshotTag == "Stop")
                     {
-                        cmdRecord_ImageButton1_Click();
+                        ApplyRecordingSettings();
                         this.timTimerRecord.Enabled = true;
                         this.cmdRecord.Image = ImageResources.media_pause1;
                         this.cmdStop.Enabled = true;
@@ -584,7 +563,7 @@ namespace ScreenRecorder4dots
 
                 // "Stop", and "Start" while capture is idle (a schedule armed above), take this path;
                 // "Start" while capturing pauses below.
-                if (frmMain.Instance.timScreenshotTag.ToString() == "Stop" || (frmMain.Instance.timScreenshotTag.ToString() == "Start" && !frmMain.Instance.timScreenshot.Enabled))
+                if (frmMain.Instance.timScreenshotTag == "Stop" || (frmMain.Instance.timScreenshotTag == "Start" && !frmMain.Instance.timScreenshot.Enabled))
                 {
                     // Frame capture is off while the lists are cleared. It is turned back on only
                     // after the countdown and audio are ready.
@@ -592,7 +571,7 @@ namespace ScreenRecorder4dots
 
                     ImageLoader.FFMpegError = string.Empty;
 
-                    cmdRecord_ImageButton1_Click();
+                    ApplyRecordingSettings();
 
                     frmMain.Instance.ActiveScreenshotImage = "";
 
@@ -609,17 +588,17 @@ namespace ScreenRecorder4dots
 
                     if (!ImageLoader.IsRegistered)
                     {
-                        bool MouseHooked = InterceptMouse.HookMouse();
+                        InterceptMouse.HookMouse();
                     }
 
-                    WaveFormat WF = null;
+                    WaveFormat waveFormat = null;
                     if (Properties.Settings.Default.CaptureComputerAudio)
                     {
                         try
                         {
                             // 48,000 Hz, 2 channels, 16-bit PCM. On failure this returns before
                             // any list is cleared or the tag changes.
-                            WF = new WaveFormat(48000, 2);
+                            waveFormat = new WaveFormat(48000, 2);
                         }
                         catch
                         {
@@ -664,7 +643,7 @@ namespace ScreenRecorder4dots
                         // Cleared before Record so the wait below sees this session's ready signal
                         // rather than a leftover true.
                         this.MicrophoneHelper.RecordingReady = false;
-                        this.MicrophoneHelper.Record(Properties.Settings.Default.AudioSourceIndex, WF, true);
+                        this.MicrophoneHelper.Record(Properties.Settings.Default.AudioSourceIndex, waveFormat, true);
                         while (!this.MicrophoneHelper.RecordingReady) Application.DoEvents();
                     }
 
@@ -681,7 +660,7 @@ namespace ScreenRecorder4dots
                     frmMain.Instance.timFix.Enabled = true;
 
                     // The main window's state is kept before it may be minimized.
-                    WindowState1 = frmMain.Instance.WindowState;
+                    _editorWindowState = frmMain.Instance.WindowState;
                     if (!ImageLoader.IsRegistered)
                     {
                         try
@@ -699,7 +678,7 @@ namespace ScreenRecorder4dots
 
                 #region Resume
 
-                if (frmMain.Instance.timScreenshotTag.ToString() == "Pause")
+                if (frmMain.Instance.timScreenshotTag == "Pause")
                 {
                     if (Properties.Settings.Default.ShowIndicator)
                     {
@@ -765,17 +744,13 @@ namespace ScreenRecorder4dots
 
         private void ShowFirstSliderFrame()
         {
-            int i = 1;
-            string s = i.ToString("000000");
             // Needs at least one slider frame.
-            string imgsrc = frmMain.Instance.SliderScreenshotImages[0];
-            Image img1 = ImageLoader.ImageFromFile(imgsrc);
+            Image loaded = ImageLoader.ImageFromFile(frmMain.Instance.SliderScreenshotImages[0]);
             // The clone lets the loaded image be disposed while picMain keeps its own copy.
-            Image img2 = (Image)img1.Clone();
-            img1.Dispose();
-            img1 = null;
+            Image shown = (Image)loaded.Clone();
+            loaded.Dispose();
 
-            frmMain.Instance.picMain.Image = img2;
+            frmMain.Instance.picMain.Image = shown;
 
             frmMain.Instance.lblStartSelection.Text = frmMain.Instance.MsToTimeString(0);
             frmMain.Instance.lblTotalTime.Text = frmMain.Instance.MsToTimeString(frmMain.Instance.LastRecordingTime);
