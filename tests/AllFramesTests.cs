@@ -136,7 +136,7 @@ namespace ScreenRecorder4dots.Tests
         {
             frmMain.ApplicationPath = root;
             form = new frmMain();
-            typeof(frmMain).GetMethod("OnCaptureButtonClick", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            typeof(frmMain).GetMethod("OnFormLoad", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 

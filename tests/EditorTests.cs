@@ -28,7 +28,7 @@ namespace ScreenRecorder4dots.Tests
         {
             frmMain.ApplicationPath = root;
             form = new frmMain();
-            Call("OnCaptureButtonClick"); // the Load handler
+            Call("OnFormLoad"); // the Load handler
         }
 
         public void Dispose()
@@ -298,7 +298,7 @@ namespace ScreenRecorder4dots.Tests
             int width = form.picSelector.Width;
             int px = where == "left edge" ? 0 : where == "middle" ? width / 2 : where == "last pixel" ? width - 1 : width;
 
-            Call("OnSliderMouseDown", form.picSelector, new MouseEventArgs(MouseButtons.Left, 1, px, 5, 0));
+            Call("OnSliderMouseClick", form.picSelector, new MouseEventArgs(MouseButtons.Left, 1, px, 5, 0));
             Assert.Equal(frame, form.SelectedFrame);
             Assert.Equal(20 + frame, form.CurrentImage.Width);
 

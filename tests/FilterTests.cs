@@ -228,7 +228,7 @@ namespace ScreenRecorder4dots.Tests
         {
             byte[][] before = frames.Select(File.ReadAllBytes).ToArray();
             Bitmap original = Load(frames[1]);
-            ToolStripMenuItem[] items = main.rootMenuItem.DropDownItems.OfType<ToolStripMenuItem>()
+            ToolStripMenuItem[] items = main.filtersToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>()
                 .SelectMany(family => family.DropDownItems.OfType<ToolStripMenuItem>()).ToArray();
             Assert.Equal(91, items.Select(item => item.Name).Distinct().Count());
             foreach (ToolStripMenuItem item in items)

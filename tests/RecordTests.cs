@@ -302,7 +302,7 @@ namespace ScreenRecorder4dots.Tests
 
                 Call(m, "BeginRegionSelection", null, EventArgs.Empty);
                 Pump(100);
-                Assert.All(m.CropPanel.Controls.Cast<Control>(), c => Assert.True(c.IsHandleCreated, c.Name));
+                Assert.All(m.TextToolPanel.Controls.Cast<Control>(), c => Assert.True(c.IsHandleCreated, c.Name));
             }
         }
 

@@ -6,7 +6,7 @@ namespace ScreenRecorder4dots {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
-            this.CropPanel = new System.Windows.Forms.Panel();
+            this.TextToolPanel = new System.Windows.Forms.Panel();
             this.VerticalTextButton = new System.Windows.Forms.Button();
             this.CancelTextButton = new System.Windows.Forms.Button();
             this.ApplyTextButton = new System.Windows.Forms.Button();
@@ -55,7 +55,7 @@ namespace ScreenRecorder4dots {
             this.hslToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.placeholderAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.placeholderBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.rootMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.filtersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuFilterBlur = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuViewImageActionsSmooth = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuViewImageActionsBlur3x3 = new System.Windows.Forms.ToolStripMenuItem();
@@ -200,29 +200,29 @@ namespace ScreenRecorder4dots {
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.bwDelete = new System.ComponentModel.BackgroundWorker();
             this.bwProgress = new System.ComponentModel.BackgroundWorker();
-            this.CropPanel.SuspendLayout();
+            this.TextToolPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picMain)).BeginInit();
             this.toolStripMain.SuspendLayout();
             this.menuStripMain.SuspendLayout();
             this.SuspendLayout();
             // 
-            // CropPanel
+            // TextToolPanel
             // 
-            this.CropPanel.BackColor = System.Drawing.Color.LightGray;
-            this.CropPanel.Controls.Add(this.VerticalTextButton);
-            this.CropPanel.Controls.Add(this.CancelTextButton);
-            this.CropPanel.Controls.Add(this.ApplyTextButton);
-            this.CropPanel.Controls.Add(this.TextCaptionLabel);
-            this.CropPanel.Controls.Add(this.HiddenFocusBox);
-            this.CropPanel.Controls.Add(this.FontColorButton);
-            this.CropPanel.Controls.Add(this.StrikethroughButton);
-            this.CropPanel.Controls.Add(this.UnderlineButton);
-            this.CropPanel.Controls.Add(this.ItalicsButton);
-            this.CropPanel.Controls.Add(this.BoldButton);
-            this.CropPanel.Controls.Add(this.FontSizeBox);
-            this.CropPanel.Controls.Add(this.FontNameBox);
-            resources.ApplyResources(this.CropPanel, "c86cf0a36860036a294bd4958ec7fedf4");
-            this.CropPanel.Name = "c86cf0a36860036a294bd4958ec7fedf4";
+            this.TextToolPanel.BackColor = System.Drawing.Color.LightGray;
+            this.TextToolPanel.Controls.Add(this.VerticalTextButton);
+            this.TextToolPanel.Controls.Add(this.CancelTextButton);
+            this.TextToolPanel.Controls.Add(this.ApplyTextButton);
+            this.TextToolPanel.Controls.Add(this.TextCaptionLabel);
+            this.TextToolPanel.Controls.Add(this.HiddenFocusBox);
+            this.TextToolPanel.Controls.Add(this.FontColorButton);
+            this.TextToolPanel.Controls.Add(this.StrikethroughButton);
+            this.TextToolPanel.Controls.Add(this.UnderlineButton);
+            this.TextToolPanel.Controls.Add(this.ItalicsButton);
+            this.TextToolPanel.Controls.Add(this.BoldButton);
+            this.TextToolPanel.Controls.Add(this.FontSizeBox);
+            this.TextToolPanel.Controls.Add(this.FontNameBox);
+            resources.ApplyResources(this.TextToolPanel, "c86cf0a36860036a294bd4958ec7fedf4");
+            this.TextToolPanel.Name = "c86cf0a36860036a294bd4958ec7fedf4";
             // 
             // VerticalTextButton
             // 
@@ -319,7 +319,7 @@ namespace ScreenRecorder4dots {
             resources.ApplyResources(this.picSelector, "picSelector");
             this.picSelector.Cursor = System.Windows.Forms.Cursors.IBeam;
             this.picSelector.Name = "picSelector";
-            this.picSelector.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnSliderMouseDown);
+            this.picSelector.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnSliderMouseClick);
             this.picSelector.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnSliderMouseMove);
             // 
             // lblSelectionTime
@@ -442,7 +442,7 @@ namespace ScreenRecorder4dots {
             this.settingsToolStripMenuItem,
             this.actionsToolStripMenuItem,
             this.adjustToolStripMenuItem,
-            this.rootMenuItem,
+            this.filtersToolStripMenuItem,
             this.transformToolStripMenuItem,
             this.allFramesToolStripMenuItem,
             this.extraToolStripMenuItem,
@@ -584,9 +584,9 @@ namespace ScreenRecorder4dots {
             resources.ApplyResources(this.placeholderBToolStripMenuItem, "c8c6bcc540b902253c168c7925eac34aa");
             this.placeholderBToolStripMenuItem.Click += new System.EventHandler(this.HandleNoOpClickB);
             // 
-            // rootMenuItem
+            // filtersToolStripMenuItem
             // 
-            this.rootMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.filtersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuFilterBlur,
             this.mnuFilterSharpen,
             this.mnuFilterMedian,
@@ -596,8 +596,8 @@ namespace ScreenRecorder4dots {
             this.mnuFilterCompassEdgeDetection,
             this.mnuFilterDistort,
             this.mnuFilterColorSpace});
-            this.rootMenuItem.Name = "c44f38a99a51befd9a8bd7bc87e3f3a35";
-            resources.ApplyResources(this.rootMenuItem, "c44f38a99a51befd9a8bd7bc87e3f3a35");
+            this.filtersToolStripMenuItem.Name = "c44f38a99a51befd9a8bd7bc87e3f3a35";
+            resources.ApplyResources(this.filtersToolStripMenuItem, "c44f38a99a51befd9a8bd7bc87e3f3a35");
             // 
             // mnuFilterBlur
             // 
@@ -1594,7 +1594,7 @@ namespace ScreenRecorder4dots {
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.CropPanel);
+            this.Controls.Add(this.TextToolPanel);
             this.Controls.Add(this.picSelector);
             this.Controls.Add(this.lblSelectionTime);
             this.Controls.Add(this.lblSelectionTimeCaption);
@@ -1611,9 +1611,9 @@ namespace ScreenRecorder4dots {
             this.Name = "frmMain";
             this.ShowInTaskbar = true;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
-            this.Load += new System.EventHandler(this.OnCaptureButtonClick);
-            this.CropPanel.ResumeLayout(false);
-            this.CropPanel.PerformLayout();
+            this.Load += new System.EventHandler(this.OnFormLoad);
+            this.TextToolPanel.ResumeLayout(false);
+            this.TextToolPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picMain)).EndInit();
             this.toolStripMain.ResumeLayout(false);
             this.toolStripMain.PerformLayout();
@@ -1635,7 +1635,7 @@ namespace ScreenRecorder4dots {
         }
 
         private System.ComponentModel.IContainer components = null;
-        internal System.Windows.Forms.Panel CropPanel;
+        internal System.Windows.Forms.Panel TextToolPanel;
         internal System.Windows.Forms.Button VerticalTextButton;
         internal System.Windows.Forms.Button CancelTextButton;
         internal System.Windows.Forms.Button ApplyTextButton;
@@ -1684,7 +1684,7 @@ namespace ScreenRecorder4dots {
         internal System.Windows.Forms.ToolStripMenuItem hslToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem placeholderAToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem placeholderBToolStripMenuItem;
-        internal System.Windows.Forms.ToolStripMenuItem rootMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem filtersToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem mnuFilterBlur;
         internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsSmooth;
         internal System.Windows.Forms.ToolStripMenuItem mnuViewImageActionsBlur3x3;

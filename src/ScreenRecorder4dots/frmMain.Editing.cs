@@ -192,7 +192,7 @@ namespace ScreenRecorder4dots
             undoToolStripMenuItem.Enabled = false;
             redoToolStripMenuItem.Enabled = false;
             adjustToolStripMenuItem.Enabled = false;
-            rootMenuItem.Enabled = false;
+            filtersToolStripMenuItem.Enabled = false;
             transformToolStripMenuItem.Enabled = false;
             allFramesToolStripMenuItem.Enabled = false;
             btnCut.Enabled = false;
@@ -203,7 +203,7 @@ namespace ScreenRecorder4dots
         public void EnableImageEditingMenu()
         {
             adjustToolStripMenuItem.Enabled = true;
-            rootMenuItem.Enabled = true;
+            filtersToolStripMenuItem.Enabled = true;
             transformToolStripMenuItem.Enabled = true;
             allFramesToolStripMenuItem.Enabled = true;
             btnCut.Enabled = true;

@@ -40,12 +40,12 @@ namespace ScreenRecorder4dots
             }
 
             WaveFileWriter waveAudio = new WaveFileWriter(clickAudio, waveFormat);
-            WaveFileReader mp3ClickSound = null;
+            WaveFileReader clickSoundReader = null;
             try
             {
                 // The click bytes are copied raw with no resampling, so they line up only if this file
                 // has the same sample rate, channels and bit depth as the writer.
-                mp3ClickSound = new WaveFileReader(Settings.Default.MouseClickSoundFile);
+                clickSoundReader = new WaveFileReader(Settings.Default.MouseClickSoundFile);
 
                 int lastMs = 0;
 
@@ -68,11 +68,11 @@ namespace ScreenRecorder4dots
                         for (int j = 1; j <= (int)byteSilence; j++)
                             waveAudio.WriteByte(0);
 
-                        byte[] stream = new byte[mp3ClickSound.Length];
+                        byte[] stream = new byte[clickSoundReader.Length];
 
                         // Rewind so every click copies the whole sound from its start.
-                        mp3ClickSound.Position = 0;
-                        mp3ClickSound.Read(stream, 0, stream.Length);
+                        clickSoundReader.Position = 0;
+                        clickSoundReader.Read(stream, 0, stream.Length);
 
                         for (int j = 0; j < stream.Length; j++)
                             waveAudio.WriteByte(stream[j]);
@@ -86,10 +86,10 @@ namespace ScreenRecorder4dots
             finally
             {
                 // Both files are closed even when the click sound cannot be read.
-                if (mp3ClickSound != null)
+                if (clickSoundReader != null)
                 {
-                    mp3ClickSound.Close();
-                    mp3ClickSound.Dispose();
+                    clickSoundReader.Close();
+                    clickSoundReader.Dispose();
                 }
 
                 waveAudio.Close();
@@ -117,7 +117,7 @@ namespace ScreenRecorder4dots
             {
                 outputFilePath = saveFileDialog1.FileName;
                 
-                frmMarquee loadMarquee = new frmMarquee(3);
+                frmMarquee marquee = new frmMarquee(3);
 
                 try
                 {
@@ -125,18 +125,18 @@ namespace ScreenRecorder4dots
                     this.Enabled = false;
                     this.Cursor = Cursors.WaitCursor;
 
-                    BackgroundWorker loadRecording = new BackgroundWorker();
-                    loadRecording.DoWork += OnExportDoWork;
-                    loadRecording.RunWorkerCompleted += OnExportCompleted;
+                    BackgroundWorker exportWorker = new BackgroundWorker();
+                    exportWorker.DoWork += OnExportDoWork;
+                    exportWorker.RunWorkerCompleted += OnExportCompleted;
 
-                    loadRecording.RunWorkerAsync(saveFileDialog1.FileName);
+                    exportWorker.RunWorkerAsync(saveFileDialog1.FileName);
 
                     if (!ImageLoader.DebugMode)
-                        loadMarquee.Show(this);
+                        marquee.Show(this);
 
                     // Pumps messages so the marquee and form keep painting while this handler
                     // waits for the export.
-                    while (loadRecording.IsBusy)
+                    while (exportWorker.IsBusy)
                         Application.DoEvents();
 
                     this.Cursor = null;
@@ -149,8 +149,8 @@ namespace ScreenRecorder4dots
                     // Runs even if the export throws, so the form is never left disabled.
                     this.Enabled = true;
 
-                    loadMarquee.Close();
-                    loadMarquee.Dispose();
+                    marquee.Close();
+                    marquee.Dispose();
 
                     this.Cursor = null;
 
@@ -189,11 +189,11 @@ namespace ScreenRecorder4dots
             System.Diagnostics.Process.Start("explorer.exe", "/select,\"" + outputFilePath + "\"");
         }
 
-        private void OnCaptureButtonClick(object sender, EventArgs e)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             // Mono raises Load again whenever ShowInTaskbar rebuilds the window; as on Windows,
             // the options are set once.
-            Load -= OnCaptureButtonClick;
+            Load -= OnFormLoad;
             InitializeFormOptions();
         }
 
@@ -234,8 +234,8 @@ namespace ScreenRecorder4dots
 
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                frmMarquee loadMarquee = new frmMarquee(2);
-                loadMarquee.Show(this);
+                frmMarquee marquee = new frmMarquee(2);
+                marquee.Show(this);
 
                 frmMarquee.Instance.progressBar1.Value = 0;
                 // Maximum stays 0 until the worker reports the file total.
@@ -248,7 +248,7 @@ namespace ScreenRecorder4dots
                 while (bwDelete.IsBusy)
                     Application.DoEvents();
 
-                loadMarquee.Close();
+                marquee.Close();
 
                 SendToRecycleBin();
 
@@ -348,16 +348,16 @@ namespace ScreenRecorder4dots
         #region UpdateSelectedFrame
         public void UpdateSelectedFrame()
         {
-            string f = Instance.SliderScreenshotImages[SelectedFrame];
-            System.Drawing.Image t = ImageLoader.ImageFromFile(f);
+            string framePath = Instance.SliderScreenshotImages[SelectedFrame];
+            System.Drawing.Image loaded = ImageLoader.ImageFromFile(framePath);
             // picMain keeps the clone, and the decoded image is disposed.
-            System.Drawing.Image t2 = (System.Drawing.Image)t.Clone();
+            System.Drawing.Image copy = (System.Drawing.Image)loaded.Clone();
 
-            t.Dispose();
-            t = null;
+            loaded.Dispose();
+            loaded = null;
 
             System.Drawing.Image shown = picMain.Image;
-            picMain.Image = t2;
+            picMain.Image = copy;
             if (shown != null) shown.Dispose();
 
             picSelector.Invalidate();
@@ -365,36 +365,36 @@ namespace ScreenRecorder4dots
         #endregion
 
         #region picSelectorMouseDown
-        private void OnSliderMouseDown(object sender, MouseEventArgs e)
+        private void OnSliderMouseClick(object sender, MouseEventArgs e)
         {
             int mouseX = e.X;
 
-            decimal realEndSliderWidth = (decimal)picSelector.Width;
-            decimal realTotalWidthMS = (decimal)((int)Instance.timFix.Interval * Instance.SliderScreenshotImages.Count);
+            decimal sliderWidth = (decimal)picSelector.Width;
+            decimal totalMs = (decimal)((int)Instance.timFix.Interval * Instance.SliderScreenshotImages.Count);
             decimal SliderScreenshotImagesCount = Instance.SliderScreenshotImages.Count;
             decimal x = (decimal)mouseX;
             // The click position is mapped proportionally to a frame and a time. For example,
             // width 400, 100 frames, 100 ms interval and x = 200 give frame 50 and 5000 ms.
-            decimal getFrameIndex = (decimal)((x * SliderScreenshotImagesCount) / realEndSliderWidth);
-            decimal getMiliSeconds = (decimal)((x * realTotalWidthMS) / realEndSliderWidth);
+            decimal frameIndex = (decimal)((x * SliderScreenshotImagesCount) / sliderWidth);
+            decimal milliseconds = (decimal)((x * totalMs) / sliderWidth);
 
             // A click at the right edge would give index Count, so it is clamped to the last
             // frame.
-            int newFrame = Math.Min(Instance.SliderScreenshotImages.Count - 1, (int)getFrameIndex);
-            int milisec = (int)getMiliSeconds;
+            int newFrame = Math.Min(Instance.SliderScreenshotImages.Count - 1, (int)frameIndex);
+            int clickMs = (int)milliseconds;
 
             SelectedFrame = newFrame;
-            selectedTimeMs = milisec;
+            selectedTimeMs = clickMs;
 
-            string f = Instance.SliderScreenshotImages[SelectedFrame];
-            System.Drawing.Image t = ImageLoader.ImageFromFile(f);
-            System.Drawing.Image t2 = (System.Drawing.Image)t.Clone();
+            string framePath = Instance.SliderScreenshotImages[SelectedFrame];
+            System.Drawing.Image loaded = ImageLoader.ImageFromFile(framePath);
+            System.Drawing.Image copy = (System.Drawing.Image)loaded.Clone();
 
-            t.Dispose();
-            t = null;
+            loaded.Dispose();
+            loaded = null;
 
             System.Drawing.Image shown = this.picMain.Image;
-            this.picMain.Image = t2;
+            this.picMain.Image = copy;
             if (shown != null) shown.Dispose();
         }
         #endregion
@@ -491,14 +491,14 @@ namespace ScreenRecorder4dots
                             // The source is up to a 20 px square around the point, clipped at the
                             // edges. The smaller side keeps it square, so the zoom is not
                             // stretched; near an edge the point is off-centre.
-                            int maxX1 = Math.Max(0, x - 10);
-                            int maxY1 = Math.Max(0, y - 10);
-                            int maxX2 = Math.Min(CurrentImage.Width, x + 10);
-                            int maxY2 = Math.Min(CurrentImage.Height, y + 10);
-                            int DifWidthImage = maxX2 - maxX1;
-                            int DifHeightImage = maxY2 - maxY1;
-                            int minImage = Math.Min(DifWidthImage, DifHeightImage);
-                            graphics.DrawImage(CurrentImage, new Rectangle(0, 0, image.Width, image.Height), new Rectangle(maxX1, maxY1, minImage, minImage), GraphicsUnit.Pixel);
+                            int srcLeft = Math.Max(0, x - 10);
+                            int srcTop = Math.Max(0, y - 10);
+                            int srcRight = Math.Min(CurrentImage.Width, x + 10);
+                            int srcBottom = Math.Min(CurrentImage.Height, y + 10);
+                            int srcWidth = srcRight - srcLeft;
+                            int srcHeight = srcBottom - srcTop;
+                            int srcSide = Math.Min(srcWidth, srcHeight);
+                            graphics.DrawImage(CurrentImage, new Rectangle(0, 0, image.Width, image.Height), new Rectangle(srcLeft, srcTop, srcSide, srcSide), GraphicsUnit.Pixel);
                             // These two lines draw a small crosshair at the centre of the
                             // magnified view.
                             graphics.DrawLine(Pens.Black, new Point(image.Width / 2, image.Height / 2 - 2), new Point(image.Width / 2, image.Height / 2 + 2));

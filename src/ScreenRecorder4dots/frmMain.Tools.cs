@@ -61,13 +61,13 @@ namespace ScreenRecorder4dots
                 {
                     string FileName = SliderScreenshotImages[i];
                     Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
-                    ToolStripMenuItem tsv = (ToolStripMenuItem)sender;
+                    ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
                     // Tag must hold an integer string. A null Tag or non-numeric text throws
                     // inside the loop, and the finally block still restores the form.
-                    int ctrl = int.Parse(tsv.Tag.ToString());
+                    int kind = int.Parse(menuItem.Tag.ToString());
                     // The filter gets a clone, so Original stays a separate bitmap that is
                     // disposed on its own below.
-                    Bitmap bmp = ColorManager.ColorGrayscale((Bitmap)Original.Clone(), ctrl);
+                    Bitmap bmp = ColorManager.ColorGrayscale((Bitmap)Original.Clone(), kind);
                     // The frame keeps its path, so the edited image replaces the frame on disk and
                     // SliderScreenshotImages needs no update.
                     if (File.Exists(FileName))
@@ -161,9 +161,9 @@ namespace ScreenRecorder4dots
                 {
                     string FileName = SliderScreenshotImages[i];
                     Bitmap Original = ImageLoader.ImageFromFile(FileName) as Bitmap;
-                    ToolStripMenuItem tsv = (ToolStripMenuItem)sender;
-                    int ctrl = int.Parse(tsv.Tag.ToString());
-                    Bitmap bmp = ColorManager.SwapColors((Bitmap)Original.Clone(), ctrl);
+                    ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
+                    int kind = int.Parse(menuItem.Tag.ToString());
+                    Bitmap bmp = ColorManager.SwapColors((Bitmap)Original.Clone(), kind);
                     if (File.Exists(FileName))
                     {
                         File.Delete(FileName);
@@ -305,17 +305,17 @@ namespace ScreenRecorder4dots
         private void BeginRegionSelection(object sender, EventArgs e)
         {
             // BeginRegionSelection and ResetSelection must be paired. Each shifts picMain by
-            // CropPanel.Height in opposite directions, so calling either one twice in a row leaves
+            // TextToolPanel.Height in opposite directions, so calling either one twice in a row leaves
             // the layout off by one panel height.
-            CropPanel.Visible = true;
-            Controls.Add(CropPanel);
-            CropPanel.Top = picMain.Top;
-            CropPanel.Left = 0;
-            CropPanel.Width = ClientRectangle.Width;
-            CropPanel.Visible = true;
+            TextToolPanel.Visible = true;
+            Controls.Add(TextToolPanel);
+            TextToolPanel.Top = picMain.Top;
+            TextToolPanel.Left = 0;
+            TextToolPanel.Width = ClientRectangle.Width;
+            TextToolPanel.Visible = true;
 
-            picMain.Top += CropPanel.Height;
-            picMain.Height -= CropPanel.Height;
+            picMain.Top += TextToolPanel.Height;
+            picMain.Height -= TextToolPanel.Height;
 
             IsSelectionActive = true;
 
@@ -420,10 +420,10 @@ namespace ScreenRecorder4dots
 
         private void ResetSelection(object sender, EventArgs e)
         {
-            Controls.Remove(CropPanel);
+            Controls.Remove(TextToolPanel);
 
-            picMain.Top -= CropPanel.Height;
-            picMain.Height += CropPanel.Height;
+            picMain.Top -= TextToolPanel.Height;
+            picMain.Height += TextToolPanel.Height;
 
             picMain.Cursor = null;
 
@@ -494,43 +494,43 @@ namespace ScreenRecorder4dots
 
             if (IsSelectionActive && SelectionStart == Point.Empty)
             {
-                float xcor = e.X - ImageOffsetX;
+                float controlX = e.X - ImageOffsetX;
                 // Maps the click from control pixels to image pixels. The multiply runs before the
                 // divide, in float. Example: offset 20, display width 400, image width 800, e.X
                 // 120 gives (120 - 20) * 800 / 400 = 200.
-                float x1 = xcor * this.CurrentImage.Width / this.DisplayWidth;
+                float imageX = controlX * this.CurrentImage.Width / this.DisplayWidth;
 
-                float ycor = e.Y - ImageOffsetY;
-                float y1 = (ycor) * this.CurrentImage.Height / DisplayHeight;
+                float controlY = e.Y - ImageOffsetY;
+                float imageY = (controlY) * this.CurrentImage.Height / DisplayHeight;
 
-                SelectionStart = new Point((int)x1, (int)y1);
+                SelectionStart = new Point((int)imageX, (int)imageY);
 
-                CropPanel.Focus();
+                TextToolPanel.Focus();
 
-                // Focus moves to CropPanel and then to HiddenFocusBox, so keystrokes don't reach
+                // Focus moves to TextToolPanel and then to HiddenFocusBox, so keystrokes don't reach
                 // the control under the mouse.
                 HiddenFocusBox.Focus();
             }
             else if (IsSelectionActive && SelectionStart != Point.Empty)
             {
-                float xcor = e.X - ImageOffsetX;
-                float x1 = xcor * this.CurrentImage.Width / this.DisplayWidth;
+                float controlX = e.X - ImageOffsetX;
+                float imageX = controlX * this.CurrentImage.Width / this.DisplayWidth;
 
-                float ycor = e.Y - ImageOffsetY;
-                float y1 = (ycor) * this.CurrentImage.Height / DisplayHeight;
+                float controlY = e.Y - ImageOffsetY;
+                float imageY = (controlY) * this.CurrentImage.Height / DisplayHeight;
 
                 // Clicking inside the current rectangle starts a handle drag from PendingPoint;
                 // clicking outside it re-anchors the selection at the click. The region is rebuilt
                 // and disposed on every press.
                 Region region = new Region(new RectangleF(SelectionStart, new SizeF(SelectionEnd.X - SelectionStart.X, SelectionEnd.Y - SelectionStart.Y)));
-                if (region.IsVisible(new Point((int)x1, (int)y1)) && !IsDraggingHandle)
+                if (region.IsVisible(new Point((int)imageX, (int)imageY)) && !IsDraggingHandle)
                 {
                     IsDraggingHandle = true;
-                    PendingPoint = new Point((int)x1, (int)y1);
+                    PendingPoint = new Point((int)imageX, (int)imageY);
                 }
                 else
                 {
-                    SelectionStart = new Point((int)x1, (int)y1);
+                    SelectionStart = new Point((int)imageX, (int)imageY);
                 }
                 region.Dispose();
                 picMain.Invalidate();
@@ -549,7 +549,7 @@ namespace ScreenRecorder4dots
                 // saved into the selected frame's file.
                 Bitmap bmp = ColorManager.RedEyeRemoval((Bitmap)this.CurrentImage.Clone(), SelectionStart, SelectionEnd);
 
-                Instance.LoadNewImage(bmp);
+                Instance.SaveToSelectedFrame(bmp);
 
                 IsRedEyeMode = false;
                 SelectionStart = Point.Empty;
@@ -560,50 +560,50 @@ namespace ScreenRecorder4dots
             {
                 IsCropMode = false;
 
-                float xcor = SelectionStart.X - ImageOffsetX;
-                float xcor1 = SelectionEnd.X - ImageOffsetX;
-                float ycor = SelectionStart.Y - ImageOffsetY;
-                float ycor1 = SelectionEnd.Y - ImageOffsetY;
+                float startX = SelectionStart.X - ImageOffsetX;
+                float endX = SelectionEnd.X - ImageOffsetX;
+                float startY = SelectionStart.Y - ImageOffsetY;
+                float endY = SelectionEnd.Y - ImageOffsetY;
 
                 // Same control-to-image mapping as on mouse down, applied to both corners. It
                 // truncates toward zero when cast to int.
-                int x5 = (int)(xcor * this.CurrentImage.Width / DisplayWidth);
-                int x6 = (int)(xcor1 * this.CurrentImage.Width / DisplayWidth);
-                int y5 = (int)(ycor * this.CurrentImage.Height / DisplayHeight);
-                int y6 = (int)(ycor1 * this.CurrentImage.Height / DisplayHeight);
+                int left = (int)(startX * this.CurrentImage.Width / DisplayWidth);
+                int right = (int)(endX * this.CurrentImage.Width / DisplayWidth);
+                int top = (int)(startY * this.CurrentImage.Height / DisplayHeight);
+                int bottom = (int)(endY * this.CurrentImage.Height / DisplayHeight);
 
                 // Swapping the corners lets a drag in any direction give a non-negative width and
                 // height.
-                if (x5 > x6)
+                if (left > right)
                 {
-                    int x1 = x5;
-                    x5 = x6;
-                    x6 = x1;
+                    int swap = left;
+                    left = right;
+                    right = swap;
                 }
 
-                if (y5 > y6)
+                if (top > bottom)
                 {
-                    int y1 = y5;
-                    y5 = y6;
-                    y6 = y1;
+                    int swap = top;
+                    top = bottom;
+                    bottom = swap;
                 }
 
                 // A click with no drag gives zero width or height: nothing is cropped.
-                if (x6 > x5 && y6 > y5)
+                if (right > left && bottom > top)
                 {
-                    Bitmap newbmp = new Bitmap(x6 - x5, y6 - y5);
-                    using (Graphics g = Graphics.FromImage(newbmp))
+                    Bitmap cropped = new Bitmap(right - left, bottom - top);
+                    using (Graphics g = Graphics.FromImage(cropped))
                     {
                         // The source rectangle is in image pixels and the destination is the same size
                         // at the origin, so the crop is copied 1:1.
                         g.DrawImage(
                           CurrentImage,
-                          new Rectangle(0, 0, x6 - x5, y6 - y5),
-                          new Rectangle(x5, y5, x6 - x5, y6 - y5),
+                          new Rectangle(0, 0, right - left, bottom - top),
+                          new Rectangle(left, top, right - left, bottom - top),
                           GraphicsUnit.Pixel);
                     }
 
-                    Instance.LoadNewImage(newbmp);
+                    Instance.SaveToSelectedFrame(cropped);
                 }
                 SelectionStart = Point.Empty;
                 SelectionEnd = Point.Empty;
@@ -617,7 +617,7 @@ namespace ScreenRecorder4dots
         /// Overwrites the file of the selected frame with bmp and then disposes bmp. The caller
         /// gives up the bitmap and must not use it afterwards.
         /// </summary>
-        public void LoadNewImage(Bitmap bmp)
+        public void SaveToSelectedFrame(Bitmap bmp)
         {
             string FrameFileName = SliderScreenshotImages[SelectedFrame];
             if (File.Exists(FrameFileName))

@@ -28,7 +28,7 @@ namespace ScreenRecorder4dots
         int lastCaptureTop = 0;
         Bitmap captureBitmap = null;
         Bitmap mouseCircleBitmap = null;
-        int mouseCircleBitmapRadius = 0;
+        int mouseCircleBitmapSize = 0;
         SolidBrush mouseCircleBrush = null;
         Color lastMouseCircleColor = Color.FromArgb(0, 0, 0, 0);
         Rectangle screenBounds;
@@ -58,11 +58,11 @@ namespace ScreenRecorder4dots
                 // The name uses ScrCount before the increment, so the first file is number 0. D8
                 // zero-pads to eight digits, so names sort in frame order; 42 becomes
                 // LAST_SCREENSHOT_00000042.jpg.
-                string name = Path.Combine(ImageSaveFolder, "LAST_SCREENSHOT_" + ScrCount.ToString("D8") + ".jpg");
+                string framePath = Path.Combine(ImageSaveFolder, "LAST_SCREENSHOT_" + ScrCount.ToString("D8") + ".jpg");
                 ScrCount++;
 
-                int Width = 0, Height = 0;
-                int Xpos = 0, Ypos = 0;
+                int captureWidth = 0, captureHeight = 0;
+                int captureLeft = 0, captureTop = 0;
 
                 // ScrCount was just incremented, so this is the first frame. After that the bounds
                 // stay cached for the rest of the count.
@@ -72,17 +72,17 @@ namespace ScreenRecorder4dots
                 }
                 if (Properties.Settings.Default.CaptureEntireScreen)
                 {
-                    Width = screenBounds.Width;
-                    Height = screenBounds.Height;
+                    captureWidth = screenBounds.Width;
+                    captureHeight = screenBounds.Height;
                 }
                 else if (Properties.Settings.Default.CaptureArea)
                 {
                     // The area is inset by HandleSize on every side. For example, fWidth 500 and
-                    // HandleSize 8 give Width 484 and Xpos = fLeft + 8.
-                    Height = Properties.Settings.Default.fHeight - (2 * (int)Properties.Settings.Default.HandleSize);
-                    Width = Properties.Settings.Default.fWidth - (2 * (int)Properties.Settings.Default.HandleSize);
-                    Ypos = Properties.Settings.Default.fTop + (int)Properties.Settings.Default.HandleSize;
-                    Xpos = Properties.Settings.Default.fLeft + (int)Properties.Settings.Default.HandleSize;
+                    // HandleSize 8 give captureWidth 484 and captureLeft = fLeft + 8.
+                    captureHeight = Properties.Settings.Default.fHeight - (2 * (int)Properties.Settings.Default.HandleSize);
+                    captureWidth = Properties.Settings.Default.fWidth - (2 * (int)Properties.Settings.Default.HandleSize);
+                    captureTop = Properties.Settings.Default.fTop + (int)Properties.Settings.Default.HandleSize;
+                    captureLeft = Properties.Settings.Default.fLeft + (int)Properties.Settings.Default.HandleSize;
                 }
                 else if (Properties.Settings.Default.CaptureWindow)
                 {
@@ -90,30 +90,30 @@ namespace ScreenRecorder4dots
                     RECT windowrect;
                     Win32Api.GetWindowRect(frmRecord.Instance.RecordWindowHandle, out windowrect);
 
-                    Height = windowrect.Height;
-                    Width = windowrect.Width;
-                    Xpos = windowrect.Left;
-                    Ypos = windowrect.Top;
+                    captureHeight = windowrect.Height;
+                    captureWidth = windowrect.Width;
+                    captureLeft = windowrect.Left;
+                    captureTop = windowrect.Top;
                 }
 
                 // Must make the width and height of an image and video even, see: http://code.google.com/p/dshowencoder/wiki/VideoSizes
-                if (Width % 2 == 1) Width++;
+                if (captureWidth % 2 == 1) captureWidth++;
                 // Odd sizes are rounded up. For example, 801x601 becomes 802x602. Area and window
                 // captures then copy one extra column or row, and full-screen captures leave it
                 // black.
-                if (Height % 2 == 1) Height++;
+                if (captureHeight % 2 == 1) captureHeight++;
 
                 // The bitmap is only reallocated when size or position changes. Otherwise each
                 // frame draws over the previous one.
-                if ((captureBitmap == null) || Width != lastCaptureWidth || Height != lastCaptureHeight || Xpos != lastCaptureLeft || Ypos != lastCaptureTop)
+                if ((captureBitmap == null) || captureWidth != lastCaptureWidth || captureHeight != lastCaptureHeight || captureLeft != lastCaptureLeft || captureTop != lastCaptureTop)
                 {
-                    captureBitmap = new Bitmap(Width, Height);
+                    captureBitmap = new Bitmap(captureWidth, captureHeight);
                 }
                 // Remembered for the reuse check on the next tick.
-                lastCaptureWidth = Width;
-                lastCaptureHeight = Height;
-                lastCaptureLeft = Xpos;
-                lastCaptureTop = Ypos;
+                lastCaptureWidth = captureWidth;
+                lastCaptureHeight = captureHeight;
+                lastCaptureLeft = captureLeft;
+                lastCaptureTop = captureTop;
 
                 using (Graphics g = Graphics.FromImage(captureBitmap))
                 {
@@ -130,7 +130,7 @@ namespace ScreenRecorder4dots
                     }
                     else if (Properties.Settings.Default.CaptureArea || Properties.Settings.Default.CaptureWindow)
                     {
-                        g.CopyFromScreen(Xpos, Ypos, 0, 0, new Size(Width, Height));
+                        g.CopyFromScreen(captureLeft, captureTop, 0, 0, new Size(captureWidth, captureHeight));
                     }
 
                     Point MousePos = new Point();
@@ -147,8 +147,8 @@ namespace ScreenRecorder4dots
                         MousePos.Y = Control.MousePosition.Y;
                     }
                     // The pointer is in screen coordinates; an area or window frame starts at
-                    // (Xpos, Ypos).
-                    MousePos.Offset(-Xpos, -Ypos);
+                    // (captureLeft, captureTop).
+                    MousePos.Offset(-captureLeft, -captureTop);
                     int LastMouseX = MousePos.X;
                     int LastMouseY = MousePos.Y;
 
@@ -178,59 +178,59 @@ namespace ScreenRecorder4dots
                     {
                         // The patch bitmap is square with side MouseCircleRadius and is only
                         // rebuilt when that setting changes.
-                        if (mouseCircleBitmap == null || mouseCircleBitmapRadius != Properties.Settings.Default.MouseCircleRadius)
+                        if (mouseCircleBitmap == null || mouseCircleBitmapSize != Properties.Settings.Default.MouseCircleRadius)
                         {
                             mouseCircleBitmap = new Bitmap(Properties.Settings.Default.MouseCircleRadius, Properties.Settings.Default.MouseCircleRadius);
-                            mouseCircleBitmapRadius = Properties.Settings.Default.MouseCircleRadius;
+                            mouseCircleBitmapSize = Properties.Settings.Default.MouseCircleRadius;
                         }
 
-                        using (Graphics g2 = Graphics.FromImage(mouseCircleBitmap))
+                        using (Graphics patchGraphics = Graphics.FromImage(mouseCircleBitmap))
                         {
                             // The square around the cursor is copied from the frame after the
                             // filled circle was drawn, so the highlighted patch includes that
                             // circle.
-                            g2.DrawImage(captureBitmap,
+                            patchGraphics.DrawImage(captureBitmap,
                                  new Rectangle(0, 0, mouseCircleBitmap.Width, mouseCircleBitmap.Height),
                                  new Rectangle(MousePos.X - (Properties.Settings.Default.MouseCircleRadius / 2), MousePos.Y - (Properties.Settings.Default.MouseCircleRadius / 2), Properties.Settings.Default.MouseCircleRadius, Properties.Settings.Default.MouseCircleRadius),
                                  GraphicsUnit.Pixel);
                         }
 
                         /***** BEGIN Mouse Highlight *****/
-                        Bitmap MousePreview = null;
+                        Bitmap highlightPatch = null;
                         // GrayscaleMouseCircle wins when both options are on. -75 darkens the
                         // patch and 75 brightens it.
                         if (Properties.Settings.Default.GrayscaleMouseCircle)
                         {
-                            MousePreview = ImageAdjuster.AdjustBrightness(mouseCircleBitmap, -75, 0, 1f);
+                            highlightPatch = ImageAdjuster.AdjustBrightness(mouseCircleBitmap, -75, 0, 1f);
                         }
                         else if (Properties.Settings.Default.HighlightMouseCircle)
                         {
-                            MousePreview = ImageAdjuster.AdjustBrightness(mouseCircleBitmap, 75, 0, 1f);
+                            highlightPatch = ImageAdjuster.AdjustBrightness(mouseCircleBitmap, 75, 0, 1f);
                         }
-                        using (Graphics g3 = Graphics.FromImage(MousePreview))
+                        using (Graphics highlightGraphics = Graphics.FromImage(highlightPatch))
                         {
-                            using (Region iregion = new Region())
+                            using (Region outsideCircle = new Region())
                             {
-                                using (var cp = new System.Drawing.Drawing2D.GraphicsPath())
+                                using (var circlePath = new System.Drawing.Drawing2D.GraphicsPath())
                                 {
-                                    cp.AddEllipse(new Rectangle(0, 0, MousePreview.Width, MousePreview.Height));
-                                    iregion.Exclude(cp);
-                                    g3.FillRegion(Brushes.Olive, iregion);
+                                    circlePath.AddEllipse(new Rectangle(0, 0, highlightPatch.Width, highlightPatch.Height));
+                                    outsideCircle.Exclude(circlePath);
+                                    highlightGraphics.FillRegion(Brushes.Olive, outsideCircle);
                                     // Everything outside the ellipse inscribed in the patch is
                                     // painted Olive and then keyed out, so only a round patch is
                                     // pasted back. Any pixel inside the circle that is exactly
                                     // Olive also turns transparent.
-                                    MousePreview.MakeTransparent(Color.Olive);
+                                    highlightPatch.MakeTransparent(Color.Olive);
 
-                                    g.DrawImage(MousePreview,
+                                    g.DrawImage(highlightPatch,
                                         new Rectangle(MousePos.X - (Properties.Settings.Default.MouseCircleRadius / 2), MousePos.Y - (Properties.Settings.Default.MouseCircleRadius / 2), Properties.Settings.Default.MouseCircleRadius, Properties.Settings.Default.MouseCircleRadius),
-                                        new Rectangle(0, 0, MousePreview.Width, MousePreview.Height),
+                                        new Rectangle(0, 0, highlightPatch.Width, highlightPatch.Height),
                                         System.Drawing.GraphicsUnit.Pixel);
                                 }
                             }
                         }
-                        MousePreview.Dispose();
-                        MousePreview = null;
+                        highlightPatch.Dispose();
+                        highlightPatch = null;
                         /***** END Mouse Highlight *****/
                     }
                     // The wave runs while mouseDownWaveFrame is between 1 and MouseDownWaveFrames,
@@ -243,13 +243,13 @@ namespace ScreenRecorder4dots
                         Double mouseCircleRadius = Properties.Settings.Default.MouseCircleRadius;
                         Double currentWaveFrame = mouseDownWaveFrame;
                         Double mouseDownWaveFrames = Properties.Settings.Default.MouseDownWaveFrames;
-                        Double mouseDownWaveFinalRadius = currentWaveFrame * mouseCircleRadius / mouseDownWaveFrames;
+                        Double waveDiameter = currentWaveFrame * mouseCircleRadius / mouseDownWaveFrames;
 
                         Double colorMaxVal = 255;
                         Double mouseDownWaveColorOpacity = colorMaxVal - (currentWaveFrame * colorMaxVal / mouseDownWaveFrames);
                         using (Pen p = new Pen(Color.FromArgb((int)mouseDownWaveColorOpacity, Properties.Settings.Default.MouseDownWaveColor), 4))
                         {
-                            g.DrawEllipse(p, MousePos.X - (int)(mouseDownWaveFinalRadius / 2), MousePos.Y - (int)(mouseDownWaveFinalRadius / 2), (int)mouseDownWaveFinalRadius, (int)mouseDownWaveFinalRadius);
+                            g.DrawEllipse(p, MousePos.X - (int)(waveDiameter / 2), MousePos.Y - (int)(waveDiameter / 2), (int)waveDiameter, (int)waveDiameter);
                         }
                     }
 
@@ -260,7 +260,7 @@ namespace ScreenRecorder4dots
                         mouseDownWaveFrame++;
                     }
 
-                    bool Drawn = false;
+                    bool cursorDrawn = false;
                     if (ControlMouseDownLeft)
                     {
                         // Rising edge of a press: the zoom-in and the wave restart at frame 1, and
@@ -285,39 +285,39 @@ namespace ScreenRecorder4dots
                         if (Properties.Settings.Default.ZoomMouseDown)
                         {
                             // The cursor is drawn before the zoom so the magnified copy shows it.
-                            // Setting Drawn stops it being drawn a second time over the zoom box.
+                            // Setting cursorDrawn stops it being drawn a second time over the zoom box.
                             if (cursorImage != null) g.DrawImage(cursorImage, MousePos);
-                            Drawn = true;
+                            cursorDrawn = true;
 
                             double w = Properties.Settings.Default.ZoomMouseDownWidth;
                             double h = Properties.Settings.Default.ZoomMouseDownHeight;
                             double scale = (double)Properties.Settings.Default.ZoomMouseDownScale;
                             if (zoomInFrame < Properties.Settings.Default.ZoomMouseDownFrames)
                             {
-                                Double Y = zoomInFrame;
-                                Double X = Properties.Settings.Default.ZoomMouseDownFrames;
-                                Double a = scale - 1;
+                                Double frame = zoomInFrame;
+                                Double frames = Properties.Settings.Default.ZoomMouseDownFrames;
+                                Double extraScale = scale - 1;
                                 // Scale ramps linearly from 1 to ZoomMouseDownScale. For example,
                                 // scale 2 over 10 frames gives 1.3 at frame 3. Once zoomInFrame
                                 // reaches ZoomMouseDownFrames, full scale is held while the button
                                 // stays down.
-                                scale = ((Y * a) / X) + 1;
+                                scale = ((frame * extraScale) / frames) + 1;
                             }
 
                             double tw = (w * scale);
                             double th = (h * scale);
-                            int tww = (int)tw;
-                            int thh = (int)th;
+                            int zoomWidth = (int)tw;
+                            int zoomHeight = (int)th;
                             // Source and destination are the same bitmap. A ZoomMouseDownWidth by
                             // ZoomMouseDownHeight patch centred on the mouse is stretched to tw by
                             // th, also centred. For example, 200x100 at scale 1.5 becomes 300x150.
                             g.DrawImage(captureBitmap,
-                                new Rectangle(MousePos.X - (tww / 2), MousePos.Y - (thh / 2), tww, thh),
+                                new Rectangle(MousePos.X - (zoomWidth / 2), MousePos.Y - (zoomHeight / 2), zoomWidth, zoomHeight),
                                 new Rectangle(MousePos.X - (Properties.Settings.Default.ZoomMouseDownWidth / 2), MousePos.Y - (Properties.Settings.Default.ZoomMouseDownHeight / 2), Properties.Settings.Default.ZoomMouseDownWidth, Properties.Settings.Default.ZoomMouseDownHeight),
                                 GraphicsUnit.Pixel);
                             using (Pen p = new Pen(Color.DarkGray, 3))
                             {
-                                g.DrawRectangle(p, new Rectangle(MousePos.X - (tww / 2), MousePos.Y - (thh / 2), tww, thh));
+                                g.DrawRectangle(p, new Rectangle(MousePos.X - (zoomWidth / 2), MousePos.Y - (zoomHeight / 2), zoomWidth, zoomHeight));
                             }
                         }
 
@@ -335,7 +335,7 @@ namespace ScreenRecorder4dots
 
                         if (Properties.Settings.Default.ZoomMouseDown && zoomOutFrame < Properties.Settings.Default.ZoomMouseDownFrames)
                         {
-                            Drawn = true;
+                            cursorDrawn = true;
                             if (cursorImage != null) g.DrawImage(cursorImage, MousePos);
 
                             double w = Properties.Settings.Default.ZoomMouseDownWidth;
@@ -343,25 +343,25 @@ namespace ScreenRecorder4dots
                             double scale = (double)Properties.Settings.Default.ZoomMouseDownScale;
                             if (zoomOutFrame < Properties.Settings.Default.ZoomMouseDownFrames)
                             {
-                                Double Y = zoomOutFrame;
-                                Double X = Properties.Settings.Default.ZoomMouseDownFrames;
-                                Double a = scale - 1;
+                                Double frame = zoomOutFrame;
+                                Double frames = Properties.Settings.Default.ZoomMouseDownFrames;
+                                Double extraScale = scale - 1;
                                 // Scale shrinks linearly from ZoomMouseDownScale toward 1. For
                                 // example, scale 2 over 10 frames gives 1.7 at frame 3.
-                                scale = scale - ((Y * a) / X);
+                                scale = scale - ((frame * extraScale) / frames);
                             }
 
                             double tw = (w * scale);
                             double th = (h * scale);
-                            int tww = (int)tw;
-                            int thh = (int)th;
+                            int zoomWidth = (int)tw;
+                            int zoomHeight = (int)th;
                             g.DrawImage(captureBitmap,
-                                new Rectangle(MousePos.X - (tww / 2), MousePos.Y - (thh / 2), tww, thh),
+                                new Rectangle(MousePos.X - (zoomWidth / 2), MousePos.Y - (zoomHeight / 2), zoomWidth, zoomHeight),
                                 new Rectangle(MousePos.X - (Properties.Settings.Default.ZoomMouseDownWidth / 2), MousePos.Y - (Properties.Settings.Default.ZoomMouseDownHeight / 2), Properties.Settings.Default.ZoomMouseDownWidth, Properties.Settings.Default.ZoomMouseDownHeight),
                                 GraphicsUnit.Pixel);
                             using (Pen p = new Pen(Color.DarkGray, 3))
                             {
-                                g.DrawRectangle(p, new Rectangle(MousePos.X - (tww / 2), MousePos.Y - (thh / 2), tww, thh));
+                                g.DrawRectangle(p, new Rectangle(MousePos.X - (zoomWidth / 2), MousePos.Y - (zoomHeight / 2), zoomWidth, zoomHeight));
                             }
                         }
                         // This keeps counting after the zoom-out ends, so the bound check above
@@ -369,7 +369,7 @@ namespace ScreenRecorder4dots
                         zoomOutFrame++;
                     }
 
-                    if (!Drawn)
+                    if (!cursorDrawn)
                     {
                         if (cursorImage != null)
                         {
@@ -389,22 +389,22 @@ namespace ScreenRecorder4dots
                         {
                             var startX = 0; // top left corner
                             var startY = 0; // top left corner
-                            var topRight = 0; // top right corner
+                            var rightEdge = 0; // right edge
                             var xOffset = Properties.Settings.Default.PrintDateTimeXOffset;
                             var yOffset = Properties.Settings.Default.PrintDateTimeYOffset;
                             using (SolidBrush textBrush = new SolidBrush(Properties.Settings.Default.PrintDateTimeFontColor))
                             {
                                 // get the measurements needed to draw in the various positions
                                 var dmNow = DateTime.Now;
-                                var text = dmNow.ToString(Properties.Settings.Default.PrintDateTimeFormat);
-                                var sizeImage = Properties.Settings.Default.PrintDateTime ? g.MeasureString(text, printFont) : SizeF.Empty;
-                                var imageWidth = (int)sizeImage.Width;
-                                var imageHeight = (int)sizeImage.Height;
+                                var dateTimeText = dmNow.ToString(Properties.Settings.Default.PrintDateTimeFormat);
+                                var dateTimeSize = Properties.Settings.Default.PrintDateTime ? g.MeasureString(dateTimeText, printFont) : SizeF.Empty;
+                                var lineWidth = (int)dateTimeSize.Width;
+                                var lineHeight = (int)dateTimeSize.Height;
 
-                                var text2 = String.Empty;
-                                SizeF sizeImage2 = new SizeF();
-                                int image2Width = 0;
-                                int image2Height = 0;
+                                var elapsedText = String.Empty;
+                                SizeF elapsedSize = new SizeF();
+                                int elapsedWidth = 0;
+                                int elapsedHeight = 0;
                                 if (Properties.Settings.Default.PrintDateTimeElapsedTime)
                                 {
                                     DateTime NowTime = DateTime.Now;
@@ -414,148 +414,148 @@ namespace ScreenRecorder4dots
                                     // throws, the outer catch swallows it, and the frame is not
                                     // saved.
                                     DateTime ElapsedTime = new DateTime(ts.Ticks);
-                                    text2 = ElapsedTime.ToString(Properties.Settings.Default.PrintDateTimeElapsedTimeFormat);
-                                    sizeImage2 = g.MeasureString(text2, printFont);
-                                    image2Width = (int)sizeImage2.Width;
-                                    image2Height = (int)sizeImage2.Height;
+                                    elapsedText = ElapsedTime.ToString(Properties.Settings.Default.PrintDateTimeElapsedTimeFormat);
+                                    elapsedSize = g.MeasureString(elapsedText, printFont);
+                                    elapsedWidth = (int)elapsedSize.Width;
+                                    elapsedHeight = (int)elapsedSize.Height;
                                 }
 
-                                var text3 = String.Empty;
-                                SizeF sizeImage3 = new SizeF();
-                                int image3Width = 0;
-                                int image3Height = 0;
+                                var frameNumberText = String.Empty;
+                                SizeF frameNumberSize = new SizeF();
+                                int frameNumberWidth = 0;
+                                int frameNumberHeight = 0;
                                 if (Properties.Settings.Default.PrintFrameNumber)
                                 {
-                                    text3 = "Frame " + frmRecord.Instance.RecordingFrameNumber.ToString();
-                                    sizeImage3 = g.MeasureString(text3, printFont);
-                                    image3Width = (int)sizeImage3.Width;
-                                    image3Height = (int)sizeImage3.Height;
+                                    frameNumberText = "Frame " + frmRecord.Instance.RecordingFrameNumber.ToString();
+                                    frameNumberSize = g.MeasureString(frameNumberText, printFont);
+                                    frameNumberWidth = (int)frameNumberSize.Width;
+                                    frameNumberHeight = (int)frameNumberSize.Height;
                                     // The frame counter only advances on frames where it is
                                     // printed.
                                     frmRecord.Instance.RecordingFrameNumber = frmRecord.Instance.RecordingFrameNumber + 1;
                                 }
 
-                                int endY = captureBitmap.Height; // bottom edge
-                                topRight = captureBitmap.Width; // right edge
-                                int centerX = 0; // top edge
+                                int bottomEdge = captureBitmap.Height; // bottom edge
+                                rightEdge = captureBitmap.Width; // right edge
+                                int topEdge = 0; // top edge
                                 // The block takes the widest line and the tallest single line.
                                 // Each printed line below then moves down by that height, so the
                                 // block is that height times the printed lines.
-                                imageWidth = Math.Max(imageWidth, Math.Max(image2Width, image3Width));
-                                imageHeight = Math.Max(imageHeight, Math.Max(image2Height, image3Height));
-                                int blockHeight = imageHeight * ((Properties.Settings.Default.PrintDateTime ? 1 : 0) + (Properties.Settings.Default.PrintDateTimeElapsedTime ? 1 : 0) + (Properties.Settings.Default.PrintFrameNumber ? 1 : 0));
+                                lineWidth = Math.Max(lineWidth, Math.Max(elapsedWidth, frameNumberWidth));
+                                lineHeight = Math.Max(lineHeight, Math.Max(elapsedHeight, frameNumberHeight));
+                                int blockHeight = lineHeight * ((Properties.Settings.Default.PrintDateTime ? 1 : 0) + (Properties.Settings.Default.PrintDateTimeElapsedTime ? 1 : 0) + (Properties.Settings.Default.PrintFrameNumber ? 1 : 0));
 
                                 // Codes run from 0 to 8. Any other value leaves the text at (0, 0)
                                 // with no offsets. Offsets move the text inward from the right and
                                 // bottom edges and are added for middle and top placements.
                                 if (Properties.Settings.Default.PrintDateTimeLocation == 7) //BottomMiddle
                                 {
-                                    startX = Width / 2 - imageWidth / 2 + xOffset;
-                                    startY = endY - blockHeight - yOffset;
+                                    startX = captureWidth / 2 - lineWidth / 2 + xOffset;
+                                    startY = bottomEdge - blockHeight - yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 6) //BottomLeft
                                 {
                                     startX = startX + xOffset;
-                                    startY = endY - blockHeight - yOffset;
+                                    startY = bottomEdge - blockHeight - yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 8) //BottomRight
                                 {
-                                    startX = topRight - imageWidth - xOffset;
-                                    startY = endY - blockHeight - yOffset;
+                                    startX = rightEdge - lineWidth - xOffset;
+                                    startY = bottomEdge - blockHeight - yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 4) //MiddleCenter
                                 {
-                                    startX = Width / 2 - imageWidth / 2 + xOffset;
-                                    startY = Height / 2 - blockHeight / 2 + yOffset;
+                                    startX = captureWidth / 2 - lineWidth / 2 + xOffset;
+                                    startY = captureHeight / 2 - blockHeight / 2 + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 3) //MiddleLeft
                                 {
                                     startX = startX + xOffset;
-                                    startY = Height / 2 - blockHeight / 2 + yOffset;
+                                    startY = captureHeight / 2 - blockHeight / 2 + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 5) //MiddleRight
                                 {
-                                    startX = topRight - imageWidth - xOffset;
-                                    startY = Height / 2 - blockHeight / 2 + yOffset;
+                                    startX = rightEdge - lineWidth - xOffset;
+                                    startY = captureHeight / 2 - blockHeight / 2 + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 1) //TopMiddle
                                 {
-                                    startX = Width / 2 - imageWidth / 2 + xOffset;
-                                    startY = centerX + yOffset;
+                                    startX = captureWidth / 2 - lineWidth / 2 + xOffset;
+                                    startY = topEdge + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 0) //TopLeft
                                 {
                                     startX = startX + xOffset;
-                                    startY = centerX + yOffset;
+                                    startY = topEdge + yOffset;
                                 }
                                 else if (Properties.Settings.Default.PrintDateTimeLocation == 2) //TopRight
                                 {
-                                    startX = topRight - imageWidth - xOffset;
-                                    startY = centerX + yOffset;
+                                    startX = rightEdge - lineWidth - xOffset;
+                                    startY = topEdge + yOffset;
                                 }
                                 // draw the text in position with a menacing black border around the text
                                 if (Properties.Settings.Default.PrintDateTime)
                                 {
                                     using (StringFormat format = new StringFormat())
                                     {
-                                        using (GraphicsPath cmpText = new GraphicsPath())
+                                        using (GraphicsPath textPath = new GraphicsPath())
                                         {
                                             // The 6-pixel black outline is stroked first and the
                                             // fill drawn over it, so only the outer half of the
                                             // stroke shows as a border.
-                                            cmpText.AddString(text, printFont.FontFamily, (int)printFont.Style, printFont.Size, new Point(startX, startY), format);
+                                            textPath.AddString(dateTimeText, printFont.FontFamily, (int)printFont.Style, printFont.Size, new Point(startX, startY), format);
                                             using (Pen outline = new Pen(Color.Black, 6))
                                             {
                                                 outline.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
-                                                g.DrawPath(outline, cmpText);
-                                                using (SolidBrush textBrush2 = new SolidBrush(Properties.Settings.Default.PrintDateTimeFontColor))
+                                                g.DrawPath(outline, textPath);
+                                                using (SolidBrush fillBrush = new SolidBrush(Properties.Settings.Default.PrintDateTimeFontColor))
                                                 {
-                                                    g.FillPath(textBrush2, cmpText);
+                                                    g.FillPath(fillBrush, textPath);
                                                 }
                                             }
                                         }
                                     }
-                                    startY = startY + imageHeight;
+                                    startY = startY + lineHeight;
                                 }
                                 if (Properties.Settings.Default.PrintDateTimeElapsedTime)
                                 {
                                     using (StringFormat format = new StringFormat())
                                     {
-                                        using (GraphicsPath cmpText = new GraphicsPath())
+                                        using (GraphicsPath textPath = new GraphicsPath())
                                         {
-                                            cmpText.AddString(text2, printFont.FontFamily, (int)printFont.Style, printFont.Size, new Point(startX, startY), format);
+                                            textPath.AddString(elapsedText, printFont.FontFamily, (int)printFont.Style, printFont.Size, new Point(startX, startY), format);
                                             using (Pen outline = new Pen(Color.Black, 6))
                                             {
                                                 outline.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
-                                                g.DrawPath(outline, cmpText);
-                                                using (SolidBrush textBrush2 = new SolidBrush(Properties.Settings.Default.PrintDateTimeFontColor))
+                                                g.DrawPath(outline, textPath);
+                                                using (SolidBrush fillBrush = new SolidBrush(Properties.Settings.Default.PrintDateTimeFontColor))
                                                 {
-                                                    g.FillPath(textBrush2, cmpText);
+                                                    g.FillPath(fillBrush, textPath);
                                                 }
                                             }
                                         }
                                     }
-                                    startY = startY + imageHeight;
+                                    startY = startY + lineHeight;
                                 }
                                 if (Properties.Settings.Default.PrintFrameNumber)
                                 {
                                     using (StringFormat format = new StringFormat())
                                     {
-                                        using (GraphicsPath cmpText = new GraphicsPath())
+                                        using (GraphicsPath textPath = new GraphicsPath())
                                         {
-                                            cmpText.AddString(text3, printFont.FontFamily, (int)printFont.Style, printFont.Size, new Point(startX, startY), format);
+                                            textPath.AddString(frameNumberText, printFont.FontFamily, (int)printFont.Style, printFont.Size, new Point(startX, startY), format);
                                             using (Pen outline = new Pen(Color.Black, 6))
                                             {
                                                 outline.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
-                                                g.DrawPath(outline, cmpText);
-                                                using (SolidBrush textBrush2 = new SolidBrush(Properties.Settings.Default.PrintDateTimeFontColor))
+                                                g.DrawPath(outline, textPath);
+                                                using (SolidBrush fillBrush = new SolidBrush(Properties.Settings.Default.PrintDateTimeFontColor))
                                                 {
-                                                    g.FillPath(textBrush2, cmpText);
+                                                    g.FillPath(fillBrush, textPath);
                                                 }
                                             }
                                         }
                                     }
-                                    startY = startY + imageHeight;
+                                    startY = startY + lineHeight;
                                 }
                             }
                         }
@@ -563,9 +563,9 @@ namespace ScreenRecorder4dots
                     /***** END Print Date Times *****/
                 }
 
-                captureBitmap.Save(name, System.Drawing.Imaging.ImageFormat.Jpeg);
+                captureBitmap.Save(framePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                 // Set only after the save succeeds, so it always names a file that was written.
-                ActiveScreenshotImage = name;
+                ActiveScreenshotImage = framePath;
 
                 /***** BEGIN Release memory *****/
                 GC.Collect(); //Release memory at the end of the OnScreenshot Event Handler
