@@ -136,7 +136,7 @@ namespace ScreenRecorder4dots.Tests
         {
             byte[] before = File.ReadAllBytes(frames[1]);
             IWorkForm f = Open(kind);
-            Slider(f, slider).MyValue = value;
+            Slider(f, slider).Value = value;
 
             Near(Color.FromArgb(r, g, b), ((Bitmap)main.picMain.Image).GetPixel(16, 12));
             Assert.Equal(before, File.ReadAllBytes(frames[1]));
@@ -152,7 +152,7 @@ namespace ScreenRecorder4dots.Tests
         {
             byte[][] before = frames.Select(File.ReadAllBytes).ToArray();
             IWorkForm f = Open(kind);
-            Slider(f, slider).MyValue = value;
+            Slider(f, slider).Value = value;
             Click(f, "btnOK");
 
             Assert.False(f.Visible);
@@ -178,7 +178,7 @@ namespace ScreenRecorder4dots.Tests
         {
             byte[][] before = frames.Select(File.ReadAllBytes).ToArray();
             IWorkForm f = Open(kind);
-            Slider(f, 0).MyValue = 20;
+            Slider(f, 0).Value = 20;
             Click(f, "btnCancel");
 
             Assert.False(f.Visible);

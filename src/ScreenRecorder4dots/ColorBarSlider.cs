@@ -6,8 +6,8 @@ namespace ScreenRecorder4dots
 {
     /// <summary>
     /// A bar image (DrawArea) with a marker that the mouse drags along it. The value runs from 0 at
-    /// the left edge to the maximum given to the constructor at the right edge. dHue is the exact
-    /// value at the marker and MyValue the same value rounded. ChangeValue fires whenever the value
+    /// the left edge to the maximum given to the constructor at the right edge. ExactValue is the exact
+    /// value at the marker and Value the same value rounded. ChangeValue fires whenever the value
     /// is set, by code or by the mouse.
     /// </summary>
     public class ColorBarSlider : Control
@@ -32,12 +32,12 @@ namespace ScreenRecorder4dots
             this.Cursor = Cursors.Hand;
         }
 
-        public float dHue
+        public float ExactValue
         {
             get { return value; }
         }
 
-        public int MyValue
+        public int Value
         {
             get { return (int)Math.Round(value); }
             set { SetValue(value); }

@@ -16,9 +16,9 @@ namespace ScreenRecorder4dots
         /// Returns the changed image. It may return the bitmap it was given, or dispose that one
         /// and return a new one, so the caller only uses what comes back.
         /// </summary>
-        protected virtual Bitmap Apply(Bitmap bmp0)
+        protected virtual Bitmap Apply(Bitmap frame)
         {
-            return bmp0;
+            return frame;
         }
 
         /// <summary>

@@ -32,8 +32,8 @@ namespace ScreenRecorder4dots
         public int TotalTime = 0;
         public int TotalFrames = 0;
         public bool IsMouseDown = false;
-        private bool IsSelecting = false;
-        private bool IsRemoving = false;
+        private bool IsDraggingStart = false;
+        private bool IsDraggingEnd = false;
         private int mouseDownX = -1;
         public SliderPictureBox()
         {
@@ -57,7 +57,7 @@ namespace ScreenRecorder4dots
                 else
                 {
                     mouseDownX = e.X;
-                    IsSelecting = true;
+                    IsDraggingStart = true;
                     return;
                 }
 
@@ -68,28 +68,28 @@ namespace ScreenRecorder4dots
                 else
                 {
                     mouseDownX = e.X;
-                    IsRemoving = true;
+                    IsDraggingEnd = true;
                     return;
                 }
 
-                IsSelecting = false;
-                IsRemoving = false;
+                IsDraggingStart = false;
+                IsDraggingEnd = false;
 
                 int MouseX = Math.Max(0,Math.Min(this.Width, e.X));
                 
 
                 StartSelectionX = MouseX;
 
-                decimal recw = (decimal)this.Width;
-                decimal allfrs = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
-                decimal Sx = (decimal)StartSelectionX;
-                decimal stfr = (Sx * allfrs) / (recw);
+                decimal width = (decimal)this.Width;
+                decimal frameCount = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
+                decimal x = (decimal)StartSelectionX;
+                decimal startAtX = (x * frameCount) / (width);
 
                 // x == Width would give frame == Count, so the index is clamped to Count - 1. For
                 // example, with 500 px and 100 frames, x 250 gives frame 50 and x 500 gives 99.
-                int stframe = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)stfr);
+                int startIndex = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)startAtX);
 
-                StartFrame = stframe;
+                StartFrame = startIndex;
 
 
 
@@ -134,16 +134,16 @@ namespace ScreenRecorder4dots
 
                     // The drag flag swaps with the markers and stays set, so the Click that
                     // follows this MouseUp returns early and keeps the selection.
-                    if (IsSelecting)
+                    if (IsDraggingStart)
                     {
-                        IsSelecting = false;
-                        IsRemoving = true;
+                        IsDraggingStart = false;
+                        IsDraggingEnd = true;
                         return;
                     }
-                    else if (IsRemoving)
+                    else if (IsDraggingEnd)
                     {
-                        IsRemoving = false;
-                        IsSelecting = true;
+                        IsDraggingEnd = false;
+                        IsDraggingStart = true;
                         return;
                     }
 
@@ -151,8 +151,8 @@ namespace ScreenRecorder4dots
                     
                 }
 
-                IsSelecting = false;
-                IsRemoving = false;
+                IsDraggingStart = false;
+                IsDraggingEnd = false;
 
 
 
@@ -184,18 +184,18 @@ namespace ScreenRecorder4dots
                 {
                     // Only a start-handle drag moves the start. An end-handle drag or a fresh drag
                     // from a new start moves the end.
-                    if (IsSelecting)
+                    if (IsDraggingStart)
                     {
                         int SX = Math.Max(0, Math.Min(this.Width, e.X));
                         StartSelectionX = SX;
 
-                        decimal _recw = (decimal)this.Width;
-                        decimal _allfrs = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
-                        decimal _Sx = (decimal)StartSelectionX;
-                        decimal _stfr = (_Sx*_allfrs)/(_recw);
+                        decimal width = (decimal)this.Width;
+                        decimal frameCount = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
+                        decimal x = (decimal)StartSelectionX;
+                        decimal startAtX = (x*frameCount)/(width);
                         
-                        int stframe = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)_stfr);
-                        StartFrame = stframe;
+                        int startIndex = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)startAtX);
+                        StartFrame = startIndex;
                         
                         StartTime = frmMain.Instance.SliderScreenshotTime[StartFrame];
                         sStartTime = MsToTimeString(StartTime);
@@ -210,12 +210,12 @@ namespace ScreenRecorder4dots
                         // the selection alone.
                         LastMoveX = -1;
 
-                        decimal _recw = (decimal)this.Width;
-                        decimal _allfrs = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
-                        decimal _Sx = (decimal)EndSelectionX;
-                        decimal _endfr = (_Sx * _allfrs) / (_recw);
-                        int endframe = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)_endfr);
-                        EndFrame = endframe;
+                        decimal width = (decimal)this.Width;
+                        decimal frameCount = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
+                        decimal x = (decimal)EndSelectionX;
+                        decimal endAtX = (x * frameCount) / (width);
+                        int endIndex = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)endAtX);
+                        EndFrame = endIndex;
                         
                         EndTime = frmMain.Instance.SliderScreenshotTime[EndFrame];
                         sEndTime = MsToTimeString(EndTime);
@@ -264,7 +264,7 @@ namespace ScreenRecorder4dots
             
             try
             {
-                if (IsSelecting || IsRemoving)
+                if (IsDraggingStart || IsDraggingEnd)
                     return;
 
                 // A click without a drag collapses the selection to the single frame under the
@@ -276,14 +276,14 @@ namespace ScreenRecorder4dots
 
                 int MouseX = LastMoveX;
 
-                decimal recw = (decimal)this.Width;
-                decimal allfrs = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
-                decimal Sx = (decimal)StartSelectionX;
-                decimal stfr = (Sx * allfrs) / (recw);
+                decimal width = (decimal)this.Width;
+                decimal frameCount = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
+                decimal x = (decimal)StartSelectionX;
+                decimal startAtX = (x * frameCount) / (width);
                 
-                int stframe = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)stfr);
+                int startIndex = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)startAtX);
 
-                StartFrame = stframe;
+                StartFrame = startIndex;
 
 
 
@@ -297,13 +297,13 @@ namespace ScreenRecorder4dots
 
                 EndSelectionX = StartSelectionX;
 
-                recw = (decimal)this.Width;
-                allfrs = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
-                Sx = (decimal)EndSelectionX;
-                decimal endfr = (Sx * allfrs) / (recw);
-                int endframe = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)endfr);
+                width = (decimal)this.Width;
+                frameCount = (decimal)frmMain.Instance.SliderScreenshotImages.Count;
+                x = (decimal)EndSelectionX;
+                decimal endAtX = (x * frameCount) / (width);
+                int endIndex = Math.Min(frmMain.Instance.SliderScreenshotImages.Count - 1, (int)endAtX);
 
-                EndFrame = endframe;
+                EndFrame = endIndex;
                 
                 EndTime = frmMain.Instance.SliderScreenshotTime[EndFrame];
                 sEndTime = MsToTimeString(EndTime);
@@ -339,18 +339,18 @@ namespace ScreenRecorder4dots
                 if (TotalTime == 0)
                     return;
 
-                decimal _recw = (decimal)this.Width;
-                decimal _allfrs = (decimal)frmMain.Instance.SliderScreenshotTime.Count;
-                decimal _stfr = (decimal)StartFrame;
-                decimal _endfr = (decimal)EndFrame;
+                decimal width = (decimal)this.Width;
+                decimal frameCount = (decimal)frmMain.Instance.SliderScreenshotTime.Count;
+                decimal start = (decimal)StartFrame;
+                decimal end = (decimal)EndFrame;
                 // This maps the kept frames back to pixels, so the selection stays on the same
                 // frames when the width changes. For example, frame 50 of 100 at 800 px lands at x
                 // 400.
-                decimal stframe = (_stfr * _recw) / (_allfrs);
-                decimal endframe = (_endfr * _recw) / (_allfrs);
+                decimal startX = (start * width) / (frameCount);
+                decimal endX = (end * width) / (frameCount);
 
-                StartSelectionX = (int)stframe;
-                EndSelectionX = (int)endframe;
+                StartSelectionX = (int)startX;
+                EndSelectionX = (int)endX;
 
             }
             catch { }
@@ -372,14 +372,14 @@ namespace ScreenRecorder4dots
                 if (TotalTime == 0)
                     return;
 
-                LinearGradientBrush lgb = new LinearGradientBrush(new Point(0, this.Height), new Point(0,0), Color.FromArgb(255, 0, 0, 0), Color.LightGreen);
-                Blend bl = new Blend();
+                LinearGradientBrush brush = new LinearGradientBrush(new Point(0, this.Height), new Point(0,0), Color.Black, Color.LightGreen);
+                Blend blend = new Blend();
                 // Both edges take the light green end colour and the middle takes a half mix.
-                bl.Factors = new float[] {1,0.5f,1};
-                bl.Positions = new float[] { 0, 0.5f, 1 };
-                lgb.Blend = bl;
+                blend.Factors = new float[] {1,0.5f,1};
+                blend.Positions = new float[] { 0, 0.5f, 1 };
+                brush.Blend = blend;
                 // Width is at least 1 px, so a single-frame selection stays visible.
-                pe.Graphics.FillRectangle(lgb, new Rectangle(Math.Min(StartSelectionX,EndSelectionX),0, Math.Max(1,Math.Abs(EndSelectionX-StartSelectionX)), this.Height));
+                pe.Graphics.FillRectangle(brush, new Rectangle(Math.Min(StartSelectionX,EndSelectionX),0, Math.Max(1,Math.Abs(EndSelectionX-StartSelectionX)), this.Height));
 
                 
                 
@@ -401,8 +401,8 @@ namespace ScreenRecorder4dots
             
                 #endregion 
 
-                lgb.Dispose();
-                lgb = null;
+                brush.Dispose();
+                brush = null;
             }
             catch{}
 
@@ -417,24 +417,24 @@ namespace ScreenRecorder4dots
         /// </summary>
         public String MsToTimeString(int ms)
         {
-            TimeSpan TM = new TimeSpan(0, 0, 0, 0, ms);
+            TimeSpan span = new TimeSpan(0, 0, 0, 0, ms);
 
-            String sTM = "";
+            String text = "";
 
-            if (TM.Days > 0)
-                sTM = TM.Days.ToString("00") + ":" + TM.Hours.ToString("00") + ":" + TM.Minutes.ToString("00") + ":" + TM.Seconds.ToString("00") + "," + TM.Milliseconds.ToString("0000");
+            if (span.Days > 0)
+                text = span.Days.ToString("00") + ":" + span.Hours.ToString("00") + ":" + span.Minutes.ToString("00") + ":" + span.Seconds.ToString("00") + "," + span.Milliseconds.ToString("0000");
 
-            else if (TM.Hours > 0)
-                sTM = TM.Hours.ToString("00") + ":" + TM.Minutes.ToString("00") + ":" + TM.Seconds.ToString("00") + "," + TM.Milliseconds.ToString("0000");
+            else if (span.Hours > 0)
+                text = span.Hours.ToString("00") + ":" + span.Minutes.ToString("00") + ":" + span.Seconds.ToString("00") + "," + span.Milliseconds.ToString("0000");
 
 
             else
             {
-                sTM = TM.Minutes.ToString("00") + ":" + TM.Seconds.ToString("00") + "," + TM.Milliseconds.ToString("0000");
+                text = span.Minutes.ToString("00") + ":" + span.Seconds.ToString("00") + "," + span.Milliseconds.ToString("0000");
             }
 
 
-            return sTM;
+            return text;
 
         }
 

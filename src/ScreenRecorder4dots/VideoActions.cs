@@ -27,10 +27,10 @@ namespace ScreenRecorder4dots
         {
             // For a backward selection, every start/end pair is swapped together so frames, times,
             // pixel positions and labels stay matched.
-            bool bCanCut = (slider.EndFrame >= slider.StartFrame);
+            bool selectedForward = (slider.EndFrame >= slider.StartFrame);
 
             //reverse if selected backwards
-            if (!bCanCut)
+            if (!selectedForward)
             {
                 int tempInt = slider.StartFrame;
                 slider.StartFrame = slider.EndFrame;
@@ -128,13 +128,13 @@ namespace ScreenRecorder4dots
             SliderPictureBox slider = frmMain.Instance.picSelector;
 
             //Save the images to a folder for Undo
-            string ImagesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
-            if (!Directory.Exists(ImagesFolder))
+            string undoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
+            if (!Directory.Exists(undoFolder))
             {
-                Directory.CreateDirectory(ImagesFolder);
+                Directory.CreateDirectory(undoFolder);
             }
             //first erase any old files
-            string[] undoFilesOld = Directory.GetFiles(ImagesFolder);
+            string[] undoFilesOld = Directory.GetFiles(undoFolder);
             for (int i = 0; i < undoFilesOld.Length; i++)
             {
                 File.Delete(undoFilesOld[i]);
@@ -145,13 +145,13 @@ namespace ScreenRecorder4dots
             {
                 // The source file name is kept, since Undo moves each file back into the images
                 // folder by file name alone.
-                string iPath = Path.Combine(ImagesFolder, Path.GetFileName(frmMain.Instance.SliderScreenshotImages[i]));
+                string undoCopy = Path.Combine(undoFolder, Path.GetFileName(frmMain.Instance.SliderScreenshotImages[i]));
 
-                if (File.Exists(iPath))
+                if (File.Exists(undoCopy))
                 {
-                    File.Delete(iPath);
+                    File.Delete(undoCopy);
                 }
-                File.Copy(frmMain.Instance.SliderScreenshotImages[i], iPath);
+                File.Copy(frmMain.Instance.SliderScreenshotImages[i], undoCopy);
             }
 
 
@@ -163,11 +163,11 @@ namespace ScreenRecorder4dots
         public static void Undo()
         {
 
-            string UndoOriginalFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
-            string UndoTempFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName + "2");
-            string TempImagesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+            string undoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
+            string redoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName + "2");
+            string framesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
 
-            if (!Directory.Exists(UndoOriginalFolder))
+            if (!Directory.Exists(undoFolder))
             {
                 //there is nothing to undo
                 frmMain.Instance.redoToolStripMenuItem.Enabled = false;
@@ -175,14 +175,14 @@ namespace ScreenRecorder4dots
                 return;
             }
 
-            if (!Directory.Exists(UndoTempFolder))
+            if (!Directory.Exists(redoFolder))
             {
-                DirectoryInfo di = Directory.CreateDirectory(UndoTempFolder);
+                DirectoryInfo di = Directory.CreateDirectory(redoFolder);
             }
 
 
             //first erase any old files in the "temp" folder
-            string[] undoFilesOld = Directory.GetFiles(UndoTempFolder);
+            string[] undoFilesOld = Directory.GetFiles(redoFolder);
             // The folder is cleared so the moves into it never hit an existing name.
             for (int i = 0; i < undoFilesOld.Length; i++)
             {
@@ -191,23 +191,23 @@ namespace ScreenRecorder4dots
 
 
             //save the images for "redo" in a temp folder
-            string[] undoFiles = Directory.GetFiles(UndoOriginalFolder);
+            string[] undoFiles = Directory.GetFiles(undoFolder);
 
             for (int i = 0; i < undoFiles.Length; i++)
             {
-                string x = Path.Combine(TempImagesFolder, Path.GetFileName(undoFiles[i]));
-                string y = Path.Combine(UndoTempFolder, Path.GetFileName(undoFiles[i]));
+                string framePath = Path.Combine(framesFolder, Path.GetFileName(undoFiles[i]));
+                string redoPath = Path.Combine(redoFolder, Path.GetFileName(undoFiles[i]));
 
                 // File.Move throws if the destination exists, so the live file with the same name
                 // is first moved to the redo folder before the undo copy takes its place.
-                if (File.Exists(x))
+                if (File.Exists(framePath))
                 {
-                    File.Move(x, y);
+                    File.Move(framePath, redoPath);
                 }
 
 
                 //undo : move the images from undo folder to Images folder
-                File.Move(undoFiles[i], x);
+                File.Move(undoFiles[i], framePath);
             }
 
             //activate redo button
@@ -222,11 +222,11 @@ namespace ScreenRecorder4dots
         {
             //Do the same as "Undo()", just the reverse
 
-            string Folder1 = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName + "2");
-            string Folder2 = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
-            string TempImagesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+            string redoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName + "2");
+            string undoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
+            string framesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
 
-            if (!Directory.Exists(Folder1))
+            if (!Directory.Exists(redoFolder))
             {
                 //there is nothing to redo
                 frmMain.Instance.redoToolStripMenuItem.Enabled = false;
@@ -235,14 +235,14 @@ namespace ScreenRecorder4dots
             }
 
 
-            if (!Directory.Exists(Folder2))
+            if (!Directory.Exists(undoFolder))
             {
-                DirectoryInfo di = Directory.CreateDirectory(Folder2);
+                DirectoryInfo di = Directory.CreateDirectory(undoFolder);
             }
 
             //first erase any old files in the "temp" folder
-            string[] OldFiles = Directory.GetFiles(Folder2);
-            // As in Undo, the moves into Folder2 below need free names.
+            string[] OldFiles = Directory.GetFiles(undoFolder);
+            // As in Undo, the moves into undoFolder below need free names.
             for (int i = 0; i < OldFiles.Length; i++)
             {
                 File.Delete(OldFiles[i]);
@@ -250,21 +250,21 @@ namespace ScreenRecorder4dots
 
 
             //save the images for "undo" in a temp folder
-            string[] files = Directory.GetFiles(Folder1);
+            string[] files = Directory.GetFiles(redoFolder);
 
             for (int i = 0; i < files.Length; i++)
             {
-                string x = Path.Combine(TempImagesFolder, Path.GetFileName(files[i]));
-                string y = Path.Combine(Folder2, Path.GetFileName(files[i]));
+                string framePath = Path.Combine(framesFolder, Path.GetFileName(files[i]));
+                string undoPath = Path.Combine(undoFolder, Path.GetFileName(files[i]));
 
-                if (File.Exists(x))
+                if (File.Exists(framePath))
                 {
-                    File.Move(x, y);
+                    File.Move(framePath, undoPath);
                 }
 
 
                 //redo : move the images from redo folder to Images folder
-                File.Move(files[i], x);
+                File.Move(files[i], framePath);
             }
 
             //activate undo button
@@ -284,17 +284,17 @@ namespace ScreenRecorder4dots
             slider.StartTime = frmMain.Instance.SliderScreenshotTime[slider.StartFrame];
             slider.EndTime = frmMain.Instance.SliderScreenshotTime[slider.EndFrame];
 
-            decimal bw = slider.Width;
+            decimal width = slider.Width;
             decimal count = frmMain.Instance.SliderScreenshotTime.Count;
-            decimal sf = slider.StartFrame;
-            decimal ef = slider.EndFrame;
+            decimal startFrame = slider.StartFrame;
+            decimal endFrame = slider.EndFrame;
             // Decimal keeps the fraction until the final cast, which truncates. For example, width
             // 800, 200 frames and frame 50 give 200 px.
-            decimal xxx1 = sf * bw / count;
-            decimal xxx2 = ef * bw / count;
+            decimal startX = startFrame * width / count;
+            decimal endX = endFrame * width / count;
 
-            slider.StartSelectionX = (int)xxx1;
-            slider.EndSelectionX = (int)xxx2;
+            slider.StartSelectionX = (int)startX;
+            slider.EndSelectionX = (int)endX;
         }
 
         public static bool UndoCutSelected(SliderPictureBox slider)
@@ -484,17 +484,17 @@ namespace ScreenRecorder4dots
                 p.StartInfo.FileName = "ffmpeg.exe";
             }
 
-            decimal sd1 = (decimal)Start;
-            decimal ms1 = 1000;
-            decimal sd2 = (decimal)End;
+            decimal startMs = (decimal)Start;
+            decimal msPerSecond = 1000;
+            decimal endMs = (decimal)End;
 
-            decimal ms1d1 = sd1 / ms1;
-            decimal ms1d2 = sd2 / ms1;
+            decimal startSeconds = startMs / msPerSecond;
+            decimal endSeconds = endMs / msPerSecond;
         
             // Milliseconds become seconds with a dot as separator whatever the culture. For
             // example, 1500 gives "1.5" and 2000 gives "2".
-            string s1 = ms1d1.ToString("0.######").Replace("٫", ".").Replace(",", ".");
-            string s2 = ms1d2.ToString("0.######").Replace("٫", ".").Replace(",", ".");
+            string startArg = startSeconds.ToString("0.######").Replace("٫", ".").Replace(",", ".");
+            string endArg = endSeconds.ToString("0.######").Replace("٫", ".").Replace(",", ".");
 
             string Part1 = Path.Combine(frmMain.ApplicationPath, Guid.NewGuid().ToString() + ".avi");
             string Part2 = Path.Combine(frmMain.ApplicationPath, Guid.NewGuid().ToString() + ".avi");
@@ -512,7 +512,7 @@ namespace ScreenRecorder4dots
             p.StartInfo.RedirectStandardOutput = true;
             p.StartInfo.RedirectStandardError = true;
 
-            p.StartInfo.Arguments = " -i \"" + InputFile + "\"" + " -vf trim=duration=" + s1 + " \"" + Part1 + "\"";
+            p.StartInfo.Arguments = " -i \"" + InputFile + "\"" + " -vf trim=duration=" + startArg + " \"" + Part1 + "\"";
 
             string stdErr;
             string stdOut;
@@ -549,7 +549,7 @@ namespace ScreenRecorder4dots
             p.StartInfo.RedirectStandardOutput = true;
             p.StartInfo.RedirectStandardError = true;
 
-            p.StartInfo.Arguments = " -i \"" + InputFile + "\"" + " -vf trim=start=" + s2 + ",setpts=PTS-STARTPTS \"" + Part2 + "\"";
+            p.StartInfo.Arguments = " -i \"" + InputFile + "\"" + " -vf trim=start=" + endArg + ",setpts=PTS-STARTPTS \"" + Part2 + "\"";
 
             // No second part is made when End is within 200 of Total.
             if (End < Total - 200)
@@ -639,12 +639,12 @@ namespace ScreenRecorder4dots
         /// </summary>
         private static bool ffMakeChangesToWavCut(string InputFile, int Start, int End)
         {
-            WaveFormat wf = null;
+            WaveFormat format = null;
             try
             {
                 // Byte offsets are computed from this fixed format, 48 kHz stereo 16-bit, which
                 // gives 192000 bytes per second and a BlockAlign of 4.
-                wf = new WaveFormat(48000, 2);
+                format = new WaveFormat(48000, 2);
             }
             catch
             {
@@ -656,100 +656,100 @@ namespace ScreenRecorder4dots
             {
                 File.Delete(OutFile);
             }
-            WaveFileWriter WF = new WaveFileWriter(OutFile, wf);
-            WaveFileReader WR = new WaveFileReader(InputFile);
+            WaveFileWriter writer = new WaveFileWriter(OutFile, format);
+            WaveFileReader reader = new WaveFileReader(InputFile);
 
-            decimal sd1 = (decimal)Start;
-            decimal ms1 = 1000;
+            decimal startMs = (decimal)Start;
+            decimal msPerSecond = 1000;
 
-            decimal sd2 = (decimal)End;
+            decimal endMs = (decimal)End;
 
-            decimal ms1d1 = sd1 / ms1;
-            decimal ms1d2 = sd2 / ms1;
+            decimal startSeconds = startMs / msPerSecond;
+            decimal endSeconds = endMs / msPerSecond;
 
-            decimal bytes1d = (decimal)wf.AverageBytesPerSecond;
+            decimal bytesPerSecond = (decimal)format.AverageBytesPerSecond;
 
 
             // Millisecond positions become byte offsets here. For example, Start 1500 gives 1.5 *
             // 192000 = 288000.
-            decimal block1d = bytes1d * ms1d1;
-            decimal block2d = bytes1d * ms1d2;
+            decimal startOffset = bytesPerSecond * startSeconds;
+            decimal endOffset = bytesPerSecond * endSeconds;
 
-            long block1 = (long)block1d;
-            long block2 = (long)block2d;
+            long startByte = (long)startOffset;
+            long endByte = (long)endOffset;
 
             // Offsets are rounded down to a whole block so no sample frame is split between
             // channels.
-            long blockalign0 = block1 % wf.BlockAlign;
-            long blockalign1 = block2 % wf.BlockAlign;
-            block1 -= blockalign0;
-            block2 -= blockalign1;
+            long startRemainder = startByte % format.BlockAlign;
+            long endRemainder = endByte % format.BlockAlign;
+            startByte -= startRemainder;
+            endByte -= endRemainder;
 
-            long wrlen = WR.Length;
+            long dataLength = reader.Length;
 
-            long blocklen = WR.Length % wf.BlockAlign;
+            long partialBlock = reader.Length % format.BlockAlign;
 
             // The length is trimmed to whole blocks, so a trailing partial block is never copied.
-            wrlen -= blocklen;
+            dataLength -= partialBlock;
 
 
-            if (block1 > 0)
+            if (startByte > 0)
             {
-                long tempp = block1;
+                long remaining = startByte;
                 while (true)
                 {
                     // Audio is copied in chunks of 100 blocks, and the last partial chunk writes
-                    // only the remaining tempp bytes.
-                    byte[] buffer1 = new byte[100 * wf.BlockAlign];
-                    long lmm0 = tempp - 100 * wf.BlockAlign;
-                    if (lmm0 >= 0)
+                    // only the remaining bytes.
+                    byte[] buffer1 = new byte[100 * format.BlockAlign];
+                    long leftAfterChunk = remaining - 100 * format.BlockAlign;
+                    if (leftAfterChunk >= 0)
                     {
-                        int read1 = WR.Read(buffer1, 0, buffer1.Length);
-                        WF.Write(buffer1, 0, buffer1.Length);
+                        int read1 = reader.Read(buffer1, 0, buffer1.Length);
+                        writer.Write(buffer1, 0, buffer1.Length);
                     }
                     else
                     {
-                        int read1 = WR.Read(buffer1, 0, (int)tempp);
-                        WF.Write(buffer1, 0, (int)tempp);
+                        int read1 = reader.Read(buffer1, 0, (int)remaining);
+                        writer.Write(buffer1, 0, (int)remaining);
                         break;
                     }
-                    tempp -= buffer1.Length;
+                    remaining -= buffer1.Length;
                 }
             }
 
             // When End falls at the end of the data, nothing follows the cut.
-            if (block2 != wrlen)
+            if (endByte != dataLength)
             {
-                long tempp = wrlen - block2;
+                long remaining = dataLength - endByte;
 
                 // This jumps over the removed range.
-                WR.Position = block2;
+                reader.Position = endByte;
 
                 while (true)
                 {
-                    byte[] buffer2 = new byte[100 * wf.BlockAlign];
-                    long lmm1 = tempp - 100 * wf.BlockAlign;
-                    if (lmm1 >= 0)
+                    byte[] buffer2 = new byte[100 * format.BlockAlign];
+                    long leftAfterChunk = remaining - 100 * format.BlockAlign;
+                    if (leftAfterChunk >= 0)
                     {
                        
-                        WR.Read(buffer2, 0, buffer2.Length);
-                        WF.Write(buffer2, 0, buffer2.Length);
+                        reader.Read(buffer2, 0, buffer2.Length);
+                        writer.Write(buffer2, 0, buffer2.Length);
                     }
                     else
                     {
-                        int read2 = WR.Read(buffer2, 0, (int)tempp);
-                        WF.Write(buffer2, 0, (int)tempp);
+                        int read2 = reader.Read(buffer2, 0, (int)remaining);
+                        writer.Write(buffer2, 0, (int)remaining);
                         break;
                     }
-                    tempp -= buffer2.Length;
+                    remaining -= buffer2.Length;
                 }
             }
 
             // Both files are closed before the delete and move below, which need them unlocked.
-            WR.Close();
-            WR.Dispose();
-            WF.Close();
-            WF.Dispose();
+            reader.Close();
+            reader.Dispose();
+            writer.Close();
+            writer.Dispose();
 
             File.Delete(InputFile);
             File.Move(OutFile, InputFile);

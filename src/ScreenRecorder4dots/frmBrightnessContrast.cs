@@ -33,8 +33,8 @@ namespace ScreenRecorder4dots
 
         private void sliderBar_Changed(object sender, EventArgs e)
         {
-            lblBrightness.Text = (sliderBrightness.MyValue - 255).ToString();
-            lblContrast.Text = (sliderContrast.MyValue - 100).ToString();
+            lblBrightness.Text = (sliderBrightness.Value - 255).ToString();
+            lblContrast.Text = (sliderContrast.Value - 100).ToString();
             if (checkBoxPreview.Checked == true) ShowResult();
         }
 
@@ -42,15 +42,15 @@ namespace ScreenRecorder4dots
         /// With both sliders at 0 the same instance is returned untouched; otherwise the input is
         /// disposed and the adjusted copy returned.
         /// </summary>
-        protected override Bitmap Apply(Bitmap bmp0)
+        protected override Bitmap Apply(Bitmap frame)
         {
-            int brightness = sliderBrightness.MyValue - 255;
-            int contrast = sliderContrast.MyValue - 100;
-            if (brightness == 0 && contrast == 0) return bmp0;
+            int brightness = sliderBrightness.Value - 255;
+            int contrast = sliderContrast.Value - 100;
+            if (brightness == 0 && contrast == 0) return frame;
 
-            Bitmap _bmp = ImageAdjuster.AdjustBrightness(bmp0, brightness, contrast, 1f);
-            bmp0.Dispose(); bmp0 = null;
-            return _bmp;
+            Bitmap result = ImageAdjuster.AdjustBrightness(frame, brightness, contrast, 1f);
+            frame.Dispose(); frame = null;
+            return result;
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace ScreenRecorder4dots
             ColorBarSlider slider = new ColorBarSlider(maximum, panel.Size, bar);
             slider.Left = panel.Left;
             slider.Top = panel.Top;
-            slider.MyValue = maximum / 2;
+            slider.Value = maximum / 2;
             this.Controls.Add(slider);
             panel.Parent.Controls.Remove(panel);
             slider.ChangeValue += new EventHandler(this.sliderBar_Changed);

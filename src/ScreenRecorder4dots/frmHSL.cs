@@ -9,23 +9,22 @@ using SilverPlayer;
 namespace ScreenRecorder4dots
 {
     /// <summary>
-    /// Hue, saturation and luminance dialog. sliderB drives hue, sliderG saturation and sliderR
-    /// luminance.
+    /// Hue, saturation and luminance dialog.
     /// </summary>
     public class frmHSL : IWorkForm
     {
         private Image imgHue;
         private Image imgSaturation;
         private Image imgLuminance;
-        private Size nNewSize;
+        private Size barSize;
 
         private CheckBox checkBoxPreview;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
         private Rectangle chartArea = new Rectangle();
-        private ColorBarSlider sliderB = null;
-        private ColorBarSlider sliderG = null;
-        private ColorBarSlider sliderR = null;
+        private ColorBarSlider sliderHue = null;
+        private ColorBarSlider sliderSaturation = null;
+        private ColorBarSlider sliderLuminance = null;
         public Label label3;
         public Label lblH;
         public Label lblS;
@@ -51,9 +50,9 @@ namespace ScreenRecorder4dots
         /// </summary>
         private void sliderBar_Changed(object sender, EventArgs e)
         {
-            lblH.Text = sliderB.MyValue.ToString();
-            lblS.Text = sliderG.MyValue.ToString();
-            lblL.Text = sliderR.MyValue.ToString();
+            lblH.Text = sliderHue.Value.ToString();
+            lblS.Text = sliderSaturation.Value.ToString();
+            lblL.Text = sliderLuminance.Value.ToString();
             Rebuild();
             if (checkBoxPreview.Checked == true) ShowResult();
         }
@@ -62,41 +61,41 @@ namespace ScreenRecorder4dots
         /// Steps run in the order hue, saturation, luminance, and a slider at 0 is skipped. Each
         /// applied step disposes its input, so the caller's bitmap is disposed whenever any slider
         /// is nonzero. If all three are zero, the same instance is returned untouched. Example: a
-        /// hue dHue of 90 gives 0.25, and a saturation dHue of 50 gives 0.5.
+        /// hue ExactValue of 90 gives 0.25, and a saturation ExactValue of 50 gives 0.5.
         /// </summary>
-        protected override Bitmap Apply(Bitmap bmp0)
+        protected override Bitmap Apply(Bitmap frame)
         {
             // find hue
-            if (sliderB.MyValue != 0)
+            if (sliderHue.Value != 0)
             {
-                float endhue = (float)sliderB.dHue / 360;
-                Bitmap _bmp = (Bitmap)ColorSpace.Hue(bmp0, endhue);
-                bmp0.Dispose(); bmp0 = null;
-                bmp0 = _bmp;
+                float hueTurn = (float)sliderHue.ExactValue / 360;
+                Bitmap result = (Bitmap)ColorSpace.Hue(frame, hueTurn);
+                frame.Dispose(); frame = null;
+                frame = result;
             }
 
             // find saturation
-            if (sliderG.MyValue != 0)
+            if (sliderSaturation.Value != 0)
             {
-                float endsaturation = (float)sliderG.dHue / 100;
-                Bitmap _bmp = (Bitmap)ColorSpace.Saturation(bmp0, endsaturation);
-                bmp0.Dispose(); bmp0 = null;
-                bmp0 = _bmp;
+                float saturationFactor = (float)sliderSaturation.ExactValue / 100;
+                Bitmap result = (Bitmap)ColorSpace.Saturation(frame, saturationFactor);
+                frame.Dispose(); frame = null;
+                frame = result;
             }
 
             // find luminance
-            if (sliderR.MyValue != 0)
+            if (sliderLuminance.Value != 0)
             {
-                float endluminance = (float)sliderR.dHue / 100;
-                Bitmap _bmp = (Bitmap)ColorSpace.Luminance(bmp0, endluminance);
-                bmp0.Dispose(); bmp0 = null;
-                bmp0 = _bmp;
+                float luminanceFactor = (float)sliderLuminance.ExactValue / 100;
+                Bitmap result = (Bitmap)ColorSpace.Luminance(frame, luminanceFactor);
+                frame.Dispose(); frame = null;
+                frame = result;
             }
 
             GC.WaitForPendingFinalizers();
             GC.Collect();
 
-            return bmp0;
+            return frame;
         }
 
         /// <summary>
@@ -114,44 +113,44 @@ namespace ScreenRecorder4dots
         /// </summary>
         private void Rebuild()
         {
-            imgSaturation = new Bitmap(nNewSize.Width, nNewSize.Height);
-            imgLuminance = new Bitmap(nNewSize.Width, nNewSize.Height);
+            imgSaturation = new Bitmap(barSize.Width, barSize.Height);
+            imgLuminance = new Bitmap(barSize.Width, barSize.Height);
             Graphics gs = Graphics.FromImage(imgSaturation);
-            float hue = sliderB.dHue;
+            float hue = sliderHue.ExactValue;
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL(hue, i / 360.0f, 0.5f);
-                using (Pen pen = new Pen(hsl.RGB)) gs.DrawLine(pen, i, 0, i, nNewSize.Height);
+                using (Pen pen = new Pen(hsl.RGB)) gs.DrawLine(pen, i, 0, i, barSize.Height);
             }
             gs.Dispose();
-            if (sliderG.DrawArea != null)
+            if (sliderSaturation.DrawArea != null)
             {
                 // A new bitmap is created on every change, so the previous one is disposed before
                 // it is replaced.
-                sliderG.DrawArea.Dispose(); sliderG.DrawArea = null;
+                sliderSaturation.DrawArea.Dispose(); sliderSaturation.DrawArea = null;
             }
-            sliderG.DrawArea = imgSaturation; sliderG.Invalidate();
+            sliderSaturation.DrawArea = imgSaturation; sliderSaturation.Invalidate();
             Graphics gl = Graphics.FromImage(imgLuminance);
-            // Example: a dHue of 100 gives saturation 0.5 for the luminance bar.
-            float hs = sliderG.dHue / 200;
+            // Example: a ExactValue of 100 gives saturation 0.5 for the luminance bar.
+            float barSaturation = sliderSaturation.ExactValue / 200;
             for (int i = 0; i < 360; i++)
             {
-                HSL hsl = new HSL(hue, hs, i / 360.0f);
-                using (Pen pen = new Pen(hsl.RGB)) gl.DrawLine(pen, i, 0, i, nNewSize.Height);
+                HSL hsl = new HSL(hue, barSaturation, i / 360.0f);
+                using (Pen pen = new Pen(hsl.RGB)) gl.DrawLine(pen, i, 0, i, barSize.Height);
             }
             gl.Dispose();
-            if (sliderR.DrawArea != null)
+            if (sliderLuminance.DrawArea != null)
             {
-                sliderR.DrawArea.Dispose(); sliderR.DrawArea = null;
+                sliderLuminance.DrawArea.Dispose(); sliderLuminance.DrawArea = null;
             }
-            sliderR.DrawArea = imgLuminance; sliderR.Invalidate();
+            sliderLuminance.DrawArea = imgLuminance; sliderLuminance.Invalidate();
         }
 
-        private void frmHue_Load(object sender, EventArgs e)
+        private void frmHSL_Load(object sender, EventArgs e)
         {
             // Rebuild sizes the saturation and luminance bitmaps from this, so all bars take the
             // hue panel's size.
-            nNewSize = panelHue.Size;
+            barSize = panelHue.Size;
             imgHue = new Bitmap(panelHue.Width, panelHue.Height);
             Graphics g = Graphics.FromImage(imgHue);
             for (int i = 0; i < 360; i++)
@@ -166,36 +165,36 @@ namespace ScreenRecorder4dots
             // Each slider takes over its placeholder picture box's position, and the placeholder
             // is then removed. imgSaturation and imgLuminance are still unset here; the final
             // Rebuild draws them.
-            sliderB = new ColorBarSlider(360, panelHue.Size, imgHue);
-            sliderB.Left = panelHue.Left;
-            sliderB.Top = panelHue.Top;
+            sliderHue = new ColorBarSlider(360, panelHue.Size, imgHue);
+            sliderHue.Left = panelHue.Left;
+            sliderHue.Top = panelHue.Top;
             // The value is set before the handler is attached, so it does not fire
             // sliderBar_Changed.
-            sliderB.MyValue = 0;
-            this.Controls.Add(sliderB);
+            sliderHue.Value = 0;
+            this.Controls.Add(sliderHue);
             panelHue.Parent.Controls.Remove(panelHue);
-            sliderB.ChangeValue += new EventHandler(this.sliderBar_Changed);
+            sliderHue.ChangeValue += new EventHandler(this.sliderBar_Changed);
 
             // saturation
-            sliderG = new ColorBarSlider(200, panelSat.Size, imgSaturation);
-            sliderG.Left = panelSat.Left;
-            sliderG.Top = panelSat.Top;
-            sliderG.MyValue = 0;
-            this.Controls.Add(sliderG);
+            sliderSaturation = new ColorBarSlider(200, panelSat.Size, imgSaturation);
+            sliderSaturation.Left = panelSat.Left;
+            sliderSaturation.Top = panelSat.Top;
+            sliderSaturation.Value = 0;
+            this.Controls.Add(sliderSaturation);
             panelSat.Parent.Controls.Remove(panelSat);
-            sliderG.ChangeValue += new EventHandler(this.sliderBar_Changed);
+            sliderSaturation.ChangeValue += new EventHandler(this.sliderBar_Changed);
 
             // luminance
-            sliderR = new ColorBarSlider(200, panelLum.Size, imgLuminance);
-            sliderR.Left = panelLum.Left;
-            sliderR.Top = panelLum.Top;
-            sliderR.MyValue = 0;
-            this.Controls.Add(sliderR);
+            sliderLuminance = new ColorBarSlider(200, panelLum.Size, imgLuminance);
+            sliderLuminance.Left = panelLum.Left;
+            sliderLuminance.Top = panelLum.Top;
+            sliderLuminance.Value = 0;
+            this.Controls.Add(sliderLuminance);
             panelLum.Parent.Controls.Remove(panelLum);
-            sliderR.ChangeValue += new EventHandler(this.sliderBar_Changed);
+            sliderLuminance.ChangeValue += new EventHandler(this.sliderBar_Changed);
 
-            // Must run after all three sliders exist, because Rebuild reads sliderB and sliderG
-            // and assigns sliderG and sliderR.
+            // Must run after all three sliders exist, because Rebuild reads sliderHue and sliderSaturation
+            // and assigns sliderSaturation and sliderLuminance.
             Rebuild();
         }
 
@@ -339,7 +338,7 @@ namespace ScreenRecorder4dots
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmHSL";
-            this.Load += new System.EventHandler(this.frmHue_Load);
+            this.Load += new System.EventHandler(this.frmHSL_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelLum)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelSat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelHue)).EndInit();

@@ -39,9 +39,9 @@ namespace ScreenRecorder4dots
 
         private void sliderBar_Changed(object sender, EventArgs e)
         {
-            lblR.Text = (sliderR.MyValue - 255).ToString();
-            lblG.Text = (sliderG.MyValue - 255).ToString();
-            lblB.Text = (sliderB.MyValue - 255).ToString();
+            lblR.Text = (sliderR.Value - 255).ToString();
+            lblG.Text = (sliderG.Value - 255).ToString();
+            lblB.Text = (sliderB.Value - 255).ToString();
             if (checkBoxPreview.Checked == true) ShowResult();
         }
 
@@ -50,20 +50,20 @@ namespace ScreenRecorder4dots
         /// the input is disposed and a new bitmap returned. Example: red +50 turns (100, 0, 0) into
         /// (150, 0, 0); channels stop at 0 and 255.
         /// </summary>
-        protected override Bitmap Apply(Bitmap bmp0)
+        protected override Bitmap Apply(Bitmap frame)
         {
-            int red = sliderR.MyValue - 255;
-            int green = sliderG.MyValue - 255;
-            int blue = sliderB.MyValue - 255;
-            if (red == 0 && green == 0 && blue == 0) return bmp0;
+            int red = sliderR.Value - 255;
+            int green = sliderG.Value - 255;
+            int blue = sliderB.Value - 255;
+            if (red == 0 && green == 0 && blue == 0) return frame;
 
-            Bitmap bmp = new Bitmap(bmp0.Width, bmp0.Height, PixelFormat.Format32bppArgb);
+            Bitmap bmp = new Bitmap(frame.Width, frame.Height, PixelFormat.Format32bppArgb);
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
-                g.DrawImage(bmp0, new Rectangle(0, 0, bmp0.Width, bmp0.Height), 0, 0, bmp0.Width, bmp0.Height, GraphicsUnit.Pixel);
+                g.DrawImage(frame, new Rectangle(0, 0, frame.Width, frame.Height), 0, 0, frame.Width, frame.Height, GraphicsUnit.Pixel);
             }
-            bmp0.Dispose(); bmp0 = null;
+            frame.Dispose(); frame = null;
 
             BitmapData data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
             int length = data.Stride * data.Height;
@@ -116,7 +116,7 @@ namespace ScreenRecorder4dots
             ColorBarSlider slider = new ColorBarSlider(510, panel.Size, ChannelBar(panel.Size, full));
             slider.Left = panel.Left;
             slider.Top = panel.Top;
-            slider.MyValue = 255;
+            slider.Value = 255;
             this.Controls.Add(slider);
             panel.Parent.Controls.Remove(panel);
             slider.ChangeValue += new EventHandler(this.sliderBar_Changed);

@@ -33,18 +33,18 @@ namespace ScreenRecorder4dots
         /// <summary>
         /// Changes the bitmap it is given and returns it.
         /// </summary>
-        protected override Bitmap Apply(Bitmap bmp0)
+        protected override Bitmap Apply(Bitmap frame)
         {
             int threshold = trackThreshold.Value;
-            int[] pixels = ExtBitmap5.GetPixels(bmp0);
+            int[] pixels = ExtBitmap5.GetPixels(frame);
             for (int i = 0; i < pixels.Length; i++)
             {
                 int p = pixels[i];
                 int r = (p >> 16) & 255, g = (p >> 8) & 255, b = p & 255;
                 pixels[i] = ExtBitmap5.Argb((p >> 24) & 255, r > threshold ? 255 - r : r, g > threshold ? 255 - g : g, b > threshold ? 255 - b : b);
             }
-            ExtBitmap5.SetPixels(bmp0, pixels);
-            return bmp0;
+            ExtBitmap5.SetPixels(frame, pixels);
+            return frame;
         }
 
         private void InitializeComponent()
