@@ -67,7 +67,7 @@ namespace ScreenRecorder4dots.Tests
         {
             frmMain.ApplicationPath = root;
             main = new frmMain();
-            string folder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+            string folder = Path.Combine(frmMain.ApplicationPath, frmMain.ImagesFolderName);
             Directory.CreateDirectory(folder);
             for (int i = 0; i < 4; i++)
             {

@@ -170,7 +170,7 @@ namespace ScreenRecorder4dots.Tests
             // The batches run bwProgress; its completion is posted to this thread's message queue
             // as in the program, not to the test framework's context, which would wait for it.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            string dir = Directory.CreateDirectory(Path.Combine(root, frmMain.UndoTempImageFolderName)).FullName;
+            string dir = Directory.CreateDirectory(Path.Combine(root, frmMain.ImagesFolderName)).FullName;
             string[] files = new string[colors.Length];
             for (int i = 0; i < colors.Length; i++)
             {

@@ -47,7 +47,7 @@ namespace ScreenRecorder4dots.Tests
 
         List<string> WriteFrames(int count, Func<int, Bitmap> draw)
         {
-            string dir = Directory.CreateDirectory(Path.Combine(root, frmMain.UndoTempImageFolderName)).FullName;
+            string dir = Directory.CreateDirectory(Path.Combine(root, frmMain.ImagesFolderName)).FullName;
             List<string> files = new List<string>();
             for (int i = 0; i < count; i++)
             {

@@ -177,7 +177,7 @@ namespace ScreenRecorder4dots.Tests
         public FilterMenuTests()
         {
             main = new frmMain();
-            string folder = Directory.CreateDirectory(Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName)).FullName;
+            string folder = Directory.CreateDirectory(Path.Combine(frmMain.ApplicationPath, frmMain.ImagesFolderName)).FullName;
             string prefix = Path.Combine(folder, "filter_" + Guid.NewGuid().ToString("N") + "_");
             for (int i = 0; i < 3; i++)
                 using (Bitmap b = new Bitmap(48, 32))
@@ -201,7 +201,7 @@ namespace ScreenRecorder4dots.Tests
         public void Dispose()
         {
             main.Dispose();
-            foreach (string dir in new[] { frmMain.UndoTempImageFolderName, frmMain.undoImageFolderName, frmMain.undoImageFolderName + "2" })
+            foreach (string dir in new[] { frmMain.ImagesFolderName, frmMain.undoImageFolderName, frmMain.undoImageFolderName + "2" })
             {
                 string d = Path.Combine(frmMain.ApplicationPath, dir);
                 if (Directory.Exists(d))

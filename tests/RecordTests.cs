@@ -257,7 +257,7 @@ namespace ScreenRecorder4dots.Tests
                 Call(f, "OnFixFramesDoWork", null, new DoWorkEventArgs(null));
 
                 Assert.Equal(entries == 0, RecordingController.FixingAborted);
-                string folder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+                string folder = Path.Combine(frmMain.ApplicationPath, frmMain.ImagesFolderName);
                 Assert.Equal(entries, m.SliderScreenshotImages.Distinct().Count());
                 for (int i = 0; i < entries; i++)
                 {

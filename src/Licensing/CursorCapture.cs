@@ -141,7 +141,7 @@ namespace Licensing {
                     return null;
                 }
 
-                if (cursorInfo.Flags != 0x00000001) {
+                if (cursorInfo.Flags != CursorShowing) {
                     return null;
                 }
 
@@ -185,7 +185,7 @@ namespace Licensing {
                             // pixels are drawn against what lies beneath it.
                             bool blitted = GdiApi.BitBlt(hdc, 0, 0, bmp.Width, bmp.Height, desktopDC, sourceX, sourceY, 0x00CC0020);
 					        // Flag 3 is DiNormal; widths of 0 draw the cursor at its own size.
-					        bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, 3);
+					        bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, DiNormal);
 						    g.ReleaseHdc(hdc);
 
 					        Win32Api2.ReleaseDC(desktopHwnd, desktopDC);
@@ -222,7 +222,7 @@ namespace Licensing {
                     return null;
                 }
 
-                if (cursorInfo.Flags !=  0x00000001) {
+                if (cursorInfo.Flags != CursorShowing) {
                     return null;
                 }
 
@@ -260,7 +260,7 @@ namespace Licensing {
 	                        int sourceX = (int)((position.X + 3) * scale);
 	                        int sourceY = (int)((position.Y + 3) * scale);
 	                        bool blitted = GdiApi.BitBlt(hdc, 0, 0, bmp.Width, bmp.Height, desktopDC, sourceX, sourceY, 0x00CC0020);
-	                        bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, 3);
+	                        bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, DiNormal);
 	                        g.ReleaseHdc(hdc);
 	                    }
 
@@ -303,7 +303,7 @@ namespace Licensing {
                 return null;
             }
 
-            if (cursorInfo.Flags != 0x00000001)
+            if (cursorInfo.Flags != CursorShowing)
             {
                 return null;
             }
@@ -401,7 +401,7 @@ namespace Licensing {
                     return null;
                 }
 
-                if (cursorInfo.Flags != 0x00000001) {
+                if (cursorInfo.Flags != CursorShowing) {
                     return null;
                 }
 
@@ -441,7 +441,7 @@ namespace Licensing {
 
                             IntPtr hdc = g.GetHdc();
                             bool blitted = GdiApi.BitBlt(hdc, 0, 0, cursorBitmap.Width, cursorBitmap.Height, desktopDC, position.X + 3, position.Y + 3, 0x00CC0020);
-                            bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, 3);
+                            bool drawn = Win32Api2.DrawIconEx(hdc, 0, 0, cursorInfo.CursorHandle, 0, 0, 0, IntPtr.Zero, DiNormal);
                             g.ReleaseHdc(hdc);
                         }
                         Win32Api2.ReleaseDC(desktopHwnd, desktopDC);
@@ -479,7 +479,7 @@ namespace Licensing {
 
             if (Win32Api2.GetCursorInfo(out cursorInfo)) {
 
-                if (cursorInfo.Flags == 0x00000001) {
+                if (cursorInfo.Flags == CursorShowing) {
 
                     iconHandle = Win32Api2.CopyIcon(cursorInfo.CursorHandle);
 

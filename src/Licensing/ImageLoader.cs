@@ -23,8 +23,8 @@ namespace Licensing
         public static bool DebugMode = false;
         public static bool StayMinimized = false;
         public static string FFMpegError = string.Empty;
-        public static List<string> ProxyScreenshotSaveFolders = new List<string>();
-        public static List<string> sAudioTempFiles = new List<string>();
+        public static List<string> ScreenshotSaveFolders = new List<string>();
+        public static List<string> AudioTempFiles = new List<string>();
 
         public static string App_Version
         {
@@ -49,7 +49,7 @@ namespace Licensing
             get { return Directory.CreateDirectory(Path.Combine(frmMain.ApplicationPath, "Video")).FullName; }
         }
 
-        public static string MyTempDirectory
+        public static string TempFolder
         {
             get { return Directory.CreateDirectory(Path.Combine(frmMain.ApplicationPath, "Temp")).FullName; }
         }
@@ -67,9 +67,9 @@ namespace Licensing
                 folders.Add(Path.Combine(frmMain.ApplicationPath, "Temp"));
                 folders.Add(Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName));
                 folders.Add(Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName + "2"));
-                folders.Add(Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName));
+                folders.Add(Path.Combine(frmMain.ApplicationPath, frmMain.ImagesFolderName));
                 folders.Add(Path.Combine(frmMain.ApplicationPath, frmMain.TempImageFolderName));
-                folders.Add(Path.Combine(frmMain.ApplicationPath, frmMain.SliderScreenshotsTempPath));
+                folders.Add(Path.Combine(frmMain.ApplicationPath, frmMain.SliderTempFolderName));
                 return folders;
             }
         }
@@ -92,7 +92,7 @@ namespace Licensing
             MessageBox.Show(message, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        public static void ShowErrors(string title, string message)
+        public static void ShowError(string title, string message)
         {
             MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

@@ -61,7 +61,7 @@ namespace ScreenRecorder4dots
             {
                 MMDeviceEnumerator enumerator = new MMDeviceEnumerator();
                 deviceCol = enumerator.EnumerateAudioEndPoints(DataFlow.Render, DeviceState.Active);
-                for (int x = 0; x < NAudioSpeakersEnumerator.EnumNaudioSpeakers.Count; x++)
+                for (int x = 0; x < NAudioSpeakersEnumerator.EnumNAudioSpeakers.Count; x++)
                 {
                     DeviceFriendlyNames.Add(deviceCol[x].FriendlyName);
                 }
@@ -115,10 +115,10 @@ namespace ScreenRecorder4dots
             // loopback.
             int SoundCardIdx = 0;
 
-            RecordTempFile = Path.Combine(ImageLoader.MyTempDirectory, StringTable.GenerateTemporaryFilename(44825));
+            RecordTempFile = Path.Combine(ImageLoader.TempFolder, StringTable.GenerateTemporaryFilename(44825));
             WaveDataAvailableK = 0;
             WaveDataAvailableMsecs = 0;
-            ImageLoader.sAudioTempFiles.Add(RecordTempFile);
+            ImageLoader.AudioTempFiles.Add(RecordTempFile);
             // The state is set before capture starts, so Pause and Stop take effect from the first
             // buffer on.
             recordingState = RecordingState.Recording;

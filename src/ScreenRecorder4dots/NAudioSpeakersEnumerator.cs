@@ -9,7 +9,7 @@ namespace ScreenRecorder4dots
     /// </summary>
     public static class NAudioSpeakersEnumerator
     {
-        public static MMDeviceCollection EnumNaudioSpeakers
+        public static MMDeviceCollection EnumNAudioSpeakers
         {
             get
             {

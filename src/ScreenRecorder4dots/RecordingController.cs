@@ -63,7 +63,7 @@ namespace ScreenRecorder4dots
 
             // The concat demuxer's list: each file with how long it is shown. The last file is
             // named twice so that its duration counts.
-            string listFile = Path.Combine(ImageLoader.MyTempDirectory, Guid.NewGuid().ToString() + ".txt");
+            string listFile = Path.Combine(ImageLoader.TempFolder, Guid.NewGuid().ToString() + ".txt");
             StringBuilder list = new StringBuilder();
             list.AppendLine("ffconcat version 1.0");
             for (int i = 0; i < frames.Count; i++)

@@ -165,7 +165,7 @@ namespace ScreenRecorder4dots
 
             string undoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
             string redoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName + "2");
-            string framesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+            string framesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.ImagesFolderName);
 
             if (!Directory.Exists(undoFolder))
             {
@@ -224,7 +224,7 @@ namespace ScreenRecorder4dots
 
             string redoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName + "2");
             string undoFolder = Path.Combine(frmMain.ApplicationPath, frmMain.undoImageFolderName);
-            string framesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+            string framesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.ImagesFolderName);
 
             if (!Directory.Exists(redoFolder))
             {
@@ -390,7 +390,7 @@ namespace ScreenRecorder4dots
 
         public static bool Cut(SliderPictureBox slider)
         {
-            string SourcePath = Path.Combine(frmMain.ApplicationPath, frmMain.SliderScreenshotsTempPath);
+            string SourcePath = Path.Combine(frmMain.ApplicationPath, frmMain.SliderTempFolderName);
             string DestinationPath = Path.Combine(frmMain.ApplicationPath, frmMain.TempImageFolderName);
 
 

@@ -30,9 +30,9 @@ namespace ScreenRecorder4dots
         /// The frame fix gives every frame a file of its own here, and Undo/Redo move files back
         /// into it by name.
         /// </summary>
-        public static string UndoTempImageFolderName = "Images";
+        public static string ImagesFolderName = "Images";
         public static string TempImageFolderName = "TempImages";
-        public static string SliderScreenshotsTempPath = "SliderTemp";
+        public static string SliderTempFolderName = "SliderTemp";
         /// <summary>
         /// The frame-file name mask (img plus seven digits) that the frames under ApplicationPath
         /// follow.
@@ -507,20 +507,20 @@ namespace ScreenRecorder4dots
         /// </summary>
         private void SendToRecycleBin()
         {
-            for (int i = 0; i < ImageLoader.sAudioTempFiles.Count; i++)
+            for (int i = 0; i < ImageLoader.AudioTempFiles.Count; i++)
             {
                 try
                 {
-                    if (File.Exists(ImageLoader.sAudioTempFiles[i]))
+                    if (File.Exists(ImageLoader.AudioTempFiles[i]))
                     {
-                        Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(ImageLoader.sAudioTempFiles[i], Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                        Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(ImageLoader.AudioTempFiles[i], Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
                     }
                 }
                 catch
                 {
                 }
             }
-            ImageLoader.sAudioTempFiles.Clear();
+            ImageLoader.AudioTempFiles.Clear();
         }
         #endregion
 

@@ -50,9 +50,9 @@ namespace ScreenRecorder4dots
                     Directory.CreateDirectory(ImageSaveFolder);
                 }
                 // IndexOf keeps the folder list free of duplicates across ticks.
-                if (ImageLoader.ProxyScreenshotSaveFolders.IndexOf(ImageSaveFolder) < 0)
+                if (ImageLoader.ScreenshotSaveFolders.IndexOf(ImageSaveFolder) < 0)
                 {
-                    ImageLoader.ProxyScreenshotSaveFolders.Add(ImageSaveFolder);
+                    ImageLoader.ScreenshotSaveFolders.Add(ImageSaveFolder);
                 }
 
                 // The name uses ScrCount before the increment, so the first file is number 0. D8

@@ -585,7 +585,7 @@ namespace ScreenRecorder4dots
                 return;
             }
 
-            string FramesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.UndoTempImageFolderName);
+            string FramesFolder = Path.Combine(frmMain.ApplicationPath, frmMain.ImagesFolderName);
             if (!Directory.Exists(FramesFolder))
             {
                 Directory.CreateDirectory(FramesFolder);

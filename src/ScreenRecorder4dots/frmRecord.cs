@@ -281,7 +281,7 @@ namespace ScreenRecorder4dots
             }
             catch (Exception ex)
             {
-                ImageLoader.ShowErrors("Error Startup:", ex.Message);
+                ImageLoader.ShowError("Error Startup:", ex.Message);
             }
 
             #endregion
@@ -422,7 +422,7 @@ namespace ScreenRecorder4dots
             }
             catch (Exception ex)
             {
-                ImageLoader.ShowErrors("Error Startup:", ex.Message);
+                ImageLoader.ShowError("Error Startup:", ex.Message);
             }
 
             #endregion
