@@ -55,7 +55,7 @@ namespace ScreenRecorder4dots
                 }
             }
 
-            int frameTime = (int)frmMain.Instance.timFix.Interval;
+            int frameTime = frmMain.Instance.timFix.Interval;
             List<int> cutStarts = frmMain.Instance.CutStartTime;
             int totalMs = 0;
             // The spans of the recording (ms) that the frames left show, joined where they meet.

@@ -68,8 +68,8 @@ namespace ScreenRecorder4dots
             // find hue
             if (sliderHue.Value != 0)
             {
-                float hueTurn = (float)sliderHue.ExactValue / 360;
-                Bitmap result = (Bitmap)ColorSpace.Hue(frame, hueTurn);
+                float hueTurn = sliderHue.ExactValue / 360;
+                Bitmap result = ColorSpace.Hue(frame, hueTurn);
                 frame.Dispose(); frame = null;
                 frame = result;
             }
@@ -77,8 +77,8 @@ namespace ScreenRecorder4dots
             // find saturation
             if (sliderSaturation.Value != 0)
             {
-                float saturationFactor = (float)sliderSaturation.ExactValue / 100;
-                Bitmap result = (Bitmap)ColorSpace.Saturation(frame, saturationFactor);
+                float saturationFactor = sliderSaturation.ExactValue / 100;
+                Bitmap result = ColorSpace.Saturation(frame, saturationFactor);
                 frame.Dispose(); frame = null;
                 frame = result;
             }
@@ -86,8 +86,8 @@ namespace ScreenRecorder4dots
             // find luminance
             if (sliderLuminance.Value != 0)
             {
-                float luminanceFactor = (float)sliderLuminance.ExactValue / 100;
-                Bitmap result = (Bitmap)ColorSpace.Luminance(frame, luminanceFactor);
+                float luminanceFactor = sliderLuminance.ExactValue / 100;
+                Bitmap result = ColorSpace.Luminance(frame, luminanceFactor);
                 frame.Dispose(); frame = null;
                 frame = result;
             }

@@ -218,7 +218,7 @@ namespace ScreenRecorder4dots
                 UndoSliderScreenshotTime.Add(TickCount);
             }
 
-            TickCount += (int)timFix.Interval;
+            TickCount += timFix.Interval;
         }
 
         private void OnFormClosing(object sender, FormClosingEventArgs e)
@@ -370,13 +370,13 @@ namespace ScreenRecorder4dots
             int mouseX = e.X;
 
             decimal sliderWidth = (decimal)picSelector.Width;
-            decimal totalMs = (decimal)((int)Instance.timFix.Interval * Instance.SliderScreenshotImages.Count);
+            decimal totalMs = (decimal)(Instance.timFix.Interval * Instance.SliderScreenshotImages.Count);
             decimal SliderScreenshotImagesCount = Instance.SliderScreenshotImages.Count;
             decimal x = (decimal)mouseX;
             // The click position is mapped proportionally to a frame and a time. For example,
             // width 400, 100 frames, 100 ms interval and x = 200 give frame 50 and 5000 ms.
-            decimal frameIndex = (decimal)((x * SliderScreenshotImagesCount) / sliderWidth);
-            decimal milliseconds = (decimal)((x * totalMs) / sliderWidth);
+            decimal frameIndex = (x * SliderScreenshotImagesCount) / sliderWidth;
+            decimal milliseconds = (x * totalMs) / sliderWidth;
 
             // A click at the right edge would give index Count, so it is clamped to the last
             // frame.

@@ -79,10 +79,10 @@ namespace ScreenRecorder4dots
                 {
                     // The area is inset by HandleSize on every side. For example, fWidth 500 and
                     // HandleSize 8 give captureWidth 484 and captureLeft = fLeft + 8.
-                    captureHeight = Properties.Settings.Default.fHeight - (2 * (int)Properties.Settings.Default.HandleSize);
-                    captureWidth = Properties.Settings.Default.fWidth - (2 * (int)Properties.Settings.Default.HandleSize);
-                    captureTop = Properties.Settings.Default.fTop + (int)Properties.Settings.Default.HandleSize;
-                    captureLeft = Properties.Settings.Default.fLeft + (int)Properties.Settings.Default.HandleSize;
+                    captureHeight = Properties.Settings.Default.fHeight - (2 * Properties.Settings.Default.HandleSize);
+                    captureWidth = Properties.Settings.Default.fWidth - (2 * Properties.Settings.Default.HandleSize);
+                    captureTop = Properties.Settings.Default.fTop + Properties.Settings.Default.HandleSize;
+                    captureLeft = Properties.Settings.Default.fLeft + Properties.Settings.Default.HandleSize;
                 }
                 else if (Properties.Settings.Default.CaptureWindow)
                 {
@@ -291,7 +291,7 @@ namespace ScreenRecorder4dots
 
                             double w = Properties.Settings.Default.ZoomMouseDownWidth;
                             double h = Properties.Settings.Default.ZoomMouseDownHeight;
-                            double scale = (double)Properties.Settings.Default.ZoomMouseDownScale;
+                            double scale = Properties.Settings.Default.ZoomMouseDownScale;
                             if (zoomInFrame < Properties.Settings.Default.ZoomMouseDownFrames)
                             {
                                 Double frame = zoomInFrame;
@@ -340,7 +340,7 @@ namespace ScreenRecorder4dots
 
                             double w = Properties.Settings.Default.ZoomMouseDownWidth;
                             double h = Properties.Settings.Default.ZoomMouseDownHeight;
-                            double scale = (double)Properties.Settings.Default.ZoomMouseDownScale;
+                            double scale = Properties.Settings.Default.ZoomMouseDownScale;
                             if (zoomOutFrame < Properties.Settings.Default.ZoomMouseDownFrames)
                             {
                                 Double frame = zoomOutFrame;

@@ -225,8 +225,8 @@ namespace ScreenRecorder4dots
 
             // fWidth / 2 is integer division before the float math, so an odd width rounds down:
             // fWidth 301 gives 150, and a 100-pixel label starts 100 pixels in.
-            e.Graphics.DrawString(txt, f, Brushes.Black, fLeft + (float)((fWidth / 2 - r.Width / 2)), fTop + (float)((fHeight / 2 - r.Height / 2)));
-            e.Graphics.DrawRectangle(Pens.Black, fLeft + (float)((fWidth / 2 - r.Width / 2)), fTop + (float)((fHeight / 2 - r.Height / 2)), r.Width, r.Height);
+            e.Graphics.DrawString(txt, f, Brushes.Black, fLeft + (fWidth / 2 - r.Width / 2), fTop + (fHeight / 2 - r.Height / 2));
+            e.Graphics.DrawRectangle(Pens.Black, fLeft + (fWidth / 2 - r.Width / 2), fTop + (fHeight / 2 - r.Height / 2), r.Width, r.Height);
             f.Dispose();
         }
         /// <summary>
