@@ -116,7 +116,7 @@ namespace ScreenRecorder4dots
             int SoundCardIdx = 0;
 
             RecordTempFile = Path.Combine(ImageLoader.TempFolder, StringTable.GenerateTemporaryFilename(44825));
-            WaveDataAvailableK = 0;
+            WaveDataAvailableCount = 0;
             WaveDataAvailableMsecs = 0;
             ImageLoader.AudioTempFiles.Add(RecordTempFile);
             // The state is set before capture starts, so Pause and Stop take effect from the first
@@ -218,7 +218,7 @@ namespace ScreenRecorder4dots
                 writer = null;
             }
         }
-        public int WaveDataAvailableK = 0;
+        public int WaveDataAvailableCount = 0;
         public int WaveDataAvailableMsecs = 0;
 
         void waveIn_DataAvailable(object sender, WaveInEventArgs e)
@@ -264,7 +264,7 @@ namespace ScreenRecorder4dots
                 writer.Write(newBuffer, 0, bytesRecorded);
                 writer.Flush();
             }
-            WaveDataAvailableK++;
+            WaveDataAvailableCount++;
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace ScreenRecorder4dots
 
         private int _mouse_X = -1;
         private int _mouse_Y = -1;
-        private int _m_Moving = -1;//0 noting
+        private int _dragMode = -1;//0 noting
         private bool _m_mouseDown = false;
         private bool _m_mouseMove = false;//true mouse move, false stop move
         private int rectangleHandleSize = 25;
@@ -151,49 +151,49 @@ namespace ScreenRecorder4dots
                 // Each handle moves only its own sides, so the opposite ones stay put: dragging
                 // top left by (10, -5) gives left +10, width -10, top -5, height +5, with right
                 // and bottom unchanged.
-                if (_m_Moving == 1)//top left
+                if (_dragMode == 1)//top left
                 {
                     fWidth -= mouseMoveX;
                     fHeight -= mouseMoveY;
                     fLeft += mouseMoveX;
                     fTop += mouseMoveY;
                 }
-                if (_m_Moving == 2)//top right
+                if (_dragMode == 2)//top right
                 {
                     fWidth += mouseMoveX;
                     fHeight -= mouseMoveY;
                     fTop += mouseMoveY;
                 }
-                if (_m_Moving == 3)//bottom right
+                if (_dragMode == 3)//bottom right
                 {
                     fWidth += mouseMoveX;
                     fHeight += mouseMoveY;
                 }
-                if (_m_Moving == 4)//bottom left
+                if (_dragMode == 4)//bottom left
                 {
                     fWidth -= mouseMoveX;
                     fHeight += mouseMoveY;
                     fLeft += mouseMoveX;
                 }
-                if (_m_Moving == 5)//top
+                if (_dragMode == 5)//top
                 {
                     fHeight -= mouseMoveY;
                     fTop += mouseMoveY;
                 }
-                if (_m_Moving == 6)//right
+                if (_dragMode == 6)//right
                 {
                     fWidth += mouseMoveX;
                 }
-                if (_m_Moving == 7)//bottom
+                if (_dragMode == 7)//bottom
                 {
                     fHeight += mouseMoveY;
                 }
-                if (_m_Moving == 8)//left
+                if (_dragMode == 8)//left
                 {
                     fWidth -= mouseMoveX;
                     fLeft += mouseMoveX;
                 }
-                if (_m_Moving == 9)//center
+                if (_dragMode == 9)//center
                 {
                     fLeft += mouseMoveX;
                     fTop += mouseMoveY;
@@ -242,22 +242,22 @@ namespace ScreenRecorder4dots
             Point mp = new Point(e.X, e.Y);
             //0 noting 1 top left 2 top right 3 bottom right 4 bottom left...
             if (rectangleTopLeft.Contains(mp))//top left
-                _m_Moving = 1;//top left
+                _dragMode = 1;//top left
             else if (rectangleTopRight.Contains(mp))//top right
-                _m_Moving = 2;//top right
+                _dragMode = 2;//top right
             else if (rectangleBottomRight.Contains(mp))//bottom right
-                _m_Moving = 3;//bottom right
+                _dragMode = 3;//bottom right
             else if (rectangleBottomLeft.Contains(mp))//bottom left
-                _m_Moving = 4;//bottom left
+                _dragMode = 4;//bottom left
             else if (rectangleTop.Contains(mp))//top
-                _m_Moving = 5;//top
+                _dragMode = 5;//top
             else if (rectangleRight.Contains(mp))//right
-                _m_Moving = 6;//right
+                _dragMode = 6;//right
             else if (rectangleBottom.Contains(mp))//bottom
-                _m_Moving = 7;//bottom
+                _dragMode = 7;//bottom
             else if (rectangleLeft.Contains(mp))//left
-                _m_Moving = 8;//left
-            else _m_Moving = 9;//center
+                _dragMode = 8;//left
+            else _dragMode = 9;//center
         }
 
         private void FrmSelectArea_MouseUp(object sender, MouseEventArgs e)
