@@ -246,14 +246,14 @@ namespace ScreenRecorder4dots
             Rectangle shown = ImageDisplayBounds();
             e.Graphics.DrawImage(SelectionOverlay, shown);
 
-            // The text's frame, from frame pixels to picMain pixels.
+            // The text's bounds, from frame pixels to picMain pixels.
             float scaleX = (float)shown.Width / CurrentImage.Width;
             float scaleY = (float)shown.Height / CurrentImage.Height;
-            RectangleF frame = new RectangleF(shown.X + SelectionStart.X * scaleX, shown.Y + SelectionStart.Y * scaleY, (SelectionEnd.X - SelectionStart.X) * scaleX, (SelectionEnd.Y - SelectionStart.Y) * scaleY);
+            RectangleF textBounds = new RectangleF(shown.X + SelectionStart.X * scaleX, shown.Y + SelectionStart.Y * scaleY, (SelectionEnd.X - SelectionStart.X) * scaleX, (SelectionEnd.Y - SelectionStart.Y) * scaleY);
             using (Pen pen = new Pen(Color.White))
             {
                 pen.DashStyle = DashStyle.Dash;
-                e.Graphics.DrawRectangle(pen, frame.X, frame.Y, Math.Max(1f, frame.Width), Math.Max(1f, frame.Height));
+                e.Graphics.DrawRectangle(pen, textBounds.X, textBounds.Y, Math.Max(1f, textBounds.Width), Math.Max(1f, textBounds.Height));
             }
         }
 
