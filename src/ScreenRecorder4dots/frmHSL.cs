@@ -131,7 +131,7 @@ namespace ScreenRecorder4dots
             }
             sliderSaturation.DrawArea = imgSaturation; sliderSaturation.Invalidate();
             Graphics gl = Graphics.FromImage(imgLuminance);
-            // Example: a ExactValue of 100 gives saturation 0.5 for the luminance bar.
+            // Example: an ExactValue of 100 gives saturation 0.5 for the luminance bar.
             float barSaturation = sliderSaturation.ExactValue / 200;
             for (int i = 0; i < 360; i++)
             {
